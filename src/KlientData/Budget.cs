@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SchemaGrafik;
 using System.Security.Principal;
 using jsiSIE;
 using System.Linq; 
@@ -312,6 +311,8 @@ namespace KlientData
                     {
                         foreach (OB_Kostnad i in p.OBKostnad)
                         {
+                            if (sRapportPeriod != null && sRapportPeriod.Contains("Hela") == false && i.sMonth.Contains(sRapportPeriod) == false)
+                                continue;
                             dJour += i.GetJourKostnadIndividSchema(p);
                             dBered += i.GetBeredskapsKostnadIndividSchema(p);
                         }

@@ -115,14 +115,14 @@ namespace KlientData
                 // schema inserts would otherwise push around.
                 for (int i = iBeredskaps; i < iBeredskap; i++)
                 {                                              
-                    ListSpecPeriodVeckor.Insert((iScheman + iJours + iBeredskaps), new SpecialPeriodVecka(new List<SpecialPeriod>(),
+                    ListSpecPeriodVeckor.Insert((iScheman + iJours + i), new SpecialPeriodVecka(new List<SpecialPeriod>(),
                                                                                         TypAvVecka.Beredskaps.ToString() + "vecka " + (i + 1).ToString(),
                                                                                         TypAvVecka.Beredskaps.ToString(), i));                    
                 }
 
                 for (int i = iJours; i < iJour; i++)
                 {                                              
-                     ListSpecPeriodVeckor.Insert((iScheman + iJours), new SpecialPeriodVecka(new List<SpecialPeriod>(),
+                     ListSpecPeriodVeckor.Insert((iScheman + i), new SpecialPeriodVecka(new List<SpecialPeriod>(),
                                                                                         TypAvVecka.Jour.ToString() + "vecka " + (i + 1).ToString(),
                                                                                         TypAvVecka.Jour.ToString(), i));                     
                  }
@@ -131,7 +131,7 @@ namespace KlientData
                 {                                              
                     // Schema weeks are inserted after the existing schema weeks, ahead of the jour
                     // block.
-                    ListSpecPeriodVeckor.Insert(iScheman, new SpecialPeriodVecka(new List<SpecialPeriod>(),
+                    ListSpecPeriodVeckor.Insert(i, new SpecialPeriodVecka(new List<SpecialPeriod>(),
                                                                                        TypAvVecka.Schema.ToString() + "vecka " + (i + 1).ToString(),
                                                                                        TypAvVecka.Schema.ToString(), i));                    
                 }
@@ -765,9 +765,7 @@ namespace KlientData
                     i++; j++;
                 }
 
-                // The week total is shown divided by 4, while the daily rows above are divided by
-                // 7.
-                ListRow[i - 1][1] = sum + " (" + (sum / 4).ToString("0.##") + ")";
+                ListRow[i - 1][1] = sum + " (" + (sum / 7).ToString("0.##") + ")";
                 ListRow[i - 1][2] = SpecialVeckor[iSpecialName].sVeckaOchPeriodNamn;
                 
                 for (int j2 = 3; j2 < ListRow[i - 1].Count; j2++)

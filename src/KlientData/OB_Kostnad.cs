@@ -409,11 +409,11 @@ namespace KlientData {
 
             // Compares against enum names; matching is exact and case-sensitive, and anything else
             // returns -1.
-            if (sAvtal == AvtalKommun.PAN.ToString()) {
+            if (sAvtal == Test.OB.KFörb.PAN.ToString()) {
                 Result = 0;
-            } else if (sAvtal == AvtalKommun.PAN_Anhörig.ToString()) {
+            } else if (sAvtal == Test.OB.KFörb.PAN_Anhörig.ToString()) {
                 Result = 1;
-            } else if (sAvtal == AvtalKommun.HÖK.ToString()) {
+            } else if (sAvtal == Test.OB.KFörb.HÖK.ToString()) {
                 Result = 2;
             };
 
@@ -471,7 +471,7 @@ namespace KlientData {
 
                         // Persons on this agreement get zero supplement costs in the shared month,
                         // but their own month object keeps whatever it already held.
-                        if (Person.sAvtalKommun == AvtalKommun.PAN_Anhörig.ToString()) {
+                        if (Person.sAvtalKommun == Test.OB.KFörb.PAN_Anhörig.ToString()) {
                             OB_KostMånad[j].dOBJourVardSum = 0;
                             OB_KostMånad[j].dOBJourHelgSum = 0;
                             OB_KostMånad[j].dOBBeredVardSum = 0;
@@ -551,7 +551,7 @@ namespace KlientData {
 
                             // Bit 16 of iHängAvtal, or the PAN agreement, takes the special
                             // branch; the bit alone is enough even when the agreement is HÖK.
-                            if ((Person.iHängAvtal & 16) == 16 || Person.sAvtalKommun == AvtalKommun.PAN.ToString()) { // Special FVO
+                            if ((Person.iHängAvtal & 16) == 16 || Person.sAvtalKommun == Test.OB.KFörb.PAN.ToString()) { // Special FVO
 
                                 // Default FVO är 40.
                                 if (Person.dVeckoTidsMått == 0)
@@ -582,10 +582,10 @@ namespace KlientData {
 
                                 // For PAN the standby share is priced from rate column 4, with
                                 // weekend jour hours at twice that rate.
-                                if (Person.sAvtalKommun == AvtalKommun.PAN.ToString()) {
+                                if (Person.sAvtalKommun == Test.OB.KFörb.PAN.ToString()) {
                                     tmpBeredVard = (decimal)OBMånad.fOBJourVardP1 * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 4];
                                     tmpBeredHelg = (decimal)OBMånad.fOBJourHelgP1 * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 4] * 2;
-                                } else if (Person.sAvtalKommun == AvtalKommun.HÖK.ToString()) {
+                                } else if (Person.sAvtalKommun == Test.OB.KFörb.HÖK.ToString()) {
                                     // For HÖK, with bit 16 set, the capped jour amounts are added
                                     // to the sums first and then counted again through
                                     // tmpBeredVard and tmpBeredHelg in the halved total below.
@@ -611,7 +611,7 @@ namespace KlientData {
                                 OBMånadResultat2.dOBJourHelgSum = OBMånad.dOBJourHelgSum;
 
                             }
-                            else if (Person.sAvtalKommun == AvtalKommun.HÖK.ToString()) { // KA
+                            else if (Person.sAvtalKommun == Test.OB.KFörb.HÖK.ToString()) { // KA
                                 // Bit 1 of iHängAvtal takes the sleeping jour hours out of the
                                 // pool before the 50-hour cap and pays them at the full wage cost
                                 // instead.

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 
 namespace KlientData
 {
+    public enum TypAvVecka { Schema = 0, Jour = 1, Beredskaps = 2 }
+
     [Serializable()]
 
     public class SpecialPeriodVecka

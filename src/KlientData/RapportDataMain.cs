@@ -6,8 +6,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Net.Mime;
 using System.Windows.Forms;
-using SchemaGrafik;
-using SkipClass;
 using System.Drawing.Printing;
 using Microsoft.Win32;
 using Microsoft.Reporting.WinForms;

@@ -58,6 +58,7 @@ namespace KlientData
             dLöneFörhöjning = 0;
             dSLP = SLP;
             dSemester = semester;
+            sAvtalKommun = sAvtalKomun;
             // A weekly measure of 0 falls back to 40 hours, as it is later used as a divisor.
             if (dVeckotidsmått == 0) dVeckoTidsMått = 40; else dVeckoTidsMått = dVeckotidsmått;
         }

@@ -881,7 +881,7 @@ namespace MultiEditDataGridViewApplication
             {
                 // The new week goes after the existing normal weeks, so on-call and standby weeks
                 // stay below it.
-                position += 8 * iNormalRow;
+                position = 8 * (iNormalRow + i);
                 // remov one week
                 if (iNrNormalWeek < iNormalRow)
                 {

@@ -308,9 +308,9 @@ public class RapportFörhöjdErsättning
       XGraphics gfx = XGraphics.FromPdfPage(pdfPage_);
       XGraphics gfx_2 = XGraphics.FromPdfPage(pdfPage_2);
 
-      XFont fontDok = new XFont("Arial", 10, XFontStyle.Regular);
-      XFont font = new XFont("Arial", 8, XFontStyle.Regular);
-      XFont  fontOptGraph = new XFont("Times New Roman ", 14, XFontStyle.Regular);
+      XFont fontDok = new XFont("Arial", 10, XFontStyleEx.Regular);
+      XFont font = new XFont("Arial", 8, XFontStyleEx.Regular);
+      XFont  fontOptGraph = new XFont("Times New Roman ", 14, XFontStyleEx.Regular);
 
         XTextFormatter tf = new XTextFormatter(gfx);
         XTextFormatter tf2 = new XTextFormatter(gfx_2);
@@ -392,7 +392,7 @@ public class RapportFörhöjdErsättning
 
 
       string sDraftText = "";   
-      XFont fontDraft = new XFont("Arial", 130, XFontStyle.Bold);
+      XFont fontDraft = new XFont("Arial", 130, XFontStyleEx.Bold);
       var textSize = gfx.MeasureString(sDraftText, fontDok); // get size of string
    
       // The coordinate system is rotated about the page centre by the angle of the page diagonal,

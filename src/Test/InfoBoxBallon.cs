@@ -6,13 +6,6 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 using KlientData;
-using ClassDataGirds;
-using ClassDagTidPost;
-using ClassSIEInterface;
-using ClassAllaAssistenter;
-using ClassLoninläsning;
-using Organisation;
-using Support;
 
 
 namespace Test

@@ -51,7 +51,7 @@ namespace Test
             new DateTime(2016,5,13), new DateTime(2016,6,23), new DateTime(2016,12,23), new DateTime(2016,12,30),
             new DateTime(2017,6,2), new DateTime(2017,6,22), new DateTime(2017,12,23), new DateTime(2017,12,30),
             new DateTime(2018,5,18), new DateTime(2018,6,21), new DateTime(2018,12,23), new DateTime(2018,12,30),
-            new DateTime(2019,6,18), new DateTime(2019,6,20), new DateTime(2019,12,23), new DateTime(2019,12,30),
+            new DateTime(2019,6,7), new DateTime(2019,6,20), new DateTime(2019,12,23), new DateTime(2019,12,30),
             new DateTime(2020,5,29), new DateTime(2020,6,18), new DateTime(2020,12,23), new DateTime(2020,12,30),
             new DateTime(2021,5,21), new DateTime(2021,6,24), new DateTime(2021,12,23), new DateTime(2021,12,30), 
             new DateTime(2022,6,3), new DateTime(2022,6,23), new DateTime(2022,12,23), new DateTime(2022,12,30),
@@ -77,12 +77,12 @@ namespace Test
             new DateTime(2015,12,27), new DateTime(2016,5,14), new DateTime(2016,5,15), new DateTime(2016,6,24),
             new DateTime(2016,6,25), new DateTime(2016,6,26), new DateTime(2016,12,24), new DateTime(2016,12,25),
             new DateTime(2016,12,26), new DateTime(2016,12,31), new DateTime(2016,1,1), new DateTime(2016,1,2),
-            new DateTime(2016,1,3), new DateTime(2017,6,3), new DateTime(2017,6,4), new DateTime(2017,6,21),
-            new DateTime(2017,6,22), new DateTime(2017,6,23), new DateTime(2017,12,24), new DateTime(2017,12,25),
+            new DateTime(2016,1,3), new DateTime(2017,6,3), new DateTime(2017,6,4), new DateTime(2017,6,24),
+            new DateTime(2017,6,25), new DateTime(2017,6,23), new DateTime(2017,12,24), new DateTime(2017,12,25),
             new DateTime(2017,12,26), new DateTime(2017,12,31), new DateTime(2017,1,1), new DateTime(2018,5,19),
             new DateTime(2018,5,20), new DateTime(2018,6,22), new DateTime(2018,6,23), new DateTime(2018,6,24),
             new DateTime(2018,12,24), new DateTime(2018,12,25), new DateTime(2018,12,26), new DateTime(2018,12,31),
-            new DateTime(2018,1,1), new DateTime(2019,6,19), new DateTime(2019,6,20), new DateTime(2019,6,21),
+            new DateTime(2018,1,1), new DateTime(2019,6,8), new DateTime(2019,6,9), new DateTime(2019,6,21),
             new DateTime(2019,6,22), new DateTime(2019,6,23), new DateTime(2019,12,24), new DateTime(2019,12,25),
             new DateTime(2019,12,26), new DateTime(2019,12,31), new DateTime(2019,1,1), new DateTime(2020,5,30),
             new DateTime(2020,5,31), new DateTime(2020,6,19), new DateTime(2020,6,20), new DateTime(2020,6,21),
@@ -124,7 +124,7 @@ namespace Test
             new DateTime(2016,5,16), new DateTime(2016,6,27), new DateTime(2016,12,27), new DateTime(2016,1,4),
             new DateTime(2017,6,5), new DateTime(2017,6,26), new DateTime(2017,12,27), new DateTime(2017,1,2),
             new DateTime(2018,5,21), new DateTime(2018,6,25), new DateTime(2018,12,27), new DateTime(2018,1,2),
-            new DateTime(2019,6,21), new DateTime(2019,6,24), new DateTime(2019,12,27), new DateTime(2019,1,2),
+            new DateTime(2019,6,10), new DateTime(2019,6,24), new DateTime(2019,12,27), new DateTime(2019,1,2),
             new DateTime(2020,6,1), new DateTime(2020,6,22), new DateTime(2020,12,28), new DateTime(2020,1,2),
             new DateTime(2021,5,24), new DateTime(2021,6,28), new DateTime(2021,12,27), new DateTime(2021,1,4),
             new DateTime(2022,6,6), new DateTime(2022,6,27), new DateTime(2022,12,27), new DateTime(2022,1,3),
@@ -155,7 +155,7 @@ namespace Test
             new DateTime(2026,5,1), new DateTime(2026,5,14), new DateTime(2026,6,6), new DateTime(2026,10,31), new DateTime(2026,1,6),
             new DateTime(2027,5,1), new DateTime(2027,5,6), new DateTime(2027,6,6), new DateTime(2027,11,6), new DateTime(2027,1,6),
             new DateTime(2028,5,1), new DateTime(2028,5,25), new DateTime(2028,6,6), new DateTime(2028,11,4), new DateTime(2028,1,6),
-            new DateTime(2029,5,1), new DateTime(2029,5,10), new DateTime(2029,6,6), new DateTime(2029,11,2), new DateTime(2029,1,6),
+            new DateTime(2029,5,1), new DateTime(2029,5,10), new DateTime(2029,6,6), new DateTime(2029,11,3), new DateTime(2029,1,6),
             new DateTime(2030,5,1), new DateTime(2030,5,30), new DateTime(2030,6,6), new DateTime(2030,11,2), new DateTime(2030,1,6)
         };
 
@@ -180,7 +180,7 @@ namespace Test
         static DateTime[] arrayofFöre_helg_special = new DateTime[] {
             new DateTime(2013,4,30), new DateTime(2013,5,8), new DateTime(2013,6,5), new DateTime(2013,11,1),
             new DateTime(2014,4,30), new DateTime(2014,5,28), new DateTime(2014,6,5), new DateTime(2014,10,31),
-            new DateTime(2015,4,30), new DateTime(2015,5,13), new DateTime(2015,6,5), new DateTime(2015,10,30),
+            new DateTime(2015,1,5), new DateTime(2015,4,30), new DateTime(2015,5,13), new DateTime(2015,6,5), new DateTime(2015,10,30),
             new DateTime(2016,1,5), new DateTime(2016,5,4), new DateTime(2016,11,4), new DateTime(2017,1,5),
             new DateTime(2017,5,24), new DateTime(2017,6,5), new DateTime(2017,11,3), new DateTime(2018,1,5),
             new DateTime(2018,4,30), new DateTime(2018,5,9), new DateTime(2018,6,5), new DateTime(2018,11,2),
@@ -337,7 +337,7 @@ namespace Test
                 // go to a separate night bucket. Example: for a 16:00–24:00 shift, from1800 = 6
                 // and from2200 = 2, so 4 hours go to fOBStorHelgP1 and 2 hours go to
                 // fOBStorHelgNattMot.
-                if (sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                if (sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                 {
                     //DF + storhelg
                     OB_Kostnader[iMånad].fOBStorHelgP1 += Tid.from1800 - Tid.from2200;
@@ -359,7 +359,7 @@ namespace Test
                 // For the others they count as holiday from 22:00. The two entries in each pair
                 // always add up to the total (fJourTot or fBeredTot), so no on-call or standby
                 // hour is lost or counted twice.
-                if (sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                if (sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                 {
                     OB_Kostnader[iMånad].fOBJourVardP1 += Tid.fJourTot - Tid.Jourfrom1900;
                     OB_Kostnader[iMånad].fOBJourHelgP1 += Tid.Jourfrom1900;
@@ -391,7 +391,7 @@ namespace Test
             {
                 // On a major-holiday day, the hours before 06:00 count as the major-holiday night
                 // for HÖK and the PAN agreements.
-                if (sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                if (sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                 {
                     //storhelg
                     OB_Kostnader[iMånad].fOBStorHelgNattMot += Tid.to0600;
@@ -462,7 +462,7 @@ namespace Test
 
                 // Vårdföretagarna, HÖK and the PAN agreements end the standby holiday part at
                 // 06:00. All other agreements end it at 07:00.
-                if (sFörbund == "Vårdföretagarna" || sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                if (sFörbund == "Vårdföretagarna" || sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                 {
                     OB_Kostnader[iMånad].fOBBeredVardP1 += Tid.fBeredTot - Tid.BeredTo0600;
                     OB_Kostnader[iMånad].fOBBeredHelgP1 += Tid.BeredTo0600;
@@ -478,7 +478,7 @@ namespace Test
             {
                 // The evening before a midsummer, Christmas or New Year period follows the same
                 // 18:00/22:00 split as the SH_1_DF branch.
-                if (sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                if (sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                 {
                     //DF + storhelg
                     OB_Kostnader[iMånad].fOBStorHelgP1 += Tid.from1800 - Tid.from2200;
@@ -537,7 +537,7 @@ namespace Test
                     // A Monday before a major holiday still carries the weekend night until 07:00.
                     OB_Kostnader[iMånad].fOBHelgP1 += Tid.to0700;
                     OB_Kostnader[iMånad].fJourOBHelg += Tid.JourTo0700;
-                    if (sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                    if (sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                     {
                         // The on-call holiday part is split in two: before 06:00 (the end of the
                         // weekend) and from 19:00 (the start of the major holiday), with the
@@ -581,7 +581,7 @@ namespace Test
                     // are an ordinary weekday night.
                     OB_Kostnader[iMånad].fOBNattP1 += Tid.to0600;
                     OB_Kostnader[iMånad].fJourOBNatt += Tid.JourTo0600;
-                    if (sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                    if (sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                     {
                         OB_Kostnader[iMånad].fOBJourHelgP1 += Tid.Jourfrom1900;
                         OB_Kostnader[iMånad].fOBJourVardP1 += Tid.fJourTot - Tid.Jourfrom1900;
@@ -611,7 +611,7 @@ namespace Test
                 {
                     OB_Kostnader[iMånad].fOBNattP1 += Tid.to0600;
                     OB_Kostnader[iMånad].fJourOBNatt += Tid.JourTo0600;
-                    if (sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                    if (sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                     {
                         OB_Kostnader[iMånad].fOBJourHelgP1 += Tid.Jourfrom1900;
                         OB_Kostnader[iMånad].fOBJourVardP1 += Tid.fJourTot - Tid.Jourfrom1900;
@@ -640,7 +640,7 @@ namespace Test
             {
                 // The body of a midsummer, Christmas or New Year period follows the same rules as
                 // the SH_1 branch.
-                if (sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                if (sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                 {
                     //storhelg ob
                     OB_Kostnader[iMånad].fOBStorHelgNattMot += Tid.to0600;
@@ -692,18 +692,18 @@ namespace Test
                     OB_Kostnader[iMånad].fJourOBStorHelg += Tid.JourTo0700;
                     OB_Kostnader[iMånad].fJourOBHelg += Tid.Jourfrom1800;
 
-                    if (sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                    if (sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                     {
                         // HÖK and the PAN agreements count on-call as holiday from 16:00 on this
                         // date.
                         OB_Kostnader[iMånad].fOBJourHelgP1 += Tid.JourTo0600 + Tid.Jourfrom1600;
-                        OB_Kostnader[iMånad].fOBJourVardP1 += Tid.fJourTot - Tid.JourTo0600 - Tid.Jourfrom1900;
+                        OB_Kostnader[iMånad].fOBJourVardP1 += Tid.fJourTot - Tid.JourTo0600 - Tid.Jourfrom1600;
 
                         OB_Kostnader[iMånad].fSovandeJourVard += Tid.JourTo0700 - Tid.JourTo0600;
                         OB_Kostnader[iMånad].fSovandeJourHelg += Tid.JourTo0600 + Tid.Jourfrom2200;
 
                         OB_Kostnader[iMånad].fOBBeredHelgP1 += Tid.BeredTo0600 + Tid.Beredfrom1600;
-                        OB_Kostnader[iMånad].fOBBeredVardP1 += Tid.fBeredTot - Tid.BeredTo0600 - Tid.Beredfrom2200;
+                        OB_Kostnader[iMånad].fOBBeredVardP1 += Tid.fBeredTot - Tid.BeredTo0600 - Tid.Beredfrom1600;
                     }
                     else
                     {
@@ -789,7 +789,7 @@ namespace Test
                     OB_Kostnader[iMånad].fSovandeJourVard += Tid.JourTo0700 - Tid.JourTo0600 + Tid.Jourfrom2200;
                     OB_Kostnader[iMånad].fSovandeJourHelg += Tid.JourTo0600;
 
-                    if (sFörbund == "Vårdföretagarna" || sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                    if (sFörbund == "Vårdföretagarna" || sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                     {
                         OB_Kostnader[iMånad].fOBBeredHelgP1 += Tid.BeredTo0600;
                         OB_Kostnader[iMånad].fOBBeredVardP1 += Tid.fBeredTot - Tid.BeredTo0600;
@@ -810,7 +810,7 @@ namespace Test
                     OB_Kostnader[iMånad].fJourOBStorHelg += Tid.JourTo0700;
                     OB_Kostnader[iMånad].fJourOBHelg += Tid.Jourfrom1900;
 
-                    if (sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                    if (sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                     {
                         OB_Kostnader[iMånad].fOBJourHelgP1 += Tid.JourTo0600 + Tid.Jourfrom1900;
                         OB_Kostnader[iMånad].fOBJourVardP1 += Tid.fJourTot - Tid.JourTo0600 - Tid.Jourfrom1900;
@@ -867,7 +867,7 @@ namespace Test
                     OB_Kostnader[iMånad].fSovandeJourVard += Tid.JourTo0700 - Tid.JourTo0600 + Tid.Jourfrom2200;
                     OB_Kostnader[iMånad].fSovandeJourHelg += Tid.JourTo0600;
 
-                    if (sFörbund == "Vårdföretagarna" || sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                    if (sFörbund == "Vårdföretagarna" || sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                     {
                         OB_Kostnader[iMånad].fOBBeredHelgP1 += Tid.BeredTo0600;
                         OB_Kostnader[iMånad].fOBBeredVardP1 += Tid.fBeredTot - Tid.BeredTo0600;
@@ -886,7 +886,7 @@ namespace Test
                 //Någon form av helg utan efterföljande arbetsdag
                 if (startDate.DayOfWeek == DayOfWeek.Saturday || startDate.DayOfWeek == DayOfWeek.Sunday)
                 {
-                    if (sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                    if (sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                     {
                         OB_Kostnader[iMånad].fOBHelgNattMot += Tid.to0600 + Tid.from2200;
                         OB_Kostnader[iMånad].fOBHelgP1 += Tid.fNorTot - Tid.to0600 - Tid.from2200;
@@ -912,7 +912,7 @@ namespace Test
                     // ended.
                     OB_Kostnader[iMånad].fOBHelgP1 += Tid.to0700;
                     OB_Kostnader[iMånad].fJourOBHelg += Tid.JourTo0700;
-                    if (sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                    if (sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                     {
                         OB_Kostnader[iMånad].fOBHelgNattMot += Tid.from2200;
                         // For HÖK and the PAN agreements, the holiday evening starts at 16:00.
@@ -965,7 +965,7 @@ namespace Test
                     // an ordinary weekday night.
                     OB_Kostnader[iMånad].fOBNattP1 += Tid.to0600;
                     OB_Kostnader[iMånad].fJourOBNatt += Tid.JourTo0600;
-                    if (sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                    if (sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                     {
                         OB_Kostnader[iMånad].fOBHelgNattMot += Tid.from2200;
                         OB_Kostnader[iMånad].fOBHelgP1 += Tid.from1600 - Tid.from2200;
@@ -1016,7 +1016,7 @@ namespace Test
 
             else if (type == "HELG")
             {
-                if (sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                if (sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                 {
                     OB_Kostnader[iMånad].fOBHelgNattMot += Tid.to0600;
                     OB_Kostnader[iMånad].fJourOBHelgNattMot += Tid.JourTo0600;
@@ -1101,7 +1101,7 @@ namespace Test
                     OB_Kostnader[iMånad].fSovandeJourVard += Tid.JourTo0700 - Tid.JourTo0600 + Tid.Jourfrom2200;
                     OB_Kostnader[iMånad].fSovandeJourHelg += Tid.JourTo0600;
 
-                    if (sFörbund == "Vårdföretagarna" || sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                    if (sFörbund == "Vårdföretagarna" || sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                     {
                         OB_Kostnader[iMånad].fOBBeredHelgP1 += Tid.BeredTo0600;
                         OB_Kostnader[iMånad].fOBBeredVardP1 += Tid.fBeredTot - Tid.BeredTo0600;
@@ -1128,7 +1128,7 @@ namespace Test
                     OB_Kostnader[iMånad].fSovandeJourVard += Tid.JourTo0700 - Tid.JourTo0600;
                     OB_Kostnader[iMånad].fSovandeJourHelg += Tid.JourTo0600 + Tid.Jourfrom2200;
 
-                    if (sFörbund == "Vårdföretagarna" || sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                    if (sFörbund == "Vårdföretagarna" || sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                     {
                         OB_Kostnader[iMånad].fOBBeredVardP1 += Tid.fBeredTot - Tid.Beredfrom2200 - Tid.BeredTo0600;
                         OB_Kostnader[iMånad].fOBBeredHelgP1 += Tid.Beredfrom2200 + Tid.BeredTo0600;
@@ -1160,7 +1160,7 @@ namespace Test
                     OB_Kostnader[iMånad].fSovandeJourVard += Tid.JourTo0700 - Tid.JourTo0600 + Tid.Jourfrom2200;
                     OB_Kostnader[iMånad].fSovandeJourHelg += Tid.JourTo0600;
 
-                    if (sFörbund == "Vårdföretagarna" || sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                    if (sFörbund == "Vårdföretagarna" || sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                     {
                         OB_Kostnader[iMånad].fOBBeredHelgP1 += Tid.BeredTo0600;
                         OB_Kostnader[iMånad].fOBBeredVardP1 += Tid.fBeredTot - Tid.BeredTo0600;
@@ -1184,7 +1184,7 @@ namespace Test
                 {
                     //Vardag som infaller på lördag
 
-                    if (sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                    if (sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                     {
                         // For HÖK and the PAN agreements, a Saturday is split into weekend night
                         // (before 06:00 and after 22:00) and weekend day. The three normal parts
@@ -1211,7 +1211,7 @@ namespace Test
                 {
                     // A Sunday is followed by a workday, so only the hours before 06:00 count as
                     // weekend night. The hours after 22:00 stay in the day bucket.
-                    if (sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                    if (sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                     {
                        
                         OB_Kostnader[iMånad].fOBHelgNattMot += Tid.to0600;
@@ -1252,7 +1252,7 @@ namespace Test
                     OB_Kostnader[iMånad].fSovandeJourVard += Tid.JourTo0700 - Tid.JourTo0600 + Tid.Jourfrom2200;
                     OB_Kostnader[iMånad].fSovandeJourHelg += Tid.JourTo0600;
 
-                    if (sFörbund == "Vårdföretagarna" || sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                    if (sFörbund == "Vårdföretagarna" || sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                     {
                         OB_Kostnader[iMånad].fOBBeredHelgP1 += Tid.BeredTo0600;
                         OB_Kostnader[iMånad].fOBBeredVardP1 += Tid.fBeredTot - Tid.BeredTo0600;
@@ -1268,7 +1268,7 @@ namespace Test
                     // A Friday evening starts the weekend: from 19:00 the hours count as holiday.
                     // For HÖK and the PAN agreements, the hours after 22:00 go to the weekend
                     // night bucket.
-                    if (sFörbund == AvtalKommun.HÖK.ToString() || sFörbund == AvtalKommun.PAN.ToString() || sFörbund == AvtalKommun.PAN_Anhörig.ToString())
+                    if (sFörbund == OB.KFörb.HÖK.ToString() || sFörbund == OB.KFörb.PAN.ToString() || sFörbund == OB.KFörb.PAN_Anhörig.ToString())
                     {
                         OB_Kostnader[iMånad].fOBHelgNattMot += Tid.from2200;
                         OB_Kostnader[iMånad].fOBHelgP1 += Tid.from1900 - Tid.from2200;

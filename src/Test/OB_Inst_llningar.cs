@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using jsiSIE;
 
-using SagaLib;
 using KlientData;
 
 namespace Test
@@ -252,11 +251,11 @@ namespace Test
 
                     // A known municipal agreement gets only its own page. Any other value of
                     // sKommunAvtal gets the PAN, HÖK and Flex Alt. 2 pages.
-                    if (sKommunAvtal == KlientData.AvtalKommun.PAN.ToString())
+                    if (sKommunAvtal == OB.KFörb.PAN.ToString())
                         wndTabOB.Controls.Add(tabPagePAN);
-                    else if (sKommunAvtal == KlientData.AvtalKommun.PAN_Anhörig.ToString())
+                    else if (sKommunAvtal == OB.KFörb.PAN_Anhörig.ToString())
                         wndTabOB.Controls.Add(tabPagePAN_ANHOrig);
-                    else if (sKommunAvtal == KlientData.AvtalKommun.HÖK.ToString())
+                    else if (sKommunAvtal == OB.KFörb.HÖK.ToString())
                         wndTabOB.Controls.Add(tabPage_HÖK);
                     else
                     {
@@ -1126,10 +1125,9 @@ namespace Test
                 wndTextBeredHelgP1.Text = OBInställningar.ListFNamn[iLask][7] + ":";
                 wndTextBeredHelgP2.Text = OBInställningar.ListFNamn[iLask][7] + ":";
 
-                // Comparing an AvtalKommun name with a page Name that came from OB.KFörb only
-                // works while both enums use the same member names. For HÖK the on-call and
+                // The page Names come from OB.KFörb. For HÖK the on-call and
                 // standby labels mark these rates as percentages.
-                if (tabControl.SelectedTab.Name == KlientData.AvtalKommun.HÖK.ToString())
+                if (tabControl.SelectedTab.Name == OB.KFörb.HÖK.ToString())
                 {
                     wndTextJourVardagP1.Text  = OBInställningar.ListFNamn[iLask][4] + "(%):";
                     wndTextJourVardagP2.Text  = OBInställningar.ListFNamn[iLask][4] + "(%):";
@@ -1164,7 +1162,7 @@ namespace Test
 
 
                 // PAN keeps weekday on-call but hides weekend on-call and all standby rows.
-                if (tabControl.SelectedTab.Name == KlientData.AvtalKommun.PAN.ToString())
+                if (tabControl.SelectedTab.Name == OB.KFörb.PAN.ToString())
                 {
                     wndTextJourHelgP1.Visible = false;
                     wndTextJourHelgP2.Visible = false;
@@ -1180,8 +1178,8 @@ namespace Test
                     wndEditTextOBBeredHelgP2.Visible = false;
  
                 }
-                else if (tabControl.SelectedTab.Name == KlientData.AvtalKommun.PAN_Anhörig.ToString() ||
-                    tabControl.SelectedTab.Name == KlientData.HängAvtalKommun.Flex2.ToString())
+                else if (tabControl.SelectedTab.Name == OB.KFörb.PAN_Anhörig.ToString() ||
+                    tabControl.SelectedTab.Name == OB.KFörb.Flex2.ToString())
                 {
                     wndTextJourVardagP1.Visible = false;
                     wndTextJourVardagP2.Visible = false;

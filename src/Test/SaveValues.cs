@@ -6,6 +6,8 @@ using System.Drawing;
 
 namespace Test
 {
+    public enum Förbund { Kommunal = 3 } //Index i sFörbund
+
     [Serializable]
     public class SettingsValue
     {
@@ -260,6 +262,7 @@ namespace Test
         /// ListFHeltidsmått and ListAktiveraPeriod.
         /// </summary>
         public enum KFörb { PAN = 0, PAN_Anhörig = 1, HÖK = 2, Flex1 = 3, Flex2 = 4 }; //Kollektivavtal typer
+        public enum Konto { Kväll = 0, Natt = 1, Helg = 2, StorHelg = 3, JourVardag = 4, JourHelg = 5, BeredVardag = 6, BeredHelg = 7, HelgNattMot = 8, StorHelgNattMot = 9 }; //Kolumner i ListFTaxa och ListFKonto
         public DateTime DateNyAvtalsPeriod { get; set; }
 
         public string[] sFörbund = new string[] { "Vårdföretagarna", "KFO", "Ej kollektivavtal", "Kommunal" };

@@ -95,7 +95,7 @@ namespace Test
                 wndEditTextOBBeredHelgP2.Visible = true;
                 wndEditTextKontoOBBeredHelgP1.Visible = true;
 
-                if (sender2.SelectedTab.Name == KlientData.AvtalKommun.HÖK.ToString())
+                if (sender2.SelectedTab.Name == OB.KFörb.HÖK.ToString())
                 {
                     // This overwrites the ":" labels set above, so it must run after them. For HÖK
                     // the on-call and standby rates are shown as percentages rather than amounts.
@@ -116,7 +116,7 @@ namespace Test
                 // PAN hides weekend on-call and both standby rows but keeps weekday on-call.
                 // PAN_Anhörig and Flex2 hide every on-call and standby row. The hidden boxes are
                 // still filled below, so their stored values are kept and not cleared.
-                if (sender2.SelectedTab.Name == KlientData.AvtalKommun.PAN.ToString())
+                if (sender2.SelectedTab.Name == OB.KFörb.PAN.ToString())
                 {
                     wndTextJourHelgP1.Visible = false;
                     wndTextJourHelgP2.Visible = false;
@@ -135,8 +135,8 @@ namespace Test
                     wndEditTextOBBeredHelgP2.Visible = false;
                     wndEditTextKontoOBBeredHelgP1.Visible = false;
                 }
-                else if (sender2.SelectedTab.Name == KlientData.AvtalKommun.PAN_Anhörig.ToString() ||
-                    sender2.SelectedTab.Name == KlientData.HängAvtalKommun.Flex2.ToString())
+                else if (sender2.SelectedTab.Name == OB.KFörb.PAN_Anhörig.ToString() ||
+                    sender2.SelectedTab.Name == OB.KFörb.Flex2.ToString())
                 {
                     wndTextJourVardagP1.Visible = false;
                     wndTextJourVardagP2.Visible = false;
@@ -193,8 +193,8 @@ namespace Test
                 wndEditTextKontoOBNattP1.Text = string.Format("{0}", SettingValues.OBInställningar.ListFKonto[Tab][(int)OB.Konto.Natt]);
                 wndEditTextKontoOBHelgP1.Text = string.Format("{0}", SettingValues.OBInställningar.ListFKonto[Tab][(int)OB.Konto.Helg]);
                 wndEditTextKontoOBStorHelgP1.Text = string.Format("{0}", SettingValues.OBInställningar.ListFKonto[Tab][(int)OB.Konto.StorHelg]);
-                wndEditTextKontoOBJourHelgP1.Text = string.Format("{0}", SettingValues.OBInställningar.ListFKonto[Tab][(int)OB.Konto.JourVardag]);
-                wndEditTextKontoOBJourVarP1.Text = string.Format("{0}", SettingValues.OBInställningar.ListFKonto[Tab][(int)OB.Konto.JourHelg]);
+                wndEditTextKontoOBJourHelgP1.Text = string.Format("{0}", SettingValues.OBInställningar.ListFKonto[Tab][(int)OB.Konto.JourHelg]);
+                wndEditTextKontoOBJourVarP1.Text = string.Format("{0}", SettingValues.OBInställningar.ListFKonto[Tab][(int)OB.Konto.JourVardag]);
                 wndEditTextKontoOBBeredVarP1.Text = string.Format("{0}", SettingValues.OBInställningar.ListFKonto[Tab][(int)OB.Konto.BeredVardag]);
                 wndEditTextKontoOBBeredHelgP1.Text = string.Format("{0}", SettingValues.OBInställningar.ListFKonto[Tab][(int)OB.Konto.BeredHelg]);
                 wndEditTextKontoOBHelgNattMotP1.Text = string.Format("{0}", SettingValues.OBInställningar.ListFKonto[Tab][(int)OB.Konto.HelgNattMot]);

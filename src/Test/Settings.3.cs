@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using AcroPDFLib;
 using jsiSIE;
-using ErsättningSIE;
 namespace Test
 {
     public partial class Settings : System.Windows.Forms.Form

@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using KlientData;
+using Test;
+using Xunit;
+
+namespace Tests
+{
+    public class HuvudfönsterTest : IArbetsmapp
+    {
+        static Huvudfönster NyttFönster()
+        {
+            return new Huvudfönster(Program.LäsLicens("License.bin"));
+        }
+
+        [Fact]
+        public void KunderOchBudgetarFinnsKvarEfterOmstart()
+        {
+            Huvudfönster fönster = NyttFönster();
+            Klient kund = new Klient(new System.ComponentModel.BindingList<Budget>(), "Anna", "100", "", null);
+            kund.BudgetList.Add(fönster.NyBudget("Budget 2026", new DateTime(2026, 1, 1), new DateTime(2026, 12, 31)));
+            fönster.Kunder.Add(kund);
+            fönster.SparaKunder();
+
+            Klient läst = NyttFönster().Kunder.Single();
+            Assert.Equal("100, Anna", läst.ToString());
+            Assert.NotEqual(new DateTime(), läst.SenastSparad);
+            Budget budget = läst.BudgetList.Single();
+            Assert.Equal("Budget 2026", budget.sBudgetName);
+            Assert.Equal(fönster.settings.SettingValues.dAssistansBelopp, budget.dAssistansBelopp);
+            Assert.NotSame(fönster.settings.SettingValues.OBInställningar, fönster.Kunder[0].BudgetList[0].OBInställningar);
+        }
+
+        [Fact]
+        public void BeräkningGerMånadensTimmarOchPrissattOB()
+        {
+            Huvudfönster fönster = NyttFönster();
+            Budget budget = fönster.NyBudget("Februari", new DateTime(2026, 2, 1), new DateTime(2026, 2, 28));
+            // En schemavecka med en assistent 08:00-16:00 varje dag.
+            List<List<string>> rader = new List<List<string>>();
+            for (int dag = 0; dag < 8; dag++)
+            {
+                List<string> rad = new List<string> { "", "" };
+                for (int kvart = 0; kvart < 96; kvart++)
+                    rad.Add(dag < 7 && kvart >= 32 && kvart < 64 ? "1" : "");
+                rader.Add(rad);
+            }
+            budget.SchemaData = new KalenderData(1, 0, 0, new List<string>(), rader, null);
+
+            List<OB_Kostnad> månader = fönster.Beräkna(budget);
+
+            OB_Kostnad februari = månader.Single();
+            Assert.Equal(28 * 8, februari.fTotAntalTimmar);
+            Assert.Equal(28 * 8, budget.dOrdArbetsTidTimmar);
+            Assert.Equal(28 * 8, budget.dTotSchemaAntalTimmar);
+            // Åtta helgdagar i februari 2026, prissatta med förbundets helgtaxa.
+            Assert.Equal(8 * 8, februari.fOBHelgP1);
+            Assert.Equal(64 * budget.OBInställningar.dOBKostnadP1[0, 2], februari.dOBHelgSum);
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Windows.Forms;
+using SerialKeyGenerator;
+using Test;
+using Xunit;
+
+namespace Tests
+{
+    public class InställningarTest : IArbetsmapp
+    {
+        [Fact]
+        public void SparaStängSparasOchLäsesIgenVidNästaStart()
+        {
+            Settings settings = new Settings(Program.LäsLicens("License.bin"));
+            Fält<TextBox>(settings, "wndEditTextFöretag").Text = "Assistans AB";
+            Anropa(settings, "wndButtonSave_Click", null, EventArgs.Empty);
+
+            Assert.True(File.Exists("Settings.bin"));
+            Assert.Equal("Assistans AB", new Settings(Program.LäsLicens("License.bin")).SettingValues.sFöretag);
+        }
+
+        [Fact]
+        public void UtanLicensÄrNätverksflikenAvstängd()
+        {
+            SerialKey License = Program.LäsLicens("License.bin");
+            Assert.Equal(0, License.iRevision);
+            AssertNätverkAvstängt(new Settings(License));
+        }
+
+        [Fact]
+        public void FelNyckelGerIngenLicens()
+        {
+            SerialKey Sparad = Program.LäsLicens("saknas.bin");
+            Sparad.sSerial = "17";
+            Sparad.sInputKey = "ABCDEFGHIJK";
+            using (Stream binFile = File.Open("License.bin", FileMode.Create))
+                new BinaryFormatter().Serialize(binFile, Sparad);
+
+            SerialKey License = Program.LäsLicens("License.bin");
+            Assert.Equal("17", License.sSerial);
+            Assert.Equal(0, License.iRevision);
+            Assert.Equal(0, License.iUsers);
+            AssertNätverkAvstängt(new Settings(License));
+        }
+
+        static void AssertNätverkAvstängt(Settings settings)
+        {
+            Assert.False(settings.NetworkSettings.NetworkMode);
+            foreach (Control control in Fält<TabControl>(settings, "GrundInställningar").TabPages[4].Controls)
+                Assert.False(control.Enabled);
+        }
+    }
+}

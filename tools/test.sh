@@ -1,0 +1,7 @@
+#!/bin/bash
+# Builds and runs the tests under Mono; the forms need a display, so they run under xvfb-run.
+set -e
+cd "$(dirname "$0")/.."
+bash tools/setup.sh
+export MONO_IOMAP=all
+xvfb-run -a dotnet test tests/Tests.csproj
