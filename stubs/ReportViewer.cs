@@ -158,8 +158,7 @@ namespace Microsoft.Reporting.WinForms
                 text.AppendLine();
             }
 
-            AppendSources(text, "", LocalReport.DataSources);
-
+            // The subreports are processed first: the forms' handlers may set figures of the main data.
             List<string> subreports;
             try
             {
@@ -171,8 +170,12 @@ namespace Microsoft.Reporting.WinForms
                 text.AppendLine("Rapportdefinitionen kunde inte läsas: " + ex.Message);
                 text.AppendLine();
             }
+            var subText = new StringBuilder();
             foreach (string sub in subreports)
-                AppendSources(text, sub + ": ", LocalReport.RaiseSubreportProcessing(sub));
+                AppendSources(subText, sub + ": ", LocalReport.RaiseSubreportProcessing(sub));
+
+            AppendSources(text, "", LocalReport.DataSources);
+            text.Append(subText);
 
             view.Text = text.ToString().Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
             view.Select(0, 0);

@@ -4,4 +4,6 @@ set -e
 cd "$(dirname "$0")/.."
 bash tools/setup.sh
 export MONO_IOMAP=all
+# The program is Swedish: numbers and dates are read and shown in the Swedish culture.
+export LANG=sv_SE.UTF-8
 xvfb-run -a dotnet test tests/Tests.csproj

@@ -193,7 +193,7 @@ namespace Test
                 return;
             SaveFileDialog fd = new SaveFileDialog();
             fd.Filter = "Kundfil (*.bin)|*.bin";
-            fd.FileName = "Kunder.bin";
+            fd.FileName = "Kundexport.bin";
             if (fd.ShowDialog(this) == DialogResult.OK)
                 SparaExport(Valda, fd.FileName);
         }
