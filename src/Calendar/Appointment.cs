@@ -29,9 +29,7 @@ namespace Calendar
             }
         }
 
-        /// <summary>
-        /// Set after StartDate: an end at 00:00 of the next day is stored as 23:59.
-        /// </summary>
+        // Set after StartDate: 00:00 of the next day is stored as 23:59.
         public DateTime EndDate
         {
             get { return m_Schemadata != null ? m_Schemadata.endTime : m_EndDate; }

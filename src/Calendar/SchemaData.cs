@@ -5,10 +5,9 @@ using System.Drawing;
 namespace Calendar
 {
     /// <summary>
-    /// A time interval of one day in the week of year 1 (0001-01-01 is Monday). Used both for
-    /// required time (iNrOfPersonal = staff needed, empty PersonalSchemaList) and for the data of
-    /// a shift. iTypeOfTime: 0 = normal, 1 = jour, 2 = beredskap. An end of 24:00 is held as 23:59
-    /// of the same day.
+    /// An interval of one day in the week of year 1 (0001-01-01 is a Monday): required time
+    /// (iNrOfPersonal = staff needed) or a shift's data. iTypeOfTime: 0 normal, 1 jour,
+    /// 2 beredskap. An end of 24:00 is held as 23:59 of the same day.
     /// </summary>
     [Serializable()]
     public class SchemaData : ICloneable
@@ -28,10 +27,7 @@ namespace Calendar
             this.PersonalSchemaList = PersonalSchemaList ?? new List<PersonalSchema>();
         }
 
-        /// <summary>
-        /// The interval as minutes since 0001-01-01 on the x axis (height 1), so IntersectsWith
-        /// tells whether two intervals overlap. Touching intervals do not.
-        /// </summary>
+        // Minutes since 0001-01-01 on the x axis: IntersectsWith tells overlap (touching is none).
         public Rectangle Rec
         {
             get
@@ -42,9 +38,7 @@ namespace Calendar
             }
         }
 
-        /// <summary>
-        /// The length, with an end at 23:59 counted as 24:00, so 16:00-24:00 gives 8 h.
-        /// </summary>
+        // 23:59 counts as 24:00, so 16:00-24:00 gives 8 h.
         public TimeSpan GetTimeLength()
         {
             return Slut(endTime) - startTime;
@@ -67,9 +61,7 @@ namespace Calendar
             return clone;
         }
 
-        /// <summary>
-        /// "07:00-16:00 Anna Svensson, Okänd Person"
-        /// </summary>
+        // "07:00-16:00 Anna Svensson, Okänd Person"
         public override string ToString()
         {
             string s = startTime.ToString("HH:mm") + "-" + Klocka(endTime);
@@ -78,9 +70,7 @@ namespace Calendar
             return s;
         }
 
-        /// <summary>
-        /// 00:00 of the next day (Pass turns "24:00" into that) becomes 23:59 of the start day.
-        /// </summary>
+        // 00:00 of the next day (Pass makes "24:00" so) becomes 23:59 of the start day.
         public static DateTime Normalisera(DateTime start, DateTime end)
         {
             if (end.Ticks > start.Ticks && end == start.Date.AddDays(1))
@@ -88,9 +78,7 @@ namespace Calendar
             return end;
         }
 
-        /// <summary>
-        /// An end time as a real point in time: 23:59 means midnight.
-        /// </summary>
+        // An end time as a point in time: 23:59 means midnight.
         public static DateTime Slut(DateTime end)
         {
             if (end.Hour == 23 && end.Minute == 59)
@@ -98,9 +86,7 @@ namespace Calendar
             return end;
         }
 
-        /// <summary>
-        /// An end time as text, 23:59 shown as 24:00.
-        /// </summary>
+        // An end time as text, 23:59 shown as 24:00.
         public static string Klocka(DateTime end)
         {
             if (end.Hour == 23 && end.Minute == 59)
