@@ -139,7 +139,14 @@ namespace Tests
             NyKund("Anna Andersson", "100");
             Klient Bo = NyKund("Bo Berg", "200");
 
-            Fönster.SparaExport(new List<Klient> { Bo }, "Export.bin");
+            // Exportdialogen som knappen öppnar: avmarkera alla, markera Bo, fortsätt.
+            List<Klient> Valda = new List<Klient>();
+            Export dlg = new Export(Fönster.Kunder, Valda);
+            Anropa(dlg, "wndButtonAvmarkeraAlla_Click", null, EventArgs.Empty);
+            CheckedListBox lista = Fält<CheckedListBox>(dlg, "wndCheckListKunder");
+            lista.SetItemChecked(lista.Items.IndexOf(Bo), true);
+            Anropa(dlg, "wndButtonFortsätt_Click", null, EventArgs.Empty);
+            Huvudfönster.SparaKunder(Valda, "Export.bin");
 
             using (Stream binFile = File.Open("Export.bin", FileMode.Open))
             {

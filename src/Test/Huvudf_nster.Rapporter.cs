@@ -195,26 +195,7 @@ namespace Test
             fd.Filter = "Kundfil (*.bin)|*.bin";
             fd.FileName = "Kundexport.bin";
             if (fd.ShowDialog(this) == DialogResult.OK)
-                SparaExport(Valda, fd.FileName);
-        }
-
-        /// <summary>
-        /// Sparar de valda kunderna i samma format som kundfilen.
-        /// </summary>
-        internal void SparaExport(List<Klient> Valda, string sFil)
-        {
-            try
-            {
-                using (Stream binFile = File.Open(sFil, FileMode.Create))
-                {
-                    System.Runtime.Serialization.Formatters.Binary.BinaryFormatter binaryFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                    binaryFormatter.Serialize(binFile, Valda);
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.ToString());
-            }
+                SparaKunder(Valda, fd.FileName);
         }
 
         /// <summary>

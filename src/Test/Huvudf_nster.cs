@@ -78,12 +78,20 @@ namespace Test
                 kund.sVerSparadAV = Application.ProductVersion;
                 kund.sSerieNrSparadAv = License.sSerial;
             }
+            SparaKunder(Kunder, KundFil);
+        }
+
+        /// <summary>
+        /// Skriver kunderna till filen (BinaryFormatter), som kundfilen och exporten.
+        /// </summary>
+        internal static void SparaKunder(List<Klient> Lista, string sFil)
+        {
             try
             {
-                using (Stream binFile = File.Open(KundFil, FileMode.Create))
+                using (Stream binFile = File.Open(sFil, FileMode.Create))
                 {
                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter binaryFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                    binaryFormatter.Serialize(binFile, Kunder);
+                    binaryFormatter.Serialize(binFile, Lista);
                 }
             }
             catch (Exception ex)
