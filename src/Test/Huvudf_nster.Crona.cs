@@ -95,7 +95,8 @@ namespace Test
                 throw new FormatException("Ingen personal (person) i " + sPersonalFil);
 
             List<AnstBruk> ListAnstBruk = new List<AnstBruk>();
-            string[] Rader = LäsText(sKundregister).Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
+            // Kundregistret är en Windowsfil (ANSI); en UTF-8-fil med BOM känns igen av ReadAllLines.
+            string[] Rader = File.ReadAllLines(sKundregister, Encoding.GetEncoding(1252));
             for (int i = 0; i < Rader.Length; i++)
             {
                 if (Rader[i].Trim() == "")
@@ -137,22 +138,6 @@ namespace Test
         {
             XElement e = p.Elements().FirstOrDefault(x => x.Name.LocalName == sNamn);
             return e == null ? "" : e.Value.Trim();
-        }
-
-        /// <summary>
-        /// Textfilen som UTF-8 om den är det, annars som Windows-1252 (ANSI från Windows).
-        /// </summary>
-        private static string LäsText(string sFil)
-        {
-            byte[] data = File.ReadAllBytes(sFil);
-            try
-            {
-                return new UTF8Encoding(false, true).GetString(data).TrimStart('\uFEFF');
-            }
-            catch (DecoderFallbackException)
-            {
-                return Encoding.GetEncoding(1252).GetString(data);
-            }
         }
     }
 }
