@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using KlientData;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -25,6 +27,23 @@ namespace Tests
         {
             Environment.CurrentDirectory = sFöre;
             try { Directory.Delete(sMapp, true); } catch (IOException) { }
+        }
+
+        /// <summary>
+        /// Behovet för en schemavecka: en assistent 08:00-16:00 de iDagar första dagarna (måndag först).
+        /// Veckan är 8 rader (dagarna och summaraden) med dag, tid och 96 kvartar.
+        /// </summary>
+        protected static KalenderData EnSchemavecka(int iDagar)
+        {
+            List<List<string>> rader = new List<List<string>>();
+            for (int dag = 0; dag < 8; dag++)
+            {
+                List<string> rad = new List<string> { "", "" };
+                for (int kvart = 0; kvart < 96; kvart++)
+                    rad.Add(dag < iDagar && kvart >= 32 && kvart < 64 ? "1" : "");
+                rader.Add(rad);
+            }
+            return new KalenderData(1, 0, 0, new List<string>(), rader, null);
         }
 
         /// <summary>Läser ett privat fält i ett av programmets fönster.</summary>

@@ -38,15 +38,7 @@ namespace Tests
             Huvudfönster fönster = NyttFönster();
             Budget budget = fönster.NyBudget("Februari", new DateTime(2026, 2, 1), new DateTime(2026, 2, 28));
             // En schemavecka med en assistent 08:00-16:00 varje dag.
-            List<List<string>> rader = new List<List<string>>();
-            for (int dag = 0; dag < 8; dag++)
-            {
-                List<string> rad = new List<string> { "", "" };
-                for (int kvart = 0; kvart < 96; kvart++)
-                    rad.Add(dag < 7 && kvart >= 32 && kvart < 64 ? "1" : "");
-                rader.Add(rad);
-            }
-            budget.SchemaData = new KalenderData(1, 0, 0, new List<string>(), rader, null);
+            budget.SchemaData = EnSchemavecka(7);
 
             List<OB_Kostnad> månader = fönster.Beräkna(budget);
 

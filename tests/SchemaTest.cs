@@ -18,15 +18,7 @@ namespace Tests
             Huvudfönster fönster = new Huvudfönster(Program.LäsLicens("License.bin"));
             Budget budget = fönster.NyBudget("Budget", new DateTime(2026, 1, 1), new DateTime(2026, 1, 31));
             // En schemavecka där måndagen behöver en assistent 08:00-16:00.
-            List<List<string>> rader = new List<List<string>>();
-            for (int dag = 0; dag < 8; dag++)
-            {
-                List<string> rad = new List<string> { "", "" };
-                for (int kvart = 0; kvart < 96; kvart++)
-                    rad.Add(dag == 0 && kvart >= 32 && kvart < 64 ? "1" : "");
-                rader.Add(rad);
-            }
-            budget.SchemaData = new KalenderData(1, 0, 0, new List<string>(), rader, null);
+            budget.SchemaData = EnSchemavecka(1);
             budget.PersonalList.Add(new Personal("Svensson", "Anna", 25000, "Tillsvidare", 30, 100, 0, 0, 0, 0));
 
             // Som huvudfönstret öppnar schemat: veckolistan delas med budgeten.

@@ -18,8 +18,6 @@ namespace Test
     /// </summary>
     public partial class Huvudfönster
     {
-        const string sHelaBudgetperioden = "Hela budgetperioden";
-
         partial void Budgetrapport()
         {
             if (Kund != null && Budget != null)
@@ -106,8 +104,7 @@ namespace Test
             {
                 Budget budget = item.budget;
                 List<OB_Kostnad> OBkost = Beräkna(budget);
-                decimal dBudgetResultat = budget.CalcResultat(budget, OBkost, settings.SettingValues.ListKostnadsTypFkassa,
-                    budget.OBInställningar.sValtFörbund == Förbund.Kommunal.ToString(), sHelaBudgetperioden);
+                decimal dBudgetResultat = BeräknaResultat(budget, OBkost);
                 BudgetLista.Add(new RapportBudget(item.ToString(), budget.BudgetDateFrom.ToString("d", sv) + " - " + budget.BudgetDateTo.ToString("d", sv),
                     budget.CalcAntalTimmarFK(), budget.dTotSchemaAntalTimmar, budget.sUpprättadAv, dBudgetResultat));
                 KostnadKonto.AddKostKontoListToList(KostList, KostnadKonto.CreateKostnadKontoLista(budget, OBkost, settings, sHelaBudgetperioden));
@@ -169,11 +166,10 @@ namespace Test
         internal void SkrivFörhöjdErsättning(Klient kund, Budget budget, List<OB_Kostnad> OBkost, string sMånad)
         {
             OB_Kostnad Månad = OBkost.Find(x => x.sMonth == sMånad);
-            bool bKommunal = budget.OBInställningar.sValtFörbund == Förbund.Kommunal.ToString();
             decimal[] dSumKostFKTyp = new decimal[7];
             for (int i = 0; i < 6; i++)
             {
-                dSumKostFKTyp[i] = budget.CalcKostnadsTyp(OBkost, settings.SettingValues.ListKostnadsTypFkassa[i], bKommunal, sMånad);
+                dSumKostFKTyp[i] = budget.CalcKostnadsTyp(OBkost, settings.SettingValues.ListKostnadsTypFkassa[i], Kommunal(budget), sMånad);
                 dSumKostFKTyp[6] += dSumKostFKTyp[i];
             }
             decimal dAssistans = (decimal)Månad.fTotAntalTimmar;

@@ -18,6 +18,7 @@ namespace Test
         public SerialKey License;
         public Settings settings;
         public List<Klient> Kunder = new List<Klient>();
+        const string sHelaBudgetperioden = "Hela budgetperioden";
 
         private ListBox wndListKunder;
         private ListBox wndListBudgetar;
@@ -377,9 +378,7 @@ namespace Test
         {
             List<OB_Kostnad> OB_KostMånad = new List<OB_Kostnad>();
             float fNormal = 0, fJour = 0, fBeredskap = 0;
-            string sFörbund = budget.OBInställningar.sValtFörbund;
-            if (sFörbund == Förbund.Kommunal.ToString())
-                sFörbund = budget.sAvtal ?? "";
+            string sFörbund = Kommunal(budget) ? budget.sAvtal ?? "" : budget.OBInställningar.sValtFörbund;
             budget.SchemaData.CalcKalenderTime(ref fNormal, ref fJour, ref fBeredskap, budget.BudgetDateFrom, budget.BudgetDateTo,
                 OB_KostMånad, sFörbund, budget.SchemaData.ListSpecPeriodVeckor, budget.PersonalList, budget.SchemaPassVeckor,
                 budget.iStartVecka, budget.bIndividSchema);
@@ -398,6 +397,22 @@ namespace Test
         }
 
         /// <summary>
+        /// Budgetar under kommunalt förbund räknar med sitt kommunala avtal.
+        /// </summary>
+        private static bool Kommunal(Budget budget)
+        {
+            return budget.OBInställningar.sValtFörbund == Förbund.Kommunal.ToString();
+        }
+
+        /// <summary>
+        /// Budgetens resultat för hela budgetperioden: intäkter minus FK:s alla kostnadstyper.
+        /// </summary>
+        private decimal BeräknaResultat(Budget budget, List<OB_Kostnad> OB_KostMånad)
+        {
+            return budget.CalcResultat(budget, OB_KostMånad, settings.SettingValues.ListKostnadsTypFkassa, Kommunal(budget), sHelaBudgetperioden);
+        }
+
+        /// <summary>
         /// Visar den valda budgetens timmar och resultat.
         /// </summary>
         private void VisaResultat()
@@ -410,9 +425,7 @@ namespace Test
             }
             try
             {
-                List<OB_Kostnad> OB_KostMånad = Beräkna(budget);
-                decimal dResultat = budget.CalcResultat(budget, OB_KostMånad, settings.SettingValues.ListKostnadsTypFkassa,
-                    budget.OBInställningar.sValtFörbund == Förbund.Kommunal.ToString(), "Hela budgetperioden");
+                decimal dResultat = BeräknaResultat(budget, Beräkna(budget));
                 wndTextResultat.Text = "Beslutade timmar: " + budget.CalcAntalTimmarFK().ToString("0.##") + Environment.NewLine
                     + "Schemalagda timmar: " + budget.dTotSchemaAntalTimmar.ToString("0.##") + Environment.NewLine
                     + "Ordinarie arbetstid: " + budget.dOrdArbetsTidTimmar.ToString("0.##") + " tim" + Environment.NewLine
