@@ -50,5 +50,31 @@ namespace Tests
             Assert.Equal(8 * 8, februari.fOBHelgP1);
             Assert.Equal(64 * budget.OBInställningar.dOBKostnadP1[0, 2], februari.dOBHelgSum);
         }
+
+        [Fact]
+        public void BeräkningPrissätterMedBudgetensEgetAvtal()
+        {
+            Huvudfönster fönster = NyttFönster();
+            Budget budget = fönster.NyBudget("Februari", new DateTime(2026, 2, 1), new DateTime(2026, 2, 28));
+            budget.SchemaData = EnSchemavecka(7);
+            // Budgeten gjordes under Vårdföretagarna; inställningarna har sedan bytt till KFO.
+            fönster.settings.SettingValues.OBInställningar.sValtFörbund = "KFO";
+            budget.OBInställningar.dOBKostnadP1[0, 2] = 123.45m;
+
+            Assert.Equal(64 * 123.45m, fönster.Beräkna(budget).Single().dOBHelgSum);
+        }
+
+        [Fact]
+        public void NätverkslagringUtanHuvudmappAnvänderArbetsmappensKunder()
+        {
+            Huvudfönster fönster = NyttFönster();
+            fönster.settings.NetworkSettings.NetworkMode = true;
+            fönster.Kunder.Add(new Klient(new System.ComponentModel.BindingList<Budget>(), "Anna", "100", "", null));
+            fönster.SparaKunder();
+            fönster.LäsKunder();
+
+            Assert.True(System.IO.File.Exists("Kunder.bin"));
+            Assert.Equal("100, Anna", fönster.Kunder.Single().ToString());
+        }
     }
 }

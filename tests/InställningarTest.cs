@@ -45,6 +45,19 @@ namespace Tests
             AssertNätverkAvstängt(new Settings(License));
         }
 
+        [Fact]
+        public void AvbrytUtanLicensLåterNätverkslagringVaraAvstängd()
+        {
+            Settings settings = new Settings(Program.LäsLicens("License.bin"));
+            settings.NetworkSettings.NetworkMode = true;
+            settings.NetworkSettings.MainFilePath = sMapp;
+            settings.Save_Network_Data();
+
+            Anropa(settings, "wndButtonCancel_Click", null, EventArgs.Empty);
+
+            Assert.False(settings.NetworkSettings.NetworkMode);
+        }
+
         static void AssertNätverkAvstängt(Settings settings)
         {
             Assert.False(settings.NetworkSettings.NetworkMode);

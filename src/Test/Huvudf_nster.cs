@@ -39,13 +39,13 @@ namespace Test
 
         #region Kunder
         /// <summary>
-        /// Kundfilen ligger i arbetsmappen, eller i nätverkets huvudmapp när nätverkslagring är på.
+        /// Kundfilen ligger i arbetsmappen, eller i nätverkets huvudmapp när nätverkslagring är på och en huvudmapp är vald.
         /// </summary>
         public string KundFil
         {
             get
             {
-                if (settings.NetworkSettings.NetworkMode)
+                if (settings.NetworkSettings.NetworkMode && settings.NetworkSettings.MainFilePath != null)
                     return Path.Combine(settings.NetworkSettings.MainFilePath, "Kunder.bin");
                 return "Kunder.bin";
             }
@@ -387,7 +387,7 @@ namespace Test
 
             decimal dPension = 0, dSLP = 0, dSociala = 0;
             budget.CalcSnittPensionSLPSociala(ref dPension, ref dSLP, ref dSociala, settings.SettingValues);
-            int iValtFörbund = settings.GetFörbIndexInklKommunal();
+            int iValtFörbund = settings.GetFörbIndexInklKommunal(budget.OBInställningar.sValtFörbund);
             if (budget.bIndividSchema)
                 OB_Kostnad.CalcOBKostnadIndividSchema(budget.OBInställningar, OB_KostMånad, iValtFörbund, budget.PersonalList, budget.BudgetDateTo);
             else

@@ -256,10 +256,7 @@ namespace Test
         private void wndButtonCancel_Click(object sender, System.EventArgs e)
         {
             Load_Network_Data();
-            if (this.NetworkSettings.NetworkSettingsMode)
-                Load_Data(this.NetworkSettings.SettingsFilePath);
-            else
-                Load_Data();
+            CheclLicenseAndLoadData();
             UpdateDialog();
             this.Close();
         }
