@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using SerialKeyGenerator;
@@ -19,6 +20,22 @@ namespace Tests
 
             Assert.True(File.Exists("Settings.bin"));
             Assert.Equal("Assistans AB", new Settings(Program.LäsLicens("License.bin")).SettingValues.sFöretag);
+        }
+
+        [Fact]
+        public void InställningsfilSomInteGårAttLäsaSkrivsInteÖver()
+        {
+            Settings settings = new Settings(Program.LäsLicens("License.bin"));
+            Fält<TextBox>(settings, "wndEditTextFöretag").Text = "Assistans AB";
+            Anropa(settings, "wndButtonSave_Click", null, EventArgs.Empty);
+            // Filen blir avbruten mitt i, som efter en kopiering som inte gick klart.
+            byte[] Sparad = File.ReadAllBytes("Settings.bin");
+            File.WriteAllBytes("Settings.bin", Sparad.Take(Sparad.Length / 2).ToArray());
+            byte[] Avbruten = File.ReadAllBytes("Settings.bin");
+
+            new Settings(Program.LäsLicens("License.bin"));
+
+            Assert.Equal(Avbruten, File.ReadAllBytes("Settings.bin"));
         }
 
         [Fact]

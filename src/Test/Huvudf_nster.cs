@@ -58,6 +58,7 @@ namespace Test
                 using (Stream binFile = File.Open(KundFil, FileMode.Open))
                 {
                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter binaryFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    binaryFormatter.Binder = new SparadFilBinder();
                     Kunder = (List<Klient>)binaryFormatter.Deserialize(binFile);
                 }
             }

@@ -101,8 +101,9 @@ namespace Test
                     iValtFörbund = 0;
 
                 }
-                else if (OBInställningar.sValtFörbund == sFörbund[1])
+                else if (OBInställningar.sValtFörbund == sFörbund[1] || OBInställningar.sValtFörbund == sFörbund[2])
                 {
+                    // Ej kollektivavtal uses the KFO row, as GetFörbIndex gives.
                     wndTabOB.Visible = false;
 
                     wndTextOBKvällP1.Text = OBInställningar.KFO[0] + ":";
@@ -1037,9 +1038,8 @@ namespace Test
             {
                 string file = "OBInst.pdf";
 
-                ShowPdf PDFform = new ShowPdf(file, "Hjälp");
-
-                PDFform.ShowDialog();
+                using (ShowPdf PDFform = new ShowPdf(file, "Hjälp"))
+                    PDFform.ShowDialog();
             }
             catch
             {

@@ -336,7 +336,7 @@ namespace Test
         public OB(OB OBInställningar)
         {
             DateNyAvtalsPeriod = OBInställningar.DateNyAvtalsPeriod;
-            OBInställningar.sFörbund = sFörbund;
+            sFörbund = OBInställningar.sFörbund;
             FListUpdate();
             ListFTaxa = OBInställningar.ListFTaxa;
             // The rate lists and the account lists are assigned by reference, so this object and
@@ -481,6 +481,35 @@ namespace Test
         {
             NetworkMode = false;
             NetworkSettingsMode = false;
+        }
+    }
+
+    /// <summary>
+    /// Lets BinaryFormatter read only the types that the settings and customer files hold: the
+    /// program's own types, lists and arrays of them and of simple values, and the logo's Bitmap.
+    /// Any other type in the file stops the read.
+    /// </summary>
+    public class SparadFilBinder : System.Runtime.Serialization.SerializationBinder
+    {
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type typ = Type.GetType(typeName + ", " + assemblyName);
+            if (!Tillåten(typ))
+                throw new System.Runtime.Serialization.SerializationException("Otillåten typ i filen: " + typeName);
+            return typ;
+        }
+
+        static bool Tillåten(Type typ)
+        {
+            if (typ == null)
+                return false;
+            if (typ.IsArray)
+                return Tillåten(typ.GetElementType());
+            if (typ.IsGenericType)
+                return (typ.GetGenericTypeDefinition() == typeof(List<>) || typ.GetGenericTypeDefinition() == typeof(System.ComponentModel.BindingList<>))
+                    && Tillåten(typ.GetGenericArguments()[0]);
+            return typ.Assembly == typeof(SparadFilBinder).Assembly || typ.IsPrimitive || typ == typeof(string) || typ == typeof(decimal)
+                || typ == typeof(DateTime) || typ == typeof(TimeSpan) || typ == typeof(Bitmap);
         }
     }
 }

@@ -120,8 +120,10 @@ namespace Test
                 {
                     wndTextJourHelgP1.Visible = false;
                     wndTextJourHelgP2.Visible = false;
+                    wndTextKontoJourHelg.Visible = false;
                     wndEditTextOBJourHelgP1.Visible = false;
                     wndEditTextOBJourHelgP2.Visible = false;
+                    wndEditTextKontoOBJourHelgP1.Visible = false;
                     wndTextBeredVardagP1.Visible = false;
                     wndTextBeredVardagP2.Visible = false;
                     wndTextKontoBeredVardag.Visible = false;

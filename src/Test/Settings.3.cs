@@ -439,9 +439,8 @@ namespace Test
 
         private void wndDatePickerFrom_ValueChanged(object sender, EventArgs e)
         {
-            // DateNyAvtalsPeriod is written on every change, even when a tab index is active, so
-            // it always holds the last date picked. The else branch writes it a second time.
-            SettingValues.OBInställningar.DateNyAvtalsPeriod = wndDatePickerFrom.Value;
+            // A tab's date goes to that agreement only; DateNyAvtalsPeriod is the date of the
+            // single agreement table.
             if (m_iOBTabIndex >= 0)
             {
                 SettingValues.OBInställningar.ListDateNyPeriod[m_iOBTabIndex] = wndDatePickerFrom.Value;
@@ -489,19 +488,16 @@ namespace Test
         private void wndButtonKostnaderÄndra_Click_1(object sender, EventArgs e)
         {
 
-            // The description is written to the item before it is checked. A rejected empty value
-            // still replaces the stored text, and the type is only updated when every check
-            // passes.
-            tempKostnad.sKostnadsBeskrivning = wndTextKostnadBeskrivning.Text.ToString();
+            // The fields are checked before anything is written, so a rejected edit leaves the
+            // stored cost as it was.
             {
-                if (tempKostnad.sKostnadsBeskrivning.Length < 1)
+                if (wndTextKostnadBeskrivning.Text.Length < 1)
                 {
                         MessageBox.Show("Felaktigt inmatat värde i fält Kostnad!");
                 }
                 else
                 {
-                    tempKostnad.sKonto = wndEditTextKostnadsKonto.Text;
-                    if (tempKostnad.sKonto.Length < 1)
+                    if (wndEditTextKostnadsKonto.Text.Length < 1)
                     {
                         MessageBox.Show("Felaktigt inmatat värde i fält Konto!");
                     }
@@ -511,6 +507,8 @@ namespace Test
                     }
                     else
                     {
+                        tempKostnad.sKostnadsBeskrivning = wndTextKostnadBeskrivning.Text.ToString();
+                        tempKostnad.sKonto = wndEditTextKostnadsKonto.Text;
                         tempKostnad.sKostnadsTyp = wndComboKostnadsTyp.Text;
                         UpdateKostnader();
                     }
@@ -704,15 +702,15 @@ namespace Test
         {
             
             {
-                // The description is assigned before the empty check, so a rejected edit still
-                // changes the stored description until the list is reloaded.
-                tempIntäkt.sIntäktsBeskrivning = wndEditTextIntäktsBeskrivning.Text.ToString();
-                if (tempIntäkt.sIntäktsBeskrivning.Length < 1)
+                // The description is checked before it is stored, so a rejected edit leaves the
+                // stored income as it was.
+                if (wndEditTextIntäktsBeskrivning.Text.Length < 1)
                 {
                     MessageBox.Show("Felaktigt inmatat värde i fält Intäktsbeskrivning!");
                 }
                 else
                 {
+                    tempIntäkt.sIntäktsBeskrivning = wndEditTextIntäktsBeskrivning.Text.ToString();
                     tempIntäkt.sKonto = wndEditTextIntäktsKonto.Text;
                     UpdateIntäkter();
                 }

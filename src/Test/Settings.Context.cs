@@ -61,8 +61,8 @@ namespace Test
             try
             {
                 string PdfName = "Nätverk.pdf";
-                ShowPdf oPdfForm = new ShowPdf(PdfName, "Hjälp");
-                oPdfForm.ShowDialog();
+                using (ShowPdf oPdfForm = new ShowPdf(PdfName, "Hjälp"))
+                    oPdfForm.ShowDialog();
             }
             catch
             {

@@ -229,7 +229,9 @@ namespace Test
                         Flex_2TabPage.ResumeLayout(false);
 
                         wndTabOB.Controls.Add(PANTabPage);
+                        wndTabOB.Controls.Add(PANanhTabPage);
                         wndTabOB.Controls.Add(HÖKTabPage);
+                        wndTabOB.Controls.Add(Flex_1TabPage);
                         wndTabOB.Controls.Add(Flex_2TabPage);
 
                         ChangeTab(wndTabOB);
@@ -466,7 +468,16 @@ namespace Test
             System.Windows.Forms.DialogResult result = openFileDialogPic.ShowDialog();
             if (result == System.Windows.Forms.DialogResult.OK)
             {
-                System.Drawing.Image img = System.Drawing.Image.FromFile(openFileDialogPic.FileName);
+                System.Drawing.Image img;
+                try
+                {
+                    img = System.Drawing.Image.FromFile(openFileDialogPic.FileName);
+                }
+                catch
+                {
+                    System.Windows.Forms.MessageBox.Show("Felaktig bildfil!");
+                    return;
+                }
 
                 using (var baseImage = new System.Drawing.Bitmap(img.Width, img.Height))
                 {
@@ -476,6 +487,7 @@ namespace Test
                         gr.Clear(System.Drawing.Color.White);
                         gr.DrawImageUnscaled(img, 0, 0);
                     }
+                    img.Dispose();
                     img = new System.Drawing.Bitmap(baseImage);
                 }
                 SettingValues.PicLogo = img;

@@ -309,8 +309,9 @@ public partial class Settings : Form
 					binaryFormatter.Serialize(binFile, this.SettingValues);
 				}
 			}
-			catch( System.IO.IOException )
+			catch( System.IO.IOException IOex )
 			{
+				MessageBox.Show( IOex.ToString() );
 			}
 
 		}
@@ -363,8 +364,11 @@ public partial class Settings : Form
 			}
 			catch 
 			{
+				// En fil som finns men inte gick att läsa skrivs inte över med standardvärdena
+				SettingValues = new SettingsValue();
 				SettingValues.SetDefaultValues();
-				Save_Data();
+				if (!File.Exists("Settings.bin"))
+					Save_Data();
 			}
 
 		}
@@ -376,6 +380,7 @@ public partial class Settings : Form
 				{ 
 					// Use the BinaryFormatter object to deserialize the data from the stream into a new settings object 
 					System.Runtime.Serialization.Formatters.Binary.BinaryFormatter binaryFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter (); 
+					binaryFormatter.Binder = new SparadFilBinder();
 					SettingsValue settings = (SettingsValue)(binaryFormatter.Deserialize(binFile)); 
 					// Update 
 					SettingValues = settings; 
