@@ -39,6 +39,26 @@ namespace Tests
         }
 
         [Fact]
+        public void EnAnnanKostnadKanVäljasEfterDenFörsta()
+        {
+            using (Settings settings = new Settings(Program.LäsLicens("License.bin")))
+            {
+                settings.Show();
+                Fält<TabControl>(settings, "GrundInställningar").SelectedTab = Fält<TabPage>(settings, "tabPage2");
+                ListView Kostnader = Fält<ListView>(settings, "wndListKostnaderInfo");
+                ListViewItem Första = Kostnader.Items[0], Andra = Kostnader.Items[1];
+                Första.Focused = true;
+                Första.Selected = true;
+
+                Andra.Focused = true;
+                Andra.Selected = true;
+                Application.DoEvents();
+
+                Assert.Equal(Andra.Text, Fält<TextBox>(settings, "wndTextKostnadBeskrivning").Text);
+            }
+        }
+
+        [Fact]
         public void UtanLicensÄrNätverksflikenAvstängd()
         {
             SerialKey License = Program.LäsLicens("License.bin");

@@ -546,7 +546,9 @@ namespace Test
 
                 }
                 else
-                    UpdateKostnader();
+                    // Choosing another row first empties the selection; rebuilding the list then
+                    // would remove the row being chosen, so it waits until the choice is done.
+                    BeginInvoke(new MethodInvoker(delegate { if (wndListKostnaderInfo.SelectedItems.Count == 0) UpdateKostnader(); }));
             
         }
 
@@ -742,7 +744,7 @@ namespace Test
                     wndEditTextIntäktsKonto.Text = tempIntäkt.sKonto;
                 }
                 else
-                    UpdateIntäkter();
+                    BeginInvoke(new MethodInvoker(delegate { if (wndListViewIntäktInfo.SelectedItems.Count == 0) UpdateIntäkter(); }));
             
         }
 
