@@ -65,6 +65,24 @@ namespace Tests
         }
 
         [Fact]
+        public void ResultatVisasFörPersonPåOkäntKommunaltAvtalMedIndividuellaScheman()
+        {
+            Huvudfönster fönster = NyttFönster();
+            Budget budget = fönster.NyBudget("Februari", new DateTime(2026, 2, 1), new DateTime(2026, 2, 28));
+            budget.SchemaData = EnSchemavecka(7);
+            budget.bIndividSchema = true;
+            budget.OBInställningar.sValtFörbund = Förbund.Kommunal.ToString();
+            budget.PersonalList.Add(new Personal("Svensson", "Anna", 200, "Timlön", 40, 100, 0, 0, 0, 0, OB.KFörb.Flex1.ToString()));
+            Klient kund = new Klient(new System.ComponentModel.BindingList<Budget>(), "Anna", "100", "", null);
+            kund.BudgetList.Add(budget);
+            fönster.Kunder.Add(kund);
+
+            Anropa(fönster, "UppdateraKunder");
+
+            Assert.StartsWith("Beslutade timmar", Fält<System.Windows.Forms.Label>(fönster, "wndTextResultat").Text);
+        }
+
+        [Fact]
         public void NätverkslagringUtanHuvudmappAnvänderArbetsmappensKunder()
         {
             Huvudfönster fönster = NyttFönster();

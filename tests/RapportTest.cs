@@ -134,6 +134,24 @@ namespace Tests
         }
 
         [Fact]
+        public void SammanställningTarMedHelgnattstilläggen()
+        {
+            Budget Anna = NyKund("Anna Andersson", "100").BudgetList[0], Bo = NyKund("Bo Berg", "200").BudgetList[0];
+            foreach (Budget budget in new[] { Anna, Bo })
+            {
+                // Kommunalt PAN-avtal och behov även lördagar 22-24, som är helgnatt.
+                budget.OBInställningar.sValtFörbund = Förbund.Kommunal.ToString();
+                for (int j = 90; j < 98; j++)
+                    budget.SchemaData.ListRow[5][j] = "1";
+            }
+            List<SamListBoxItem> Valda = Fönster.Kunder.Select(k => new SamListBoxItem(k.sResultatEnhet, k.sNamn, k.BudgetList[0])).ToList();
+
+            List<OB_Kostnad> Månader = Fält<List<OB_Kostnad>>(Fönster.SkapaSammanställning(Valda), "OB_KostMånad");
+            // Fyra lördagar i februari 2015 med 2 tim helgnatt i varje budget, PAN:s taxa 58,40 kr.
+            Assert.Equal(2 * 4 * 2 * 58.4m, Månader[1].dOBHelgNattMotSum);
+        }
+
+        [Fact]
         public void ExportSkriverDeValdaKundernaSomKundfilen()
         {
             NyKund("Anna Andersson", "100");

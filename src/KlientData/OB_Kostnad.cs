@@ -430,9 +430,8 @@ namespace KlientData {
             foreach (Personal Person in PersonalList) {
                 if (iValtFörbund == 3) {  // Kollar individuellt kommunalt avtal.
 
-                    // Index 0 is kept when the person has no agreement string; an unrecognised
-                    // string gives -1 from GetAvtalIndexKommun, which then fails as a list index
-                    // below.
+                    // Index 0 is kept when the person has no agreement string or one that
+                    // GetAvtalIndexKommun does not recognise (-1).
                     int AvtalIndex = 0;  // Default PAN...
 
                     // The rate lists are rebuilt when any of them is null, before the first
@@ -443,6 +442,8 @@ namespace KlientData {
 
                     if (Person.sAvtalKommun != null)
                         AvtalIndex = OB_Kostnad.GetAvtalIndexKommun(Person.sAvtalKommun);
+                    if (AvtalIndex < 0)
+                        AvtalIndex = 0;
 
                     int j = 0;
                     // The sums are added with += to the person's own month object, so a second
@@ -811,8 +812,7 @@ namespace KlientData {
 
         /// <summary>
         /// Merges by month name: matching months have their hours and sums added to the existing
-        /// entry, and new months are added as the same object, not a copy. The night and
-        /// holiday-night sums are not carried over.
+        /// entry, and new months are added as the same object, not a copy.
         /// </summary>
         public static void AddOBKostListToList(List<OB_Kostnad> OBKostLista, List<OB_Kostnad> LäggTillOBKostLista) {
 
@@ -854,6 +854,8 @@ namespace KlientData {
                         Lista.dOBJourHelgSum += item.dOBJourHelgSum;
                         Lista.dOBBeredVardSum += item.dOBBeredVardSum;
                         Lista.dOBBeredHelgSum += item.dOBBeredHelgSum;
+                        Lista.dOBHelgNattMotSum += item.dOBHelgNattMotSum;
+                        Lista.dOBStorHelgNattMotSum += item.dOBStorHelgNattMotSum;
 
                         Lista.fJourOBkväll += item.fJourOBkväll;
                         Lista.fJourOBNatt += item.fJourOBNatt;

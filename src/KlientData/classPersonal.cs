@@ -130,8 +130,8 @@ namespace KlientData
             if (lValue.Day != 1) //Beräkning av dagar, ex. Jan 3-28 
             {
                 // A start that is not the 1st removes the passed share of its month, ex. the 3rd
-                // in a 31 day month removes 3/31.
-                mta0 -= ((decimal)lValue.Day / (decimal)DateTime.DaysInMonth(lValue.Year, lValue.Month));
+                // in a 31 day month removes 2/31.
+                mta0 -= ((decimal)(lValue.Day - 1) / (decimal)DateTime.DaysInMonth(lValue.Year, lValue.Month));
             }
             if (rValue.Day != DateTime.DaysInMonth(rValue.Year, rValue.Month))
             {//Beräkning av dagar, ex. Feb 1 - Apr (2012) 28 
