@@ -46,5 +46,22 @@ namespace Tests
             Assert.True(Kalender.Rows[7].Cells[1].Style.Font != null && Kalender.Rows[7].Cells[1].Style.Font.Bold);
             Assert.Equal("2", Kalender.Rows[0].Cells[2 + 8 * 4].Value);
         }
+
+        [Fact]
+        public void TextMedCRLFKlistrasInUtanVagnreturOchExtraRad()
+        {
+            Budget budget = new Huvudfönster(Program.LäsLicens("License.bin")).NyBudget("Budget", new DateTime(2024, 1, 1), new DateTime(2024, 1, 31));
+            MultiEditDataGridView Kalender = Fält<MultiEditDataGridView>(new Behov(budget), "Kalender");
+            Kalender.Rows[2].Cells[2].Value = "1";              // onsdag 00:00-00:15, under det som klistras in
+            Kalender.CurrentCell = Kalender.Rows[0].Cells[2];
+
+            // Två rader med två kvartar var, som ett kalkylblad lägger dem på urklipp som text.
+            Clipboard.SetText("2\t3\r\n2\t3\r\n");
+            Anropa(Kalender, "MultiEditDataGridView_PreviewKeyDown", null, new PreviewKeyDownEventArgs(Keys.Control | Keys.V));
+
+            Assert.Equal("2", Kalender.Rows[1].Cells[2].Value);
+            Assert.Equal("3", Kalender.Rows[1].Cells[3].Value);
+            Assert.Equal("1", Kalender.Rows[2].Cells[2].Value);
+        }
     }
 }

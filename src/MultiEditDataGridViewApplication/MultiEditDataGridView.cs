@@ -45,7 +45,8 @@ namespace MultiEditDataGridViewApplication
             // Scale factor that turns point sizes into sizes matching a 96 DPI screen, used for
             // the rotated header font. At 120 DPI it is 96/120 = 0.8, so the 8 point header font
             // becomes 6.4.
-            GrapScaleConst = 96.0f/CreateGraphics().DpiX;
+            using (Graphics g = CreateGraphics())
+                GrapScaleConst = 96.0f/g.DpiX;
         }
 
         //? copy and move
@@ -119,11 +120,17 @@ namespace MultiEditDataGridViewApplication
                 }
                 // A right-button press starts a copy drag from the top-left source cell.
                 // DoDragDrop does not return until the drop, and OnDragOver and OnDragDrop run in
-                // the meantime.
-                DoDragDrop(
+                // the meantime. A drag cancelled with Escape or dropped outside the grid clears
+                // the fill here, as OnDragDrop does.
+                if (DoDragDrop(
                     this[m_AutoFillColumnStartIndex,
                         m_AutoFillRowStartIndex],
-                    DragDropEffects.Copy);
+                    DragDropEffects.Copy) == DragDropEffects.None)
+                {
+                    m_AutoFillRowStartIndex = m_AutoFillColumnStartIndex = -1;
+                    m_AutoFillRowStartIndex2 = m_AutoFillColumnStartIndex2 = -1;
+                    Invalidate();
+                }
             }
             else
             {
@@ -227,6 +234,9 @@ namespace MultiEditDataGridViewApplication
         //? mouse drag
         protected override void OnDragDrop(DragEventArgs drgevent)
         {
+            // Commits any cell still being edited, so the filled values are not overwritten by a
+            // pending edit.
+            EndEdit();
             // kopieren och flytta method, copy and move :)
             if (!m_AutoFillMultipleCells) // one cell
             {
@@ -487,9 +497,6 @@ namespace MultiEditDataGridViewApplication
             m_AutoFillColumnStartIndex2 = -1;
             m_AutoFillRowStartIndex2 = -1;
             this.Invalidate();
-            // Commits any cell still being edited, so the filled values are not overwritten by a
-            // pending edit.
-            EndEdit();
 
             base.OnDragDrop(drgevent);
         }
@@ -553,6 +560,8 @@ namespace MultiEditDataGridViewApplication
 
                     e.Graphics.DrawRectangle(drawPen, rect);
                     e.Graphics.DrawRectangle(drawPen2, drawRect);
+                    drawPen.Dispose();
+                    drawPen2.Dispose();
 
                 }
             }
@@ -612,6 +621,8 @@ namespace MultiEditDataGridViewApplication
                         new Rectangle(drawRect.X, drawRect.Y,
                         (drawRect3.X - drawRect.X) + drawRect3.Width,
                         (drawRect3.Y - drawRect.Y) + drawRect3.Height));
+                    drawPen.Dispose();
+                    drawPen2.Dispose();
 
                 }
             }
@@ -706,7 +717,7 @@ namespace MultiEditDataGridViewApplication
                         dgvc.Value = 9;
                 }
             }
-            else if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.D0 || e.KeyCode == Keys.NumPad0)
+            else if (e.KeyCode == Keys.D0 || e.KeyCode == Keys.NumPad0)
             {
                 if (SelectedCells.Count > 0)
                 {
@@ -787,7 +798,9 @@ namespace MultiEditDataGridViewApplication
                     // the text did not give html format
                     // text gibt keine html-Format
 
-                    string text = Clipboard.GetText();
+                    // Line ends may be CRLF, and the newline after the last line starts no row.
+                    string text = Clipboard.GetText().Replace("\r\n", "\n");
+                    if (text.EndsWith("\n")) text = text.Remove(text.Length - 1);
                     string[] lines = text.Split('\n');
                     foreach (var line in lines)
                     {
@@ -1128,12 +1141,14 @@ namespace MultiEditDataGridViewApplication
                         // bold
                         Font oldTimefont = new Font(DefaultCellStyle.Font, FontStyle.Bold);
                         Font timefont = new Font(oldTimefont.FontFamily, 8 * GrapScaleConst, oldTimefont.Style);
+                        oldTimefont.Dispose();
                         e.CellStyle.Font = timefont;
                     }
                     else
                     {
                         Font oldTimefont = new Font(DefaultCellStyle.Font, FontStyle.Regular);
                         Font timefont = new Font(oldTimefont.FontFamily, 8 * GrapScaleConst, oldTimefont.Style);
+                        oldTimefont.Dispose();
                         e.CellStyle.Font = timefont;
                     }
 
@@ -1248,6 +1263,7 @@ namespace MultiEditDataGridViewApplication
             AddWeek(LoadData.iNormal,
                     LoadData.iJourRow,
                     LoadData.iBeredskapRow); // create the calendar
+            DoNotCalcCells = true; // AddWeek released the guard
 
             for (int i = 0; i < LoadData.ListRow.Count; i++)
             {
