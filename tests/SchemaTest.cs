@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Calendar;
 using KlientData;
@@ -12,6 +14,23 @@ namespace Tests
 {
     public class SchemaTest : IArbetsmapp
     {
+        [Fact]
+        public void SparadSchemaveckaKanKopieras()
+        {
+            SchemaVecka vecka = new SchemaVecka("Schemavecka 1", "", "Schemavecka 1");
+            vecka.m_Appointments.Add(new Appointment { StartDate = new DateTime(1, 1, 1, 8, 0, 0), EndDate = new DateTime(1, 1, 1, 16, 0, 0) });
+            BinaryFormatter bf = new BinaryFormatter();
+            MemoryStream fil = new MemoryStream();
+            bf.Serialize(fil, vecka);
+            fil.Position = 0;
+            SchemaVecka läst = (SchemaVecka)bf.Deserialize(fil);
+
+            SchemaVecka kopia = (SchemaVecka)läst.Clone();
+            Assert.Equal("Schemavecka 1", kopia.sVeckaNamn);
+            Assert.Equal(new DateTime(1, 1, 1, 16, 0, 0), Assert.Single(kopia.m_Appointments).EndDate);
+            Assert.NotSame(läst.m_Appointments[0], kopia.m_Appointments[0]);
+        }
+
         [Fact]
         public void PassLäggsTillViaPassdialogenOchRäknasIVeckan()
         {

@@ -78,6 +78,8 @@ namespace Test
             clone.m_BeredTid = lstB;
 
             List<string> lstS = new List<string>();
+            // sWeeks is null after binary deserialization; the clone then gets an empty list.
+            if (this.sWeeks != null)
             foreach (string str in this.sWeeks)
             {
                 lstS.Add((string)str.Clone());
