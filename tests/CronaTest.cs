@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using KlientData;
 using Test;
@@ -43,6 +44,31 @@ namespace Tests
 
             Personal pers = Assert.Single(budget.PersonalList);
             Assert.Equal("Öberg", pers.sEfterNamn);
+            Assert.Equal(25000m, pers.dLön);
+            Assert.Equal(75m, pers.dTjänsteGrad);
+            Assert.Equal(45, pers.iÅlder);
+        }
+
+        [Fact]
+        public void UppdateringUtanLönGradOchPersonnummerBehållerBudgetensVärden()
+        {
+            File.WriteAllText("personal.xml", "<paxml><personal><person anstid=\"1001\" persnr=\"\"><fornamn>Åsa</fornamn>" +
+                "<efternamn>Öberg</efternamn><manlon></manlon><lonform>Timlön</lonform><sysgrad>ej angiven</sysgrad></person></personal></paxml>");
+            File.WriteAllText("kundregister.txt", "100;1001;165\n");
+            ExternalImportREnhetPersonal enhet = Huvudfönster.LäsCrona("personal.xml", "kundregister.txt").ListReEnheterExternalImport.Single();
+
+            Huvudfönster fönster = new Huvudfönster(Program.LäsLicens("License.bin"));
+            Budget budget = fönster.NyBudget("2025", new DateTime(2025, 1, 1), new DateTime(2025, 12, 31));
+            budget.PersonalList.Add(new Personal("Öberg", "Åsa", 25000, "Månadslön", 45, 75, 0, 0, 0, 0));
+            ExternalImportPersonal dlg = new ExternalImportPersonal(budget.PersonalList, enhet.PersonalLista,
+                fönster.settings.SettingValues, budget.BudgetDateTo, "test");
+            Assert.Single(Fält<TreeView>(dlg, "wndTreeViewUppdatera").Nodes);
+            Anropa(dlg, "wndButtonUppdatera_Click", null, EventArgs.Empty);
+            Anropa(dlg, "wndButtonSparaStäng_Click", null, EventArgs.Empty);
+
+            // Löneformen uppdateras; det som saknas i filen står kvar.
+            Personal pers = Assert.Single(budget.PersonalList);
+            Assert.Equal("Timlön", pers.sAnställningsForm);
             Assert.Equal(25000m, pers.dLön);
             Assert.Equal(75m, pers.dTjänsteGrad);
             Assert.Equal(45, pers.iÅlder);

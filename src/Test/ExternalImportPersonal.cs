@@ -104,9 +104,10 @@ namespace Test
                     else
                         sForm = ", " + pers.sLönForm;
 
-                    // This compares text, not numbers. A grade of 75 formats as "75", so an export
-                    // value of "75.00" is marked as changed.
-                    if (pers.sSysGrad != pers2.dTjänsteGrad.ToString("0.##"))
+                    // Compared as numbers, so an export value of "75.00" equals a grade of 75. An
+                    // empty or unparsable value is marked as changed.
+                    decimal dGrad, dLön;
+                    if (!decimal.TryParse(ss3, out dGrad) || dGrad != pers2.dTjänsteGrad)
                     {
                         // The grade is stored as a plain percent number. The "%" format multiplies
                         // by 100, so 75 is divided first: 0.75 shows as "75%".
@@ -116,7 +117,7 @@ namespace Test
                     else
                         sGrad = " " + pers.sSysGrad + "%, ";
 
-                    if (pers.sMånLön != pers2.dLön.ToString("0.##"))
+                    if (!decimal.TryParse(ss2, out dLön) || dLön != pers2.dLön)
                     {
                         sLön = pers.sMånLön + "kr (" + pers2.dLön.ToString("0.##kr") + ")";
                         bÄndrad = true;
@@ -351,14 +352,14 @@ namespace Test
 
                     decimal dd;
 
-                    if (decimal.TryParse(ss2, out dd) == false)
-                        dd = 0;
+                    // An empty or unparsable salary, grade or person number leaves the budget's
+                    // value as it is.
+                    bool bLön = decimal.TryParse(ss2, out dd);
 
 
                     decimal dd2;
 
-                    if (decimal.TryParse(ss3, out dd2) == false)
-                        dd2 = 0;
+                    bool bGrad = decimal.TryParse(ss3, out dd2);
 
                     int iÅlder = 0;
                     int yy;
@@ -379,10 +380,13 @@ namespace Test
                     // dialog, the row is skipped.
                     if ((pers3 = ListPersonalBudget.Find(x => x.sFörNamn == pers.sFörNamn && x.sEfterNamn == pers.sEfterNamn)) != null)
                     {
-                        pers3.dLön = dd;
-                        pers3.dTjänsteGrad = dd2;
+                        if (bLön)
+                            pers3.dLön = dd;
+                        if (bGrad)
+                            pers3.dTjänsteGrad = dd2;
                         pers3.sAnställningsForm = pers.sLönForm;
-                        pers3.iÅlder = iÅlder;
+                        if (yy != 0)
+                            pers3.iÅlder = iÅlder;
                     }
 
 
