@@ -114,6 +114,7 @@ namespace Test
                 reportViewer1.LocalReport.SetParameters(parameters);
 
 
+                reportViewer1.LocalReport.SubreportProcessing -= new SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
                 reportViewer1.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
 
 
@@ -135,17 +136,18 @@ namespace Test
 
         void DemoSubreportProcessingEventHandler(Object sender, SubreportProcessingEventArgs e)
         {
-            // Runs for each subreport and is recalculated from whatever the lists hold when the
-            // report renders.
+            // Runs for each subreport and is recalculated from whatever the caller's lists hold
+            // when the report renders.
             Rapport.dResultBudget = IntäktList.Sum(x => x.dIntäkt) - KostList.Sum(x => x.dKostnad);
 
 
             // The paths must match the subreport names in the report definition, and "DataSet1"
-            // must match their data set name. Any other path gets no data.
+            // must match their data set name. Any other path gets no data. The subreports show
+            // the accounts read from the file.
             if (e.ReportPath == "KostnadsKonto")
-                e.DataSources.Add(new ReportDataSource("DataSet1", KostList));
+                e.DataSources.Add(new ReportDataSource("DataSet1", KostListFromSie));
             else if(e.ReportPath == "IntäktKonto")
-                e.DataSources.Add(new ReportDataSource("DataSet1",IntäktList));
+                e.DataSources.Add(new ReportDataSource("DataSet1",IntäktListFromSie));
         }
 
 
@@ -189,9 +191,10 @@ namespace Test
             {
                 SIE3Data.ReadDocument(sPath);
             }
-            catch
+            catch (Exception e)
             {
-                // Any read error returns false without a message.
+                // A read error is shown, and false is returned.
+                MessageBox.Show(e.ToString(), "Error!");
                 return false;
 
             }
@@ -316,13 +319,9 @@ namespace Test
             Cursor.Current = Cursors.WaitCursor;
             if (OpenReadSieFile(sSIEFilePath))
             {
-                // These are the lists passed in to the constructor, so clearing and refilling them
-                // in place changes the caller's lists too.
-                KostList.Clear();
-                IntäktList.Clear();
-                KostList.AddRange(KostListFromSie);
-                IntäktList.AddRange(IntäktListFromSie);
-                Rapport.dResultUtfall = IntäktList.Sum(x => x.dIntäkt) - KostList.Sum(x => x.dKostnad);
+                // The outcome comes from the file; the lists passed in to the constructor are the
+                // budget and are left as they are.
+                Rapport.dResultUtfall = IntäktListFromSie.Sum(x => x.dIntäkt) - KostListFromSie.Sum(x => x.dKostnad);
 
                 Rapport.DateFrom = ((SpcDateTime)wndComboPeriodFrån.SelectedItem).Date;
                 DateTime dateTimeTo = ((SpcDateTime)wndComboPeriodTill.SelectedItem).Date;
@@ -348,6 +347,8 @@ namespace Test
                     reportViewer1.LocalReport.SetParameters(parameters);
 
 
+                    // Removed first, so repeated updates keep a single subscription.
+                    this.reportViewer1.LocalReport.SubreportProcessing -= new SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
                     this.reportViewer1.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
 
 
@@ -368,7 +369,9 @@ namespace Test
             }
             else 
             {
-                if (wndComboPeriodFrån.SelectedIndex == 0 && wndComboPeriodTill.SelectedIndex == wndComboPeriodTill.Items.Count -1)
+                // The lists run newest first, so the widest range is From at the oldest month and
+                // Till at the current one.
+                if (wndComboPeriodFrån.SelectedIndex == wndComboPeriodFrån.Items.Count - 1 && wndComboPeriodTill.SelectedIndex == 0)
                 {
                     wndComboPeriodFrån.Enabled = false;
                     wndComboPeriodTill.Enabled = false;
@@ -385,8 +388,8 @@ namespace Test
             try
             {
                 string fileName = "Resrapport.pdf";
-                ShowPdf pdfForm = new ShowPdf(fileName, "Hjälp");
-                pdfForm.ShowDialog();
+                using (ShowPdf pdfForm = new ShowPdf(fileName, "Hjälp"))
+                    pdfForm.ShowDialog();
             }
             catch
             {

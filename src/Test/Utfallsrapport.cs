@@ -79,6 +79,7 @@ namespace Test
                 parameterList.Add(new ReportParameter("Förbund", "ss"));
 
                 reportViewer1.LocalReport.SetParameters(parameterList);           
+                reportViewer1.LocalReport.SubreportProcessing -= new SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
                 reportViewer1.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
         
                 this.BindingsourceSammanfattaning.DataSource = Rapport;
@@ -148,8 +149,9 @@ namespace Test
             {
                 SIE3Data.ReadDocument(sPath);
             }
-            catch (Exception)
+            catch (Exception ex)
             {///Felmeddelanden definieras i jsiSIE-lib "SieDocument". 
+                MessageBox.Show(ex.ToString(), "Error!");
                 return false;
             }
 
@@ -333,6 +335,8 @@ namespace Test
                     parameterList.Add(new ReportParameter("Förbund", "ss"));
                     reportViewer1.LocalReport.SetParameters(parameterList);
 
+                    // Removed first, so repeated updates keep a single subscription.
+                    reportViewer1.LocalReport.SubreportProcessing -= new SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
                     reportViewer1.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
                     this.BindingsourceSammanfattaning.DataSource = Rapport;
 
@@ -370,8 +374,8 @@ namespace Test
             try
             {
                 string sPdfName = "Utfallsrapport.pdf";                
-                ShowPdf ckPdf = new ShowPdf(sPdfName, "Hjälp");
-                ckPdf.ShowDialog();
+                using (ShowPdf ckPdf = new ShowPdf(sPdfName, "Hjälp"))
+                    ckPdf.ShowDialog();
             }
             catch
             {
