@@ -247,6 +247,9 @@ namespace Test
         /// </summary>
         public void reSizeMe()
         {
+            // The previous shape's path and frame band are released as they are replaced.
+            if (m_path != null)
+                m_path.Dispose();
             m_path = new System.Drawing.Drawing2D.GraphicsPath();
 
             int w = this.Width;
@@ -449,9 +452,13 @@ namespace Test
 
             // The band that reDrawMe fills is the outer shape minus the inner area and the inner
             // tail.
+            if (m_rInnerFrame != null)
+                m_rInnerFrame.Dispose();
             m_rInnerFrame = (Region)m_rOuterFrame.Clone();
             m_rInnerFrame.Exclude(rInner);
             m_rInnerFrame.Exclude(gpt2);
+            rInner.Dispose();
+            gpt2.Dispose();
 
             this.Invalidate();
         }
@@ -560,9 +567,10 @@ namespace Test
             ptAnchorOnForm.Y = ptAnchorOnForm.Y + m_rtAnchor.Height;
             Point ptB = onForm.PointToScreen(ptAnchorOnForm);
 
+            // Below the control if it fits, otherwise above it, from the control's top edge.
             if (!bCalcTailPos(ptB, true))
             {
-                bCalcTailPos(ptB, false);
+                bCalcTailPos(onForm.PointToScreen(ptA), false);
             }
 
             this.m_fmParent = onForm;
@@ -624,7 +632,7 @@ namespace Test
             {
                 Graphics g = Graphics.FromHwnd(this.Handle);
                 g.RenderingOrigin = this.m_ptCenter;
-                g.FillRegion(new SolidBrush(Color.DarkGray), this.m_rInnerFrame);
+                g.FillRegion(Brushes.DarkGray, this.m_rInnerFrame);
 
                 g.Dispose();
             }
@@ -765,8 +773,12 @@ namespace Test
         {
         }
 
+        /// <summary>
+        /// A top-level form gets no Leave when another window is activated; Deactivate closes it.
+        /// </summary>
         private void InfoBoxBallon_Deactivate(object sender, EventArgs e)
         {
+            Close();
         }
 
         private void InfoBoxBallon_FormClosed(object sender, FormClosedEventArgs e)

@@ -77,7 +77,7 @@ namespace Test
             // the next line by the stored shift length.
             wndComboPassStart.SelectedIndex = iStart;
             wndComboPassSlut.SelectedIndex = itSlut;
-            wndTextVisaTidIntervall.Text = "Tid: " + SchemadataIn.GetTimeLength().Hours.ToString() + "h " + SchemadataIn.GetTimeLength().Minutes.ToString() + "Min.";
+            wndTextVisaTidIntervall.Text = "Tid: " + ((int)SchemadataIn.GetTimeLength().TotalHours).ToString() + "h " + SchemadataIn.GetTimeLength().Minutes.ToString() + "Min.";
         }
 
         private void wndComboPassStart_SelectedIndexChanged(object sender, EventArgs e)
@@ -107,7 +107,7 @@ namespace Test
                     wndTextVisaTidIntervall.Text = "Sluttid är före eller likamed starttid!";
                 else
                 {
-                    wndTextVisaTidIntervall.Text = "Tid: " + (PassEnd - PassStart).Hours.ToString() + "h " + (PassEnd - PassStart).Minutes.ToString() + "Min.";
+                    wndTextVisaTidIntervall.Text = "Tid: " + ((int)(PassEnd - PassStart).TotalHours).ToString() + "h " + (PassEnd - PassStart).Minutes.ToString() + "Min.";
                     
                 }
             }
@@ -137,7 +137,7 @@ namespace Test
                     wndTextVisaTidIntervall.Text = "Sluttid är före eller likamed starttid!";
                 else
                 {
-                    wndTextVisaTidIntervall.Text = "Tid: " + (PassEnd - PassStart ).Hours.ToString() + "h " + (PassEnd - PassStart).Minutes.ToString() + "Min.";
+                    wndTextVisaTidIntervall.Text = "Tid: " + ((int)(PassEnd - PassStart ).TotalHours).ToString() + "h " + (PassEnd - PassStart).Minutes.ToString() + "Min.";
 
                 }
             }

@@ -416,7 +416,7 @@ namespace Test
                         string sName = "Schemavecka " + (i + 1).ToString();
                         SchemaVecka SV;
 
-                        SchemaVecka bb = SchemaVeckaIn.Find(x => x.sVeckaNamn.Contains(sName));
+                        SchemaVecka bb = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
                         if (bb != null)
                         {
                             SV = bb;
@@ -458,6 +458,7 @@ namespace Test
                         if (bb != null)
                         {
                             SV = bb;
+                            SV.sSpecialVeckaNamn = sNamn;
                             SV.sWeeks.Add(Name);
                             SchemaVeckaIn.Remove(bb);
                         }
@@ -538,6 +539,7 @@ namespace Test
                         if (bb != null)
                         {
                             SV = bb;
+                            SV.sSpecialVeckaNamn = Name.Split('(', ')')[1];
                             SV.sWeeks.Add(Name);
                             SchemaVeckaIn.Remove(bb);
                         }
