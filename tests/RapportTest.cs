@@ -86,24 +86,15 @@ namespace Tests
             Assert.Equal(new[] { "Anna Andersson", "Bo Berg" }, Data<List<RegisterData>>(Kunder, "Kunder").Select(x => x.sNamn));
         }
 
-        /// <summary>
-        /// SIE-filen i inställningarna: resultatenhet 100 har 30 000 kr intäkt i januari och 4 000 kr
-        /// lokalhyra i februari 2015, och 25 000 kr intäkt denna månad.
-        /// </summary>
-        void SkrivSieFil()
+        [Fact]
+        public void UtfallsOchResultatrapportLäserSieFilen()
         {
+            Klient kund = NyKund("Anna Andersson", "100");
             string sNu = DateTime.Today.ToString("yyyyMM");
             File.WriteAllText("SIE3.SE", "#FLAGGA 0\r\n#SIETYP 3\r\n#KONTO 3010 \"Assistansersättning\"\r\n#KONTO 5010 \"Lokalhyra\"\r\n#KTYP 3010 I\r\n"
                 + "#PSALDO 0 201501 3010 {1 \"100\"} -30000.00 0\r\n#PSALDO 0 201502 5010 {1 \"100\"} 4000.00 0\r\n"
                 + "#PSALDO 0 201502 5010 {1 \"200\"} 999.00 0\r\n#PSALDO 0 " + sNu + " 3010 {1 \"100\"} -25000.00 0\r\n", Encoding.GetEncoding(437));
             Fönster.settings.SettingValues.sSIE3Path = Path.Combine(sMapp, "SIE3.SE");
-        }
-
-        [Fact]
-        public void UtfallsOchResultatrapportLäserSieFilen()
-        {
-            Klient kund = NyKund("Anna Andersson", "100");
-            SkrivSieFil();
 
             Utfallsrapport Utfall = Fönster.SkapaUtfallsrapport(kund, kund.BudgetList[0]);
             Assert.True(Utfall.bInitReport);
@@ -115,27 +106,14 @@ namespace Tests
             Assert.Equal(12000m, Kost.Single(x => x.sKostnadsBeskrivning == "Administration").dKostnad);
             Assert.Equal(140000m, Math.Round(Fält<List<IntäktsKontoUtfall>>(Utfall, "IntäktUtfallsList").Single(x => x.sKonto == "3000").dIntäkt, 2));
 
-            Resultatrapport Resultat = Fönster.SkapaResultatrapport(kund);
+            Resultatrapport Resultat = Fönster.SkapaResultatrapport(kund, kund.BudgetList[0]);
             Assert.True(Resultat.bInitReport);
-            Assert.Equal(25000m, Data<RapportUtfall>(Fält<ReportViewer>(Resultat, "reportViewer1"), "DataSet1").dResultUtfall);
+            RapportUtfall Res = Data<RapportUtfall>(Fält<ReportViewer>(Resultat, "reportViewer1"), "DataSet1");
+            Assert.Equal(25000m, Res.dResultUtfall);
+            // Budgetens resultat är detsamma som huvudfönstret visar för budgeten.
+            Budget budget = kund.BudgetList[0];
+            Assert.Equal(Math.Round((decimal)Anropa(Fönster, "BeräknaResultat", budget, Fönster.Beräkna(budget))), Math.Round(Res.dResultBudget));
             Assert.Equal("3010", Fält<List<IntäktsKonto>>(Resultat, "IntäktListFromSie").Single().sKonto);
-        }
-
-        [Fact]
-        public void ResultatrapportenJämförBudgetensKontonMedUtfallet()
-        {
-            SkrivSieFil();
-            List<KostnadKonto> Kostnader = new List<KostnadKonto> { new KostnadKonto("Lokalhyra", 3000, "5010") };
-            List<IntäktsKonto> Intäkter = new List<IntäktsKonto> { new IntäktsKonto("Assistansersättning", 40000, "3010") };
-            RapportUtfall Rapport = new RapportUtfall(Fönster.settings.SettingValues, DateTime.Today, DateTime.Today, 0, 0, NyKund("Anna Andersson", "100"));
-
-            new Resultatrapport(Rapport, Fönster.settings, Kostnader, Intäkter, "100");
-
-            // Budgetens konton står kvar; utfallet är filens 25 000 kr denna månad.
-            Assert.Equal(3000m, Kostnader.Single().dKostnad);
-            Assert.Equal(40000m, Intäkter.Single().dIntäkt);
-            Assert.Equal(37000m, Rapport.dResultBudget);
-            Assert.Equal(25000m, Rapport.dResultUtfall);
         }
 
         [Fact]

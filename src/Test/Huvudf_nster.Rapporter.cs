@@ -62,18 +62,29 @@ namespace Test
         {
             if (Kund == null)
                 return;
-            Resultatrapport rapport = SkapaResultatrapport(Kund);
+            Resultatrapport rapport = SkapaResultatrapport(Kund, Budget);
             if (rapport.bInitReport)
                 rapport.ShowDialog(this);
         }
 
         /// <summary>
-        /// Kundens resultat ur SIE-filen; rapporten behöver ingen budget.
+        /// Kundens resultat ur SIE-filen mot den valda budgetens konton för hela budgetperioden
+        /// (utan vald budget är budgetens resultat 0).
         /// </summary>
-        internal Resultatrapport SkapaResultatrapport(Klient kund)
+        internal Resultatrapport SkapaResultatrapport(Klient kund, Budget budget)
         {
+            List<KostnadKonto> KostList = new List<KostnadKonto>();
+            List<IntäktsKonto> IntäktsList = new List<IntäktsKonto>();
+            if (budget != null)
+            {
+                List<OB_Kostnad> OBkost = Beräkna(budget);
+                // Resultatet räknas före kontolistorna, som i sammanställningen.
+                BeräknaResultat(budget, OBkost);
+                KostList = KostnadKonto.CreateKostnadKontoLista(budget, OBkost, settings, sHelaBudgetperioden);
+                IntäktsList = IntäktsKonto.CreateIntäktsKontoLista(budget, OBkost, settings, sHelaBudgetperioden);
+            }
             RapportUtfall rapport = new RapportUtfall(settings.SettingValues, DateTime.Today, DateTime.Today, 0, 0, kund);
-            return new Resultatrapport(rapport, settings, new List<KostnadKonto>(), new List<IntäktsKonto>(), kund.sResultatEnhet);
+            return new Resultatrapport(rapport, settings, KostList, IntäktsList, kund.sResultatEnhet);
         }
 
         partial void Sammanställning()
