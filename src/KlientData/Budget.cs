@@ -581,7 +581,7 @@ namespace KlientData
         }
 
         public void CalcSnittPensionSLPSociala(ref decimal dSnittPension, ref decimal dSnittSLP, ref decimal dSnittSociala,
-            Test.SettingsValue dDefaultValue)
+            Test.SettingsValue DefaultValue)
         {
             decimal TjänsteGrad;
             TjänsteGrad = 0;
@@ -599,9 +599,9 @@ namespace KlientData
             // plain average is used instead.
             if (PersonalList.Count == 0)
             {
-                dSnittPension = dDefaultValue.dPension;
-                dSnittSociala = dDefaultValue.dSocialaAvgifter;
-                dSnittSLP = dDefaultValue.dSLP;
+                dSnittPension = DefaultValue.dPension;
+                dSnittSociala = DefaultValue.dSocialaAvgifter;
+                dSnittSLP = DefaultValue.dSLP;
             }
 
             if (TjänsteGrad > 0)

@@ -278,9 +278,9 @@ namespace KlientData {
         /// Sets the shared static rates, then fills the ten cost sums for this month; an unknown
         /// municipal agreement string falls through to the union tables.
         /// </summary>
-        public void CalcOBKostnad(Test.OB OBKost, decimal fPension, decimal fSociala, int iValtFörbund, decimal dSlp, string sAvtal, decimal dSnittlön) {
-            dSnittPension = fPension;
-            dSnittSociala = fSociala;
+        public void CalcOBKostnad(Test.OB OBKost, decimal dPension, decimal dSociala, int iValtFörbund, decimal dSlp, string sAvtal, decimal dSnittlön) {
+            dSnittPension = dPension;
+            dSnittSociala = dSociala;
             dSLP = dSlp;
 
             bool IndividKommunAvtal = false;
@@ -819,7 +819,7 @@ namespace KlientData {
             foreach (OB_Kostnad item in LäggTillOBKostLista) {
 
                 // True means no month match was found, so the item is added to the list.
-                bool InList = true;
+                bool NotInList = true;
 
                 foreach (OB_Kostnad Lista in OBKostLista) {
 
@@ -871,11 +871,11 @@ namespace KlientData {
                         Lista.fSovandeOBStorHelgNattMot += item.fSovandeOBStorHelgNattMot;
                         Lista.fSovandeJourVard += item.fSovandeJourVard;
                         Lista.fSovandeJourHelg += item.fSovandeJourHelg;
-                        InList = false;
+                        NotInList = false;
                         break;
                     }
                 }
-                if (InList)
+                if (NotInList)
                     OBKostLista.Add(item);
             }
         }

@@ -18,12 +18,12 @@ namespace KlientData
         /// </summary>
         private decimal CalcMonthKvot(List<OB_Kostnad> OBList, List<Boolean> Flags)
         {
-            int OB = OBList.Count; int i = 0;
+            int iAntalMånader = OBList.Count; int i = 0;
 
             foreach (OB_Kostnad ob in OBList)
             {
                 // The first matching prefix wins, and names that match no prefix still count in
-                // OB.
+                // iAntalMånader.
                 if (ob.sMonth.Contains("Jan"))
                 {
                     if (Flags[0])
@@ -91,7 +91,7 @@ namespace KlientData
             if (i == 0)
                 return 0;
             else
-                return (decimal)OB / i;
+                return (decimal)iAntalMånader / i;
         }   
 
     }
