@@ -60,7 +60,7 @@ namespace KlientData
 
         
 
-        public void CleraRapport()
+        public void ClearRapport()
         {
             this.PersonalList.Clear();
             this.sBudgetName = null;
@@ -119,7 +119,7 @@ namespace KlientData
         public decimal GetSummaIntäkter(Budget budget, List<OB_Kostnad> OBKost, string RapportPeriod)
         {
             List<Intäkter> RapportIntäktsLista = new List<Intäkter>();
-            RapportIntäktsLista = GetRapportIntäcktsLista( budget, OBKost, RapportPeriod);
+            RapportIntäktsLista = GetRapportIntäktsLista( budget, OBKost, RapportPeriod);
 
             decimal dIntäkter;
             dIntäkter = 0;
@@ -222,21 +222,21 @@ namespace KlientData
                     // this cost is periodised in, so 12 000 periodised in 4 months gives 3000 for
                     // each of those months.
                     int iAntalTotMonth = OB_KostMånad.Count;
-                    int iAntalPericoderade = 0;
+                    int iAntalPeriodiserade = 0;
                     foreach (OB_Kostnad i in OB_KostMånad)
                     {
                         if (kost.KollaOmKostnaderÄrPeriodiserad(i.sMonth))
-                            iAntalPericoderade += 1;
+                            iAntalPeriodiserade += 1;
                     }
                     // A cost periodised in no month yields 0 here instead of being divided.
-                    if (iAntalPericoderade == 0)
+                    if (iAntalPeriodiserade == 0)
                     {
                         dKost = 0;
                     }
                     else
                     {
                         dKost = kost.dAntal
-                        * kost.dKostnad / iAntalPericoderade;
+                        * kost.dKostnad / iAntalPeriodiserade;
                     }    
                 }
             }
@@ -470,7 +470,7 @@ namespace KlientData
 
         
 
-        public List<Intäkter> GetRapportIntäcktsLista(Budget budget, List<OB_Kostnad> OB_KostMånad, string RapportPeriod)
+        public List<Intäkter> GetRapportIntäktsLista(Budget budget, List<OB_Kostnad> OB_KostMånad, string RapportPeriod)
         {
             List<Intäkter> RapportIntäktsLista = new List<Intäkter>();
 
@@ -504,15 +504,15 @@ namespace KlientData
 
 
                     int iAntalTotMonth = OB_KostMånad.Count;
-                    int iAntalPericoderade = 0;
+                    int iAntalPeriodiserade = 0;
                     foreach (OB_Kostnad j in OB_KostMånad)
                     {
                         if (i.KollaOmIntäktÄrPeriodiserad(j.sMonth))
-                            iAntalPericoderade += 1;
+                            iAntalPeriodiserade += 1;
                     }
                     // The income quantity is split evenly over the months the income is periodised
                     // in. The unit price is kept.
-                    RapportIntäktsLista.Add(new Intäkter(i.sNamn, i.dAntal / iAntalPericoderade, i.dKostnad, i.sKonto, i.ListBoolPerMånad));
+                    RapportIntäktsLista.Add(new Intäkter(i.sNamn, i.dAntal / iAntalPeriodiserade, i.dKostnad, i.sKonto, i.ListBoolPerMånad));
 
                 }
             }

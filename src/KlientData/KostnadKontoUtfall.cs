@@ -30,14 +30,14 @@ namespace KlientData
         /// no outcome yet get outcome 0; several budget rows on one account add into the first
         /// match.
         /// </summary>
-        public static void MergeKostnadUtfallLista(List<KostnadKonto> KostnadKontoLista, List<KostnadKontoUtfall> KonstnadsKontoUtfallLista)
+        public static void MergeKostnadUtfallLista(List<KostnadKonto> KostnadKontoLista, List<KostnadKontoUtfall> KostnadKontoUtfallLista)
         {
             foreach (KostnadKonto kost in KostnadKontoLista)
             {
-                KostnadKontoUtfall kostUtfall = KonstnadsKontoUtfallLista.Find(x => x.sKonto == kost.sKonto);
+                KostnadKontoUtfall kostUtfall = KostnadKontoUtfallLista.Find(x => x.sKonto == kost.sKonto);
                 if (kostUtfall == null)
                 {
-                    KonstnadsKontoUtfallLista.Add(new KostnadKontoUtfall(kost.sKostnadsBeskrivning, kost.dKostnad, kost.sKonto, 0));
+                    KostnadKontoUtfallLista.Add(new KostnadKontoUtfall(kost.sKostnadsBeskrivning, kost.dKostnad, kost.sKonto, 0));
                 }
                 else
                 {

@@ -42,7 +42,7 @@ namespace KlientData
         public string sAvtalKommun = "PAN";
         public int iHängAvtal { get; set; }
         public Personal(string efternamn, string förnamn, decimal lön, string anställningsform, int ålder, decimal tjänstegrad, decimal pension, decimal socialaavg, decimal SLP, decimal semester, 
-            string sAvtalKomun = "PAN", decimal dVeckotidsmått = 40)
+            string sAvtalKommun = "PAN", decimal dVeckotidsmått = 40)
         {
             sEfterNamn = efternamn;
             sFörNamn = förnamn;
@@ -58,7 +58,7 @@ namespace KlientData
             dLöneFörhöjning = 0;
             dSLP = SLP;
             dSemester = semester;
-            sAvtalKommun = sAvtalKomun;
+            this.sAvtalKommun = sAvtalKommun;
             // A weekly measure of 0 falls back to 40 hours, as it is later used as a divisor.
             if (dVeckotidsmått == 0) dVeckoTidsMått = 40; else dVeckoTidsMått = dVeckotidsmått;
         }
@@ -169,7 +169,7 @@ namespace KlientData
         {
             // Local copy so the field dLön is never changed here.
             decimal dLön = this.dLön;
-            decimal dWeightetHourCost = 0;
+            decimal dWeightedHourCost = 0;
         
             decimal dBruttoMånadUtanLönefor = 0;
             decimal dBruttoMånadMedLönefor = 0;
@@ -194,7 +194,7 @@ namespace KlientData
 
             // Same day weighting as CalcSnittMånadsKost but clamped to one month, giving the pay
             // level for the month that starts at OBKost.FromDate.
-            dWeightetHourCost = dBruttoMånadUtanLönefor * (DaysBetweenLön / (DaysBetweenLön + DaysBetweenLönför)) + dBruttoMånadMedLönefor * (DaysBetweenLönför / (DaysBetweenLön + DaysBetweenLönför));
+            dWeightedHourCost = dBruttoMånadUtanLönefor * (DaysBetweenLön / (DaysBetweenLön + DaysBetweenLönför)) + dBruttoMånadMedLönefor * (DaysBetweenLönför / (DaysBetweenLön + DaysBetweenLönför));
 
             if (sAnställningsForm == "Månadslön")
             {
@@ -202,10 +202,10 @@ namespace KlientData
                 // Monthly pay is turned into an hourly rate over 172 hours; with bKommunal it is
                 // then scaled to a 40 hour week, so a 38.25 hour measure raises the rate by
                 // 40/38.25.
-                dWeightetHourCost /= (172);
-                if (bKommunal) dWeightetHourCost = (dWeightetHourCost) * 40 / dVeckoTidsMått;
+                dWeightedHourCost /= (172);
+                if (bKommunal) dWeightedHourCost = (dWeightedHourCost) * 40 / dVeckoTidsMått;
             }
-            return dWeightetHourCost;            
+            return dWeightedHourCost;            
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ namespace KlientData
             return CalcSnittMånadsKost(BudgetStart, BudgetSlut) / (dTjänsteGrad/100) / 172;
         }
 
-        public decimal CalcSnittVeckoKosntand(DateTime BudgetStart, DateTime BudgetSlut)
+        public decimal CalcSnittVeckoKostnad(DateTime BudgetStart, DateTime BudgetSlut)
         {
             // 12 months / 52 weeks turns the monthly cost into a weekly one.
             return CalcSnittMånadsKost(BudgetStart, BudgetSlut) * 12 / 52; // Så många veckor är det på ett år.
@@ -293,7 +293,7 @@ namespace KlientData
         public decimal dKostnad { get; set; }
         public string sKonto { get; set; }
         public List<Boolean> ListBoolPerMånad { get; set; }
-        public Intäkter(string Namn, decimal Antal, decimal Kostnad, string Konto, List<Boolean> PerManad)
+        public Intäkter(string Namn, decimal Antal, decimal Kostnad, string Konto, List<Boolean> PerMånad)
         {
             sNamn = Namn;
             dAntal = Antal;
@@ -302,7 +302,7 @@ namespace KlientData
             ListBoolPerMånad = new List<bool>();
             // Without a month list the item counts as active in all 12 months; a given list is
             // copied so later changes to it do not reach this item.
-            if (PerManad == null)
+            if (PerMånad == null)
             {
                 ListBoolPerMånad = new List<bool>();
                 for (int i = 0; i < 12; i++)
@@ -312,8 +312,8 @@ namespace KlientData
             }
             else
             {
-                for (int i = 0; i < PerManad.Count; i++)
-                    if (PerManad[i]) ListBoolPerMånad.Add(true);
+                for (int i = 0; i < PerMånad.Count; i++)
+                    if (PerMånad[i]) ListBoolPerMånad.Add(true);
                     else ListBoolPerMånad.Add(false);
             }            
         }
