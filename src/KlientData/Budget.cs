@@ -199,7 +199,7 @@ namespace KlientData
                 {
                     dKost = CalcAssistansBelopp() * kost.dPerTimme / 100;
                     OB_Kostnad OBMonth = OB_KostMånad.Find(x => x.sMonth == sMonth);
-                    decimal iBudgetDays = (decimal)((TimeSpan)(BudgetDateTo - BudgetDateFrom)).TotalDays + 1;
+                    decimal iBudgetDays = (decimal)(BudgetDateTo - BudgetDateFrom).TotalDays + 1;
                     // Budget days count both ends, so 1 Jan to 31 Mar 2023 gives 89 + 1 = 90 days.
                     // A percentage-based cost is then prorated by the month's share, e.g. March
                     // gets 31/90 of the total.
@@ -212,7 +212,7 @@ namespace KlientData
                     OB_Kostnad OBMonth = OB_KostMånad.Find(x => x.sMonth == sMonth);
                     // Same day-based proration as the percentage branch. With 900 paid hours at 10
                     // kr per hour over a 90-day budget, a 31-day month gets 9000 * 31/90 = 3100.
-                    decimal iBudgetDays = (decimal)((TimeSpan)(BudgetDateTo - BudgetDateFrom)).TotalDays + 1;
+                    decimal iBudgetDays = (decimal)(BudgetDateTo - BudgetDateFrom).TotalDays + 1;
                     decimal iBudgetDaysMonth = AntalBudgetDagarMånad(OBMonth);
                     dKost = (iBudgetDaysMonth / iBudgetDays) * dKost;
                 }
@@ -490,7 +490,7 @@ namespace KlientData
                 decimal iRapportPeriodDays = 0;
                 OB_Kostnad indOB = OB_KostMånad.Find(x => x.sMonth == RapportPeriod);
 
-                decimal iBudgetDays = (decimal)((TimeSpan)(budget.BudgetDateTo - budget.BudgetDateFrom)).TotalDays + 1; 
+                decimal iBudgetDays = (decimal)(budget.BudgetDateTo - budget.BudgetDateFrom).TotalDays + 1; 
                 iRapportPeriodDays = AntalBudgetDagarMånad(indOB); 
 
                 // Example: 900 hours with a 31-day month in a 90-day budget gives 310 hours.
@@ -651,19 +651,19 @@ namespace KlientData
                 // count, e.g. from the 10th to the 20th gives 11 days.
                 if (OBKostBudgetPeriod.FromDate.Year == BudgetDateTo.Year && OBKostBudgetPeriod.FromDate.Month == BudgetDateTo.Month)
                 {
-                    iRapportPeriodDays = (decimal)(BudgetDateTo.Day - BudgetDateFrom.Day + 1);
+                    iRapportPeriodDays = BudgetDateTo.Day - BudgetDateFrom.Day + 1;
                 }
                 else
                 {
                     // First budget month: days from the start day through month end, e.g. starting
                     // 20 Jan gives 31 - 20 + 1 = 12.
-                    iRapportPeriodDays = (decimal)(DateTime.DaysInMonth(OBKostBudgetPeriod.FromDate.Year, OBKostBudgetPeriod.FromDate.Month) - BudgetDateFrom.Day + 1);
+                    iRapportPeriodDays = DateTime.DaysInMonth(OBKostBudgetPeriod.FromDate.Year, OBKostBudgetPeriod.FromDate.Month) - BudgetDateFrom.Day + 1;
                 }
             }
             else if (OBKostBudgetPeriod.FromDate.Year == BudgetDateTo.Year && OBKostBudgetPeriod.FromDate.Month == BudgetDateTo.Month)
             {
                 // Last budget month: days from the 1st through the end day.
-                iRapportPeriodDays = (decimal)BudgetDateTo.Day;
+                iRapportPeriodDays = BudgetDateTo.Day;
             }
             else
             {

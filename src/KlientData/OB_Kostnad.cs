@@ -306,8 +306,8 @@ namespace KlientData {
                         dOBStorHelgSum = (decimal)fOBStorHelgP1 * OBKost.ListFTaxa[KommunAvtalIndex][i, 3];
                         // Jour hours are paid at the average wage, and the jour cost is later
                         // halved together with its supplement and standby parts.
-                        decimal tmpJourVard = (decimal)fOBJourVardP1 * (decimal)dSnittlön;
-                        decimal tmpJourHelg = (decimal)fOBJourHelgP1 * (decimal)dSnittlön;
+                        decimal tmpJourVard = (decimal)fOBJourVardP1 * dSnittlön;
+                        decimal tmpJourHelg = (decimal)fOBJourHelgP1 * dSnittlön;
                         // Jour OB med.
                         decimal tmpJourVardOB = (decimal)fJourOBkväll * OBKost.ListFTaxa[KommunAvtalIndex][i, 0] +
                                                 (decimal)fJourOBNatt * OBKost.ListFTaxa[KommunAvtalIndex][i, 1];
@@ -361,10 +361,10 @@ namespace KlientData {
                         dOBNattSum = (decimal)fOBNattP1 * OBKost.ListFTaxa[KommunAvtalIndex][i, 1];
                         dOBHelgSum = (decimal)fOBHelgP1 * OBKost.ListFTaxa[KommunAvtalIndex][i, 2];
                         dOBStorHelgSum = (decimal)fOBStorHelgP1 * OBKost.ListFTaxa[KommunAvtalIndex][i, 3];
-                        dOBJourVardSum = (decimal)tmpJourVardHVT * dSnittlön * OBKost.ListFTaxa[KommunAvtalIndex][i, 4] / 100;
-                        dOBJourHelgSum = (decimal)tmpJourHelgHVT * dSnittlön * OBKost.ListFTaxa[KommunAvtalIndex][i, 5] / 100;
-                        dOBBeredVardSum = (decimal)tmpBeredVardHVT * dSnittlön * OBKost.ListFTaxa[KommunAvtalIndex][i, 6] / 100;
-                        dOBBeredHelgSum = (decimal)tmpBeredHelgHVT * dSnittlön * OBKost.ListFTaxa[KommunAvtalIndex][i, 7] / 100;
+                        dOBJourVardSum = tmpJourVardHVT * dSnittlön * OBKost.ListFTaxa[KommunAvtalIndex][i, 4] / 100;
+                        dOBJourHelgSum = tmpJourHelgHVT * dSnittlön * OBKost.ListFTaxa[KommunAvtalIndex][i, 5] / 100;
+                        dOBBeredVardSum = tmpBeredVardHVT * dSnittlön * OBKost.ListFTaxa[KommunAvtalIndex][i, 6] / 100;
+                        dOBBeredHelgSum = tmpBeredHelgHVT * dSnittlön * OBKost.ListFTaxa[KommunAvtalIndex][i, 7] / 100;
                         dOBHelgNattMotSum = (decimal)fOBHelgNattMot * OBKost.ListFTaxa[KommunAvtalIndex][i, 8];
                         dOBStorHelgNattMotSum = (decimal)fOBStorHelgNattMot * OBKost.ListFTaxa[KommunAvtalIndex][i, 9];
                     }                    
@@ -568,8 +568,8 @@ namespace KlientData {
                                 // Jour hours are scaled to a 40-hour week. Example: 10 hours with
                                 // a weekly measure of 20 and a wage cost of 200 gives 10 * 40 / 20
                                 // * 200 = 4000.
-                                decimal tmp1 = (decimal)OBMånad.fOBJourVardP1 * (decimal)40 / Person.dVeckoTidsMått * LönebruttokostnaderArbVecka;
-                                decimal tmp2 = (decimal)OBMånad.fOBJourHelgP1 * (decimal)40 / Person.dVeckoTidsMått * LönebruttokostnaderArbVecka;
+                                decimal tmp1 = (decimal)OBMånad.fOBJourVardP1 * 40 / Person.dVeckoTidsMått * LönebruttokostnaderArbVecka;
+                                decimal tmp2 = (decimal)OBMånad.fOBJourHelgP1 * 40 / Person.dVeckoTidsMått * LönebruttokostnaderArbVecka;
 
                                 decimal tmpJourVardOB = (decimal)OBMånad.fJourOBkväll * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 0]
                                                         + (decimal)OBMånad.fJourOBNatt * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 1];

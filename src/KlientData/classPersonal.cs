@@ -125,7 +125,7 @@ namespace KlientData
             // Whole month count between the two dates; Math.Abs drops the sign, so the order of
             // the arguments only matters for the day corrections below.
             decimal m0 = (lValue.Month - rValue.Month) + 12 * (lValue.Year - rValue.Year);
-            decimal mta0 = (decimal)Math.Abs(m0);
+            decimal mta0 = Math.Abs(m0);
 
             if (lValue.Day != 1) //Beräkning av dagar, ex. Jan 3-28 
             {
