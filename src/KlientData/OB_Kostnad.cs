@@ -284,9 +284,9 @@ namespace KlientData {
             dSLP = dSlp;
 
             bool IndividKommunAvtal = false;
-            // Union 3 means an individual municipal agreement; any other value uses the union rate
+            // Kommunal means an individual municipal agreement; any other value uses the union rate
             // tables.
-            if (iValtFörbund == 3) {
+            if (iValtFörbund == (int)Test.Förbund.Kommunal) {
                 int i = 0;
                 int KommunAvtalIndex = GetAvtalIndexKommun(sAvtal);
                 if (KommunAvtalIndex >= 0) {
@@ -299,7 +299,7 @@ namespace KlientData {
                         i = 1;
                     }
 
-                    if (KommunAvtalIndex == 0) {
+                    if (KommunAvtalIndex == (int)Test.OB.KFörb.PAN) {
                         dOBkvällSum = (decimal)fOBkvällP1 * OBKost.ListFTaxa[KommunAvtalIndex][i, 0];
                         dOBNattSum = (decimal)fOBNattP1 * OBKost.ListFTaxa[KommunAvtalIndex][i, 1];
                         dOBHelgSum = (decimal)fOBHelgP1 * OBKost.ListFTaxa[KommunAvtalIndex][i, 2];
@@ -327,7 +327,7 @@ namespace KlientData {
                         dOBBeredHelgSum = 0;
                         dOBHelgNattMotSum = (decimal)fOBHelgNattMot * OBKost.ListFTaxa[KommunAvtalIndex][i, 8];
                         dOBStorHelgNattMotSum = (decimal)fOBStorHelgNattMot * OBKost.ListFTaxa[KommunAvtalIndex][i, 9];
-                    } else if (KommunAvtalIndex == 1) {
+                    } else if (KommunAvtalIndex == (int)Test.OB.KFörb.PAN_Anhörig) {
                         dOBkvällSum = 0;
                         dOBNattSum = 0;
                         dOBHelgSum = 0;
@@ -338,7 +338,7 @@ namespace KlientData {
                         dOBBeredHelgSum = 0;
                         dOBHelgNattMotSum = 0;
                         dOBStorHelgNattMotSum = 0;
-                    } else if (KommunAvtalIndex == 2) {
+                    } else if (KommunAvtalIndex == (int)Test.OB.KFörb.HÖK) {
                         decimal tmpJourVardHVT = 0;
                         decimal tmpJourHelgHVT = 0;
                         decimal tmpBeredVardHVT = 0;
@@ -410,11 +410,11 @@ namespace KlientData {
             // Compares against enum names; matching is exact and case-sensitive, and anything else
             // returns -1.
             if (sAvtal == Test.OB.KFörb.PAN.ToString()) {
-                Result = 0;
+                Result = (int)Test.OB.KFörb.PAN;
             } else if (sAvtal == Test.OB.KFörb.PAN_Anhörig.ToString()) {
-                Result = 1;
+                Result = (int)Test.OB.KFörb.PAN_Anhörig;
             } else if (sAvtal == Test.OB.KFörb.HÖK.ToString()) {
-                Result = 2;
+                Result = (int)Test.OB.KFörb.HÖK;
             };
 
             return Result;
@@ -428,7 +428,7 @@ namespace KlientData {
         /// </summary>
         static public void CalcOBKostnadIndividSchema(Test.OB OBKost_WorkingBudget, List<OB_Kostnad> OB_KostMånad, int iValtFörbund, List<Personal> PersonalList, DateTime BudgetSlut) {
             foreach (Personal Person in PersonalList) {
-                if (iValtFörbund == 3) {  // Kollar individuellt kommunalt avtal.
+                if (iValtFörbund == (int)Test.Förbund.Kommunal) {  // Kollar individuellt kommunalt avtal.
 
                     // Index 0 is kept when the person has no agreement string or one that
                     // GetAvtalIndexKommun does not recognise (-1).
@@ -484,7 +484,7 @@ namespace KlientData {
                             OB_KostMånad[j].dOBHelgNattMotSum = 0;
                             OB_KostMånad[j].dOBStorHelgNattMotSum = 0;
                         } else {
-                            // Bit 8 of iHängAvtal selects the rates in ListFTaxa[4], read as
+                            // Bit 8 of iHängAvtal selects the Flex2 rates in ListFTaxa, read as
                             // minutes (divided by 60) and scaled by the gross wage cost; it
                             // overrides the person's own agreement index for the supplement rates
                             // only.
@@ -493,22 +493,22 @@ namespace KlientData {
                                 // the shared entry, so the shared value reflects only the last
                                 // person written, not a sum across persons.
                                 OB_Kostnad OBMånadResultat = OB_KostMånad[j];
-                                OBMånad.dOBkvällSum += (decimal)OBMånad.fOBkvällP1 * OBKost_WorkingBudget.ListFTaxa[4][jsnittLönIndex, 0] / 60 * LönebruttokostnaderArbVecka;
+                                OBMånad.dOBkvällSum += (decimal)OBMånad.fOBkvällP1 * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][jsnittLönIndex, 0] / 60 * LönebruttokostnaderArbVecka;
                                 OBMånadResultat.dOBkvällSum = OBMånad.dOBkvällSum;
                                 OBMånadResultat = OB_KostMånad[j];
-                                OBMånad.dOBNattSum += (decimal)OBMånad.fOBNattP1 * OBKost_WorkingBudget.ListFTaxa[4][jsnittLönIndex, 1] / 60 * LönebruttokostnaderArbVecka;
+                                OBMånad.dOBNattSum += (decimal)OBMånad.fOBNattP1 * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][jsnittLönIndex, 1] / 60 * LönebruttokostnaderArbVecka;
                                 OBMånadResultat.dOBNattSum = OBMånad.dOBNattSum;
                                 OBMånadResultat = OB_KostMånad[j];
-                                OBMånad.dOBHelgSum += (decimal)OBMånad.fOBHelgP1 * OBKost_WorkingBudget.ListFTaxa[4][jsnittLönIndex, 2] / 60 * LönebruttokostnaderArbVecka;
+                                OBMånad.dOBHelgSum += (decimal)OBMånad.fOBHelgP1 * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][jsnittLönIndex, 2] / 60 * LönebruttokostnaderArbVecka;
                                 OBMånadResultat.dOBHelgSum = OBMånad.dOBHelgSum;
                                 OBMånadResultat = OB_KostMånad[j];
-                                OBMånad.dOBStorHelgSum += (decimal)OBMånad.fOBStorHelgP1 * OBKost_WorkingBudget.ListFTaxa[4][jsnittLönIndex, 3] / 60 * LönebruttokostnaderArbVecka;
+                                OBMånad.dOBStorHelgSum += (decimal)OBMånad.fOBStorHelgP1 * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][jsnittLönIndex, 3] / 60 * LönebruttokostnaderArbVecka;
                                 OBMånadResultat.dOBStorHelgSum = OBMånad.dOBStorHelgSum;
                                 OBMånadResultat = OB_KostMånad[j];
-                                OBMånad.dOBHelgNattMotSum += (decimal)OBMånad.fOBHelgNattMot * OBKost_WorkingBudget.ListFTaxa[4][jsnittLönIndex, 8] / 60 * LönebruttokostnaderArbVecka;
+                                OBMånad.dOBHelgNattMotSum += (decimal)OBMånad.fOBHelgNattMot * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][jsnittLönIndex, 8] / 60 * LönebruttokostnaderArbVecka;
                                 OBMånadResultat.dOBHelgNattMotSum = OBMånad.dOBHelgNattMotSum;
                                 OBMånadResultat = OB_KostMånad[j];
-                                OBMånad.dOBStorHelgNattMotSum += (decimal)OBMånad.fOBStorHelgNattMot * OBKost_WorkingBudget.ListFTaxa[4][jsnittLönIndex, 9] / 60 * LönebruttokostnaderArbVecka;
+                                OBMånad.dOBStorHelgNattMotSum += (decimal)OBMånad.fOBStorHelgNattMot * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][jsnittLönIndex, 9] / 60 * LönebruttokostnaderArbVecka;
                                 OBMånadResultat.dOBStorHelgNattMotSum = OBMånad.dOBStorHelgNattMotSum;
 
 
