@@ -118,8 +118,7 @@ namespace KlientData
         }
         public decimal GetSummaIntäkter(Budget budget, List<OB_Kostnad> OBKost, string RapportPeriod)
         {
-            List<Intäkter> RapportIntäktsLista = new List<Intäkter>();
-            RapportIntäktsLista = GetRapportIntäktsLista( budget, OBKost, RapportPeriod);
+            List<Intäkter> RapportIntäktsLista = GetRapportIntäktsLista( budget, OBKost, RapportPeriod);
 
             decimal dIntäkter;
             dIntäkter = 0;

@@ -495,19 +495,14 @@ namespace KlientData {
                                 OB_Kostnad OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBkvällSum += (decimal)OBMånad.fOBkvällP1 * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][jsnittLönIndex, 0] / 60 * LönebruttokostnaderArbVecka;
                                 OBMånadResultat.dOBkvällSum = OBMånad.dOBkvällSum;
-                                OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBNattSum += (decimal)OBMånad.fOBNattP1 * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][jsnittLönIndex, 1] / 60 * LönebruttokostnaderArbVecka;
                                 OBMånadResultat.dOBNattSum = OBMånad.dOBNattSum;
-                                OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBHelgSum += (decimal)OBMånad.fOBHelgP1 * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][jsnittLönIndex, 2] / 60 * LönebruttokostnaderArbVecka;
                                 OBMånadResultat.dOBHelgSum = OBMånad.dOBHelgSum;
-                                OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBStorHelgSum += (decimal)OBMånad.fOBStorHelgP1 * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][jsnittLönIndex, 3] / 60 * LönebruttokostnaderArbVecka;
                                 OBMånadResultat.dOBStorHelgSum = OBMånad.dOBStorHelgSum;
-                                OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBHelgNattMotSum += (decimal)OBMånad.fOBHelgNattMot * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][jsnittLönIndex, 8] / 60 * LönebruttokostnaderArbVecka;
                                 OBMånadResultat.dOBHelgNattMotSum = OBMånad.dOBHelgNattMotSum;
-                                OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBStorHelgNattMotSum += (decimal)OBMånad.fOBStorHelgNattMot * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][jsnittLönIndex, 9] / 60 * LönebruttokostnaderArbVecka;
                                 OBMånadResultat.dOBStorHelgNattMotSum = OBMånad.dOBStorHelgNattMotSum;
 
@@ -516,19 +511,14 @@ namespace KlientData {
                                 OB_Kostnad OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBkvällSum += (decimal)OBMånad.fOBkvällP1 * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 0];
                                 OBMånadResultat.dOBkvällSum = OBMånad.dOBkvällSum;
-                                OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBNattSum += (decimal)OBMånad.fOBNattP1 * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 1];
                                 OBMånadResultat.dOBNattSum = OBMånad.dOBNattSum;
-                                OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBHelgSum += (decimal)OBMånad.fOBHelgP1 * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 2];
                                 OBMånadResultat.dOBHelgSum = OBMånad.dOBHelgSum;
-                                OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBStorHelgSum += (decimal)OBMånad.fOBStorHelgP1 * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 3];
                                 OBMånadResultat.dOBStorHelgSum = OBMånad.dOBStorHelgSum;
-                                OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBHelgNattMotSum += (decimal)OBMånad.fOBHelgNattMot * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 8];
                                 OBMånadResultat.dOBHelgNattMotSum = OBMånad.dOBHelgNattMotSum;
-                                OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBStorHelgNattMotSum += (decimal)OBMånad.fOBStorHelgNattMot * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 9];
                                 OBMånadResultat.dOBStorHelgNattMotSum = OBMånad.dOBStorHelgNattMotSum;
 
@@ -597,19 +587,16 @@ namespace KlientData {
                                     OB_Kostnad OBMånadResultat = OB_KostMånad[j];
                                     OBMånad.dOBBeredVardSum += tmpBeredVardHVT * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 6] * LönebruttokostnaderArbVecka / 100;
                                     OBMånadResultat.dOBBeredVardSum = OBMånad.dOBBeredVardSum;
-                                    OBMånadResultat = OB_KostMånad[j];
                                     OBMånad.dOBBeredHelgSum += tmpBeredHelgHVT * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 7] * LönebruttokostnaderArbVecka / 100;
                                     OBMånadResultat.dOBBeredHelgSum = OBMånad.dOBBeredHelgSum;
                                 }
 
-                                OB_Kostnad OBMånadResultat1 = OB_KostMånad[j];
                                 // Half of wage, supplement and standby parts together goes into
                                 // the jour sum.
                                 OBMånad.dOBJourVardSum += (decimal).5 * (tmp1 + tmpJourVardOB + tmpBeredVard);
-                                OBMånadResultat1.dOBJourVardSum = OBMånad.dOBJourVardSum;
-                                OB_Kostnad OBMånadResultat2 = OB_KostMånad[j];
+                                OB_KostMånad[j].dOBJourVardSum = OBMånad.dOBJourVardSum;
                                 OBMånad.dOBJourHelgSum += (decimal).5 * (tmp2 + tmpJourHelgOB + tmpBeredHelg);
-                                OBMånadResultat2.dOBJourHelgSum = OBMånad.dOBJourHelgSum;
+                                OB_KostMånad[j].dOBJourHelgSum = OBMånad.dOBJourHelgSum;
 
                             }
                             else if (Person.sAvtalKommun == Test.OB.KFörb.HÖK.ToString()) { // KA
@@ -628,7 +615,6 @@ namespace KlientData {
                                     OBMånad.dOBJourVardSum += tmpJourVardHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 4] / 100
                                                                 + (decimal)OBMånad.fSovandeJourVard * LönebruttokostnaderArbVecka;
                                     OBMånadResultat.dOBJourVardSum = OBMånad.dOBJourVardSum;
-                                    OBMånadResultat = OB_KostMånad[j];
                                     OBMånad.dOBJourHelgSum += tmpJourHelgHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 5] / 100
                                                                 + (decimal)OBMånad.fSovandeJourHelg * LönebruttokostnaderArbVecka;
                                     OBMånadResultat.dOBJourHelgSum = OBMånad.dOBJourHelgSum;
@@ -636,16 +622,13 @@ namespace KlientData {
                                     OB_Kostnad OBMånadResultat = OB_KostMånad[j];
                                     OBMånad.dOBJourVardSum += tmpJourVardHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 4] / 100;
                                     OBMånadResultat.dOBJourVardSum = OBMånad.dOBJourVardSum;
-                                    OBMånadResultat = OB_KostMånad[j];
                                     OBMånad.dOBJourHelgSum += tmpJourHelgHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 5] / 100;
                                     OBMånadResultat.dOBJourHelgSum = OBMånad.dOBJourHelgSum;
                                 }
-                                OB_Kostnad OBMånadResultat3 = OB_KostMånad[j];
                                 OBMånad.dOBBeredVardSum += tmpBeredVardHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 6] / 100;
-                                OBMånadResultat3.dOBBeredVardSum = OBMånad.dOBBeredVardSum;
-                                OB_Kostnad OBMånadResultat4 = OB_KostMånad[j];
+                                OB_KostMånad[j].dOBBeredVardSum = OBMånad.dOBBeredVardSum;
                                 OBMånad.dOBBeredHelgSum += tmpBeredHelgHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 7] / 100;
-                                OBMånadResultat4.dOBBeredHelgSum = OBMånad.dOBBeredHelgSum;
+                                OB_KostMånad[j].dOBBeredHelgSum = OBMånad.dOBBeredHelgSum;
 
                             }
                         }
@@ -673,13 +656,10 @@ namespace KlientData {
                                 OB_Kostnad OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBkvällSum += (decimal)OBMånad.fOBkvällP1 * OBKost_WorkingBudget.dOBKostnadP2[iValtFörbund, 0];
                                 OBMånadResultat.dOBkvällSum = OBMånad.dOBkvällSum;
-                                OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBNattSum += (decimal)OBMånad.fOBNattP1 * OBKost_WorkingBudget.dOBKostnadP2[iValtFörbund, 1];
                                 OBMånadResultat.dOBNattSum = OBMånad.dOBNattSum;
-                                OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBHelgSum += (decimal)OBMånad.fOBHelgP1 * OBKost_WorkingBudget.dOBKostnadP2[iValtFörbund, 2];
                                 OBMånadResultat.dOBHelgSum = OBMånad.dOBHelgSum;
-                                OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBStorHelgSum += (decimal)OBMånad.fOBStorHelgP1 * OBKost_WorkingBudget.dOBKostnadP2[iValtFörbund, 3];
                                 OBMånadResultat.dOBStorHelgSum = OBMånad.dOBStorHelgSum;
                             }
@@ -688,7 +668,6 @@ namespace KlientData {
                                 OB_Kostnad OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBJourVardSum += (decimal)OBMånad.fOBJourVardP1 * OBKost_WorkingBudget.dOBKostnadP2[iValtFörbund, 4];
                                 OBMånadResultat.dOBJourVardSum = OBMånad.dOBJourVardSum;
-                                OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBJourHelgSum += (decimal)OBMånad.fOBJourHelgP1 * OBKost_WorkingBudget.dOBKostnadP2[iValtFörbund, 5];
                                 OBMånadResultat.dOBJourHelgSum = OBMånad.dOBJourHelgSum;
                             }
@@ -697,7 +676,6 @@ namespace KlientData {
                                 OB_Kostnad OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBBeredVardSum += (decimal)OBMånad.fOBBeredVardP1 * OBKost_WorkingBudget.dOBKostnadP2[iValtFörbund, 6];
                                 OBMånadResultat.dOBBeredVardSum = OBMånad.dOBBeredVardSum;
-                                OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBBeredHelgSum += (decimal)OBMånad.fOBBeredHelgP1 * OBKost_WorkingBudget.dOBKostnadP2[iValtFörbund, 7];
                                 OBMånadResultat.dOBBeredHelgSum = OBMånad.dOBBeredHelgSum;
                             }
@@ -708,13 +686,10 @@ namespace KlientData {
                                 OB_Kostnad OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBkvällSum += (decimal)OBMånad.fOBkvällP1 * OBKost_WorkingBudget.dOBKostnadP1[iValtFörbund, 0];
                                 OBMånadResultat.dOBkvällSum = OBMånad.dOBkvällSum;
-                                OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBNattSum += (decimal)OBMånad.fOBNattP1 * OBKost_WorkingBudget.dOBKostnadP1[iValtFörbund, 1];
                                 OBMånadResultat.dOBNattSum = OBMånad.dOBNattSum;
-                                OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBHelgSum += (decimal)OBMånad.fOBHelgP1 * OBKost_WorkingBudget.dOBKostnadP1[iValtFörbund, 2];
                                 OBMånadResultat.dOBHelgSum = OBMånad.dOBHelgSum;
-                                OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBStorHelgSum += (decimal)OBMånad.fOBStorHelgP1 * OBKost_WorkingBudget.dOBKostnadP1[iValtFörbund, 3];
                                 OBMånadResultat.dOBStorHelgSum = OBMånad.dOBStorHelgSum;
                             }
@@ -723,7 +698,6 @@ namespace KlientData {
                                 OB_Kostnad OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBJourVardSum += (decimal)OBMånad.fOBJourVardP1 * OBKost_WorkingBudget.dOBKostnadP1[iValtFörbund, 4];
                                 OBMånadResultat.dOBJourVardSum = OBMånad.dOBJourVardSum;
-                                OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBJourHelgSum += (decimal)OBMånad.fOBJourHelgP1 * OBKost_WorkingBudget.dOBKostnadP1[iValtFörbund, 5];
                                 OBMånadResultat.dOBJourHelgSum = OBMånad.dOBJourHelgSum;
                             }
@@ -732,7 +706,6 @@ namespace KlientData {
                                 OB_Kostnad OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBBeredVardSum += (decimal)OBMånad.fOBBeredVardP1 * OBKost_WorkingBudget.dOBKostnadP1[iValtFörbund, 6];
                                 OBMånadResultat.dOBBeredVardSum = OBMånad.dOBBeredVardSum;
-                                OBMånadResultat = OB_KostMånad[j];
                                 OBMånad.dOBBeredHelgSum += (decimal)OBMånad.fOBBeredHelgP1 * OBKost_WorkingBudget.dOBKostnadP1[iValtFörbund, 7];
                                 OBMånadResultat.dOBBeredHelgSum = OBMånad.dOBBeredHelgSum;
                             }
