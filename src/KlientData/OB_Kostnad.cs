@@ -453,7 +453,7 @@ namespace KlientData {
                         decimal LönebruttokostnaderArbVecka = 0;
                         decimal ArbetadTid = 0;
 
-                        int jsnittLönIndex = 0;
+                        int PeriodIndex = 0;
 
                         decimal tmpJourVardHVT = 0;
                         decimal tmpJourHelgHVT = 0;
@@ -464,7 +464,7 @@ namespace KlientData {
                         // period starts, when that period is switched on; the date comparison is
                         // inclusive.
                         if (OBKost_WorkingBudget.ListAktiveraPeriod[AvtalIndex] && DateTime.Compare(OBMånad.FromDate, OBKost_WorkingBudget.ListDateNyPeriod[AvtalIndex]) >= 0) {
-                            jsnittLönIndex = 1;
+                            PeriodIndex = 1;
                         }
 
                         // Egen uträkning
@@ -493,33 +493,33 @@ namespace KlientData {
                                 // the shared entry, so the shared value reflects only the last
                                 // person written, not a sum across persons.
                                 OB_Kostnad OBMånadResultat = OB_KostMånad[j];
-                                OBMånad.dOBkvällSum += (decimal)OBMånad.fOBkvällP1 * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][jsnittLönIndex, 0] / 60 * LönebruttokostnaderArbVecka;
+                                OBMånad.dOBkvällSum += (decimal)OBMånad.fOBkvällP1 * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][PeriodIndex, 0] / 60 * LönebruttokostnaderArbVecka;
                                 OBMånadResultat.dOBkvällSum = OBMånad.dOBkvällSum;
-                                OBMånad.dOBNattSum += (decimal)OBMånad.fOBNattP1 * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][jsnittLönIndex, 1] / 60 * LönebruttokostnaderArbVecka;
+                                OBMånad.dOBNattSum += (decimal)OBMånad.fOBNattP1 * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][PeriodIndex, 1] / 60 * LönebruttokostnaderArbVecka;
                                 OBMånadResultat.dOBNattSum = OBMånad.dOBNattSum;
-                                OBMånad.dOBHelgSum += (decimal)OBMånad.fOBHelgP1 * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][jsnittLönIndex, 2] / 60 * LönebruttokostnaderArbVecka;
+                                OBMånad.dOBHelgSum += (decimal)OBMånad.fOBHelgP1 * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][PeriodIndex, 2] / 60 * LönebruttokostnaderArbVecka;
                                 OBMånadResultat.dOBHelgSum = OBMånad.dOBHelgSum;
-                                OBMånad.dOBStorHelgSum += (decimal)OBMånad.fOBStorHelgP1 * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][jsnittLönIndex, 3] / 60 * LönebruttokostnaderArbVecka;
+                                OBMånad.dOBStorHelgSum += (decimal)OBMånad.fOBStorHelgP1 * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][PeriodIndex, 3] / 60 * LönebruttokostnaderArbVecka;
                                 OBMånadResultat.dOBStorHelgSum = OBMånad.dOBStorHelgSum;
-                                OBMånad.dOBHelgNattMotSum += (decimal)OBMånad.fOBHelgNattMot * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][jsnittLönIndex, 8] / 60 * LönebruttokostnaderArbVecka;
+                                OBMånad.dOBHelgNattMotSum += (decimal)OBMånad.fOBHelgNattMot * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][PeriodIndex, 8] / 60 * LönebruttokostnaderArbVecka;
                                 OBMånadResultat.dOBHelgNattMotSum = OBMånad.dOBHelgNattMotSum;
-                                OBMånad.dOBStorHelgNattMotSum += (decimal)OBMånad.fOBStorHelgNattMot * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][jsnittLönIndex, 9] / 60 * LönebruttokostnaderArbVecka;
+                                OBMånad.dOBStorHelgNattMotSum += (decimal)OBMånad.fOBStorHelgNattMot * OBKost_WorkingBudget.ListFTaxa[(int)Test.OB.KFörb.Flex2][PeriodIndex, 9] / 60 * LönebruttokostnaderArbVecka;
                                 OBMånadResultat.dOBStorHelgNattMotSum = OBMånad.dOBStorHelgNattMotSum;
 
 
                             } else {
                                 OB_Kostnad OBMånadResultat = OB_KostMånad[j];
-                                OBMånad.dOBkvällSum += (decimal)OBMånad.fOBkvällP1 * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 0];
+                                OBMånad.dOBkvällSum += (decimal)OBMånad.fOBkvällP1 * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 0];
                                 OBMånadResultat.dOBkvällSum = OBMånad.dOBkvällSum;
-                                OBMånad.dOBNattSum += (decimal)OBMånad.fOBNattP1 * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 1];
+                                OBMånad.dOBNattSum += (decimal)OBMånad.fOBNattP1 * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 1];
                                 OBMånadResultat.dOBNattSum = OBMånad.dOBNattSum;
-                                OBMånad.dOBHelgSum += (decimal)OBMånad.fOBHelgP1 * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 2];
+                                OBMånad.dOBHelgSum += (decimal)OBMånad.fOBHelgP1 * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 2];
                                 OBMånadResultat.dOBHelgSum = OBMånad.dOBHelgSum;
-                                OBMånad.dOBStorHelgSum += (decimal)OBMånad.fOBStorHelgP1 * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 3];
+                                OBMånad.dOBStorHelgSum += (decimal)OBMånad.fOBStorHelgP1 * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 3];
                                 OBMånadResultat.dOBStorHelgSum = OBMånad.dOBStorHelgSum;
-                                OBMånad.dOBHelgNattMotSum += (decimal)OBMånad.fOBHelgNattMot * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 8];
+                                OBMånad.dOBHelgNattMotSum += (decimal)OBMånad.fOBHelgNattMot * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 8];
                                 OBMånadResultat.dOBHelgNattMotSum = OBMånad.dOBHelgNattMotSum;
-                                OBMånad.dOBStorHelgNattMotSum += (decimal)OBMånad.fOBStorHelgNattMot * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 9];
+                                OBMånad.dOBStorHelgNattMotSum += (decimal)OBMånad.fOBStorHelgNattMot * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 9];
                                 OBMånadResultat.dOBStorHelgNattMotSum = OBMånad.dOBStorHelgNattMotSum;
 
                             }
@@ -561,12 +561,12 @@ namespace KlientData {
                                 decimal tmp1 = (decimal)OBMånad.fOBJourVardP1 * 40 / Person.dVeckoTidsMått * LönebruttokostnaderArbVecka;
                                 decimal tmp2 = (decimal)OBMånad.fOBJourHelgP1 * 40 / Person.dVeckoTidsMått * LönebruttokostnaderArbVecka;
 
-                                decimal tmpJourVardOB = (decimal)OBMånad.fJourOBkväll * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 0]
-                                                        + (decimal)OBMånad.fJourOBNatt * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 1];
-                                decimal tmpJourHelgOB = (decimal)OBMånad.fJourOBHelg * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 2]
-                                                        + (decimal)OBMånad.fJourOBHelgNattMot * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 8]
-                                                        + (decimal)OBMånad.fJourOBStorHelg * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 3]
-                                                        + (decimal)OBMånad.fJourOBStorHelgNattMot * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 9];
+                                decimal tmpJourVardOB = (decimal)OBMånad.fJourOBkväll * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 0]
+                                                        + (decimal)OBMånad.fJourOBNatt * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 1];
+                                decimal tmpJourHelgOB = (decimal)OBMånad.fJourOBHelg * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 2]
+                                                        + (decimal)OBMånad.fJourOBHelgNattMot * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 8]
+                                                        + (decimal)OBMånad.fJourOBStorHelg * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 3]
+                                                        + (decimal)OBMånad.fJourOBStorHelgNattMot * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 9];
 
                                 decimal tmpBeredVard = 0;
                                 decimal tmpBeredHelg = 0;
@@ -574,20 +574,20 @@ namespace KlientData {
                                 // For PAN the standby share is priced from rate column 4, with
                                 // weekend jour hours at twice that rate.
                                 if (Person.sAvtalKommun == Test.OB.KFörb.PAN.ToString()) {
-                                    tmpBeredVard = (decimal)OBMånad.fOBJourVardP1 * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 4];
-                                    tmpBeredHelg = (decimal)OBMånad.fOBJourHelgP1 * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 4] * 2;
+                                    tmpBeredVard = (decimal)OBMånad.fOBJourVardP1 * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 4];
+                                    tmpBeredHelg = (decimal)OBMånad.fOBJourHelgP1 * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 4] * 2;
                                 } else if (Person.sAvtalKommun == Test.OB.KFörb.HÖK.ToString()) {
                                     // For HÖK, with bit 16 set, the capped jour amounts are added
                                     // to the sums first and then counted again through
                                     // tmpBeredVard and tmpBeredHelg in the halved total below.
-                                    OBMånad.dOBJourVardSum += tmpJourVardHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 4] / 100;
+                                    OBMånad.dOBJourVardSum += tmpJourVardHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 4] / 100;
                                     tmpBeredVard = OBMånad.dOBJourVardSum;
-                                    OBMånad.dOBJourHelgSum += tmpJourHelgHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 5] / 100;
+                                    OBMånad.dOBJourHelgSum += tmpJourHelgHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 5] / 100;
                                     tmpBeredHelg = OBMånad.dOBJourHelgSum;
                                     OB_Kostnad OBMånadResultat = OB_KostMånad[j];
-                                    OBMånad.dOBBeredVardSum += tmpBeredVardHVT * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 6] * LönebruttokostnaderArbVecka / 100;
+                                    OBMånad.dOBBeredVardSum += tmpBeredVardHVT * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 6] * LönebruttokostnaderArbVecka / 100;
                                     OBMånadResultat.dOBBeredVardSum = OBMånad.dOBBeredVardSum;
-                                    OBMånad.dOBBeredHelgSum += tmpBeredHelgHVT * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 7] * LönebruttokostnaderArbVecka / 100;
+                                    OBMånad.dOBBeredHelgSum += tmpBeredHelgHVT * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 7] * LönebruttokostnaderArbVecka / 100;
                                     OBMånadResultat.dOBBeredHelgSum = OBMånad.dOBBeredHelgSum;
                                 }
 
@@ -612,22 +612,22 @@ namespace KlientData {
                                         tmpJourVardHVT = 50;
                                     }
                                     OB_Kostnad OBMånadResultat = OB_KostMånad[j];
-                                    OBMånad.dOBJourVardSum += tmpJourVardHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 4] / 100
+                                    OBMånad.dOBJourVardSum += tmpJourVardHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 4] / 100
                                                                 + (decimal)OBMånad.fSovandeJourVard * LönebruttokostnaderArbVecka;
                                     OBMånadResultat.dOBJourVardSum = OBMånad.dOBJourVardSum;
-                                    OBMånad.dOBJourHelgSum += tmpJourHelgHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 5] / 100
+                                    OBMånad.dOBJourHelgSum += tmpJourHelgHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 5] / 100
                                                                 + (decimal)OBMånad.fSovandeJourHelg * LönebruttokostnaderArbVecka;
                                     OBMånadResultat.dOBJourHelgSum = OBMånad.dOBJourHelgSum;
                                 } else {
                                     OB_Kostnad OBMånadResultat = OB_KostMånad[j];
-                                    OBMånad.dOBJourVardSum += tmpJourVardHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 4] / 100;
+                                    OBMånad.dOBJourVardSum += tmpJourVardHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 4] / 100;
                                     OBMånadResultat.dOBJourVardSum = OBMånad.dOBJourVardSum;
-                                    OBMånad.dOBJourHelgSum += tmpJourHelgHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 5] / 100;
+                                    OBMånad.dOBJourHelgSum += tmpJourHelgHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 5] / 100;
                                     OBMånadResultat.dOBJourHelgSum = OBMånad.dOBJourHelgSum;
                                 }
-                                OBMånad.dOBBeredVardSum += tmpBeredVardHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 6] / 100;
+                                OBMånad.dOBBeredVardSum += tmpBeredVardHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 6] / 100;
                                 OB_KostMånad[j].dOBBeredVardSum = OBMånad.dOBBeredVardSum;
-                                OBMånad.dOBBeredHelgSum += tmpBeredHelgHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][jsnittLönIndex, 7] / 100;
+                                OBMånad.dOBBeredHelgSum += tmpBeredHelgHVT * LönebruttokostnaderArbVecka * OBKost_WorkingBudget.ListFTaxa[AvtalIndex][PeriodIndex, 7] / 100;
                                 OB_KostMånad[j].dOBBeredHelgSum = OBMånad.dOBBeredHelgSum;
 
                             }
