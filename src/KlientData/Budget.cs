@@ -198,12 +198,12 @@ namespace KlientData
                 {
                     dKost = CalcAssistansBelopp() * kost.dPerTimme / 100;
                     OB_Kostnad OBMonth = OB_KostMånad.Find(x => x.sMonth == sMonth);
-                    decimal iBudgetDays = (decimal)(BudgetDateTo - BudgetDateFrom).TotalDays + 1;
+                    decimal dBudgetDays = (decimal)(BudgetDateTo - BudgetDateFrom).TotalDays + 1;
                     // Budget days count both ends, so 1 Jan to 31 Mar 2023 gives 89 + 1 = 90 days.
                     // A percentage-based cost is then prorated by the month's share, e.g. March
                     // gets 31/90 of the total.
-                    decimal iBudgetDaysMonth = AntalBudgetDagarMånad(OBMonth);
-                    dKost = (iBudgetDaysMonth / iBudgetDays) * dKost;
+                    decimal dBudgetDaysMonth = AntalBudgetDagarMånad(OBMonth);
+                    dKost = (dBudgetDaysMonth / dBudgetDays) * dKost;
                 }
                 else if (kost.dKrTimme > 0)
                 {
@@ -211,9 +211,9 @@ namespace KlientData
                     OB_Kostnad OBMonth = OB_KostMånad.Find(x => x.sMonth == sMonth);
                     // Same day-based proration as the percentage branch. With 900 paid hours at 10
                     // kr per hour over a 90-day budget, a 31-day month gets 9000 * 31/90 = 3100.
-                    decimal iBudgetDays = (decimal)(BudgetDateTo - BudgetDateFrom).TotalDays + 1;
-                    decimal iBudgetDaysMonth = AntalBudgetDagarMånad(OBMonth);
-                    dKost = (iBudgetDaysMonth / iBudgetDays) * dKost;
+                    decimal dBudgetDays = (decimal)(BudgetDateTo - BudgetDateFrom).TotalDays + 1;
+                    decimal dBudgetDaysMonth = AntalBudgetDagarMånad(OBMonth);
+                    dKost = (dBudgetDaysMonth / dBudgetDays) * dKost;
                 }
                 else
                 {
@@ -486,14 +486,14 @@ namespace KlientData
             }
             else
             {
-                decimal iRapportPeriodDays = 0;
+                decimal dRapportPeriodDays = 0;
                 OB_Kostnad indOB = OB_KostMånad.Find(x => x.sMonth == RapportPeriod);
 
-                decimal iBudgetDays = (decimal)(budget.BudgetDateTo - budget.BudgetDateFrom).TotalDays + 1; 
-                iRapportPeriodDays = AntalBudgetDagarMånad(indOB); 
+                decimal dBudgetDays = (decimal)(budget.BudgetDateTo - budget.BudgetDateFrom).TotalDays + 1; 
+                dRapportPeriodDays = AntalBudgetDagarMånad(indOB); 
 
                 // Example: 900 hours with a 31-day month in a 90-day budget gives 310 hours.
-                dAntalTimmar = (iRapportPeriodDays / iBudgetDays) * dAntalTimmar;
+                dAntalTimmar = (dRapportPeriodDays / dBudgetDays) * dAntalTimmar;
             
                 foreach (Intäkter i in IntäktsList)
                 {
@@ -642,34 +642,34 @@ namespace KlientData
         /// </summary>
         public decimal AntalBudgetDagarMånad(OB_Kostnad OBKostBudgetPeriod)
         {
-            decimal iRapportPeriodDays;
-            iRapportPeriodDays = 0;
+            decimal dRapportPeriodDays;
+            dRapportPeriodDays = 0;
             if (OBKostBudgetPeriod.FromDate.Year == BudgetDateFrom.Year && OBKostBudgetPeriod.FromDate.Month == BudgetDateFrom.Month)
             {
                 // The budget starts and ends in this same month, so only the days in between
                 // count, e.g. from the 10th to the 20th gives 11 days.
                 if (OBKostBudgetPeriod.FromDate.Year == BudgetDateTo.Year && OBKostBudgetPeriod.FromDate.Month == BudgetDateTo.Month)
                 {
-                    iRapportPeriodDays = BudgetDateTo.Day - BudgetDateFrom.Day + 1;
+                    dRapportPeriodDays = BudgetDateTo.Day - BudgetDateFrom.Day + 1;
                 }
                 else
                 {
                     // First budget month: days from the start day through month end, e.g. starting
                     // 20 Jan gives 31 - 20 + 1 = 12.
-                    iRapportPeriodDays = DateTime.DaysInMonth(OBKostBudgetPeriod.FromDate.Year, OBKostBudgetPeriod.FromDate.Month) - BudgetDateFrom.Day + 1;
+                    dRapportPeriodDays = DateTime.DaysInMonth(OBKostBudgetPeriod.FromDate.Year, OBKostBudgetPeriod.FromDate.Month) - BudgetDateFrom.Day + 1;
                 }
             }
             else if (OBKostBudgetPeriod.FromDate.Year == BudgetDateTo.Year && OBKostBudgetPeriod.FromDate.Month == BudgetDateTo.Month)
             {
                 // Last budget month: days from the 1st through the end day.
-                iRapportPeriodDays = BudgetDateTo.Day;
+                dRapportPeriodDays = BudgetDateTo.Day;
             }
             else
             {
                 // A month fully inside the budget counts all its calendar days.
-                iRapportPeriodDays = DateTime.DaysInMonth(OBKostBudgetPeriod.FromDate.Year, OBKostBudgetPeriod.FromDate.Month);
+                dRapportPeriodDays = DateTime.DaysInMonth(OBKostBudgetPeriod.FromDate.Year, OBKostBudgetPeriod.FromDate.Month);
             }
-            return iRapportPeriodDays;
+            return dRapportPeriodDays;
         }
     }
 }
