@@ -16,7 +16,7 @@ namespace Tests
                 // Fönstret visas och OB-fliken väljs, annars skickar Mono inga flikbyten.
                 settings.Show();
                 Fält<TabControl>(settings, "GrundInställningar").SelectedTab = Fält<TabPage>(settings, "wndTabOBinställningar");
-                Fält<ComboBox>(settings, "wndComboBoxFurbund").SelectedIndex = (int)Förbund.Kommunal;
+                Fält<ComboBox>(settings, "wndComboBoxFörbund").SelectedIndex = (int)Förbund.Kommunal;
                 TabControl Flikar = Fält<TabControl>(settings, "wndTabOB");
                 Flikar.SelectedIndex = (int)OB.KFörb.HÖK;
                 Fält<TextBox>(settings, "wndEditTextKontoOBJourVarP1").Text = "5911";
@@ -36,7 +36,7 @@ namespace Tests
             {
                 settings.Show();
                 Fält<TabControl>(settings, "GrundInställningar").SelectedTab = Fält<TabPage>(settings, "wndTabOBinställningar");
-                Fält<ComboBox>(settings, "wndComboBoxFurbund").SelectedIndex = (int)Förbund.Kommunal;
+                Fält<ComboBox>(settings, "wndComboBoxFörbund").SelectedIndex = (int)Förbund.Kommunal;
                 TabControl Flikar = Fält<TabControl>(settings, "wndTabOB");
                 Assert.Equal(Enum.GetNames(typeof(OB.KFörb)), Flikar.TabPages.Cast<TabPage>().Select(p => p.Name));
 

@@ -139,7 +139,7 @@ namespace Test {
             this.wndEditSettingsSocialaKonto = new System.Windows.Forms.TextBox();
             this.wndEditSettingsAdminKonto = new System.Windows.Forms.TextBox();
             this.label12 = new System.Windows.Forms.Label();
-            this.wndComboBoxFurbund = new System.Windows.Forms.ComboBox();
+            this.wndComboBoxFörbund = new System.Windows.Forms.ComboBox();
             this.wndEditSettingsSemester = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
@@ -1447,7 +1447,7 @@ namespace Test {
             this.groupBox1.Controls.Add(this.wndEditSettingsSocialaKonto);
             this.groupBox1.Controls.Add(this.wndEditSettingsAdminKonto);
             this.groupBox1.Controls.Add(this.label12);
-            this.groupBox1.Controls.Add(this.wndComboBoxFurbund);
+            this.groupBox1.Controls.Add(this.wndComboBoxFörbund);
             this.groupBox1.Controls.Add(this.wndEditSettingsSemester);
             this.groupBox1.Controls.Add(this.label3);
             this.groupBox1.Controls.Add(this.label6);
@@ -1559,14 +1559,14 @@ namespace Test {
             this.label12.TabIndex = 13;
             this.label12.Text = "Avtal:";
             // 
-            // wndComboBoxFurbund
+            // wndComboBoxFörbund
             // 
-            this.wndComboBoxFurbund.FormattingEnabled = true;
-            this.wndComboBoxFurbund.Location = new System.Drawing.Point(54, 30);
-            this.wndComboBoxFurbund.Name = "wndComboBoxFurbund";
-            this.wndComboBoxFurbund.Size = new System.Drawing.Size(172, 21);
-            this.wndComboBoxFurbund.TabIndex = 10;
-            this.wndComboBoxFurbund.SelectedIndexChanged += new System.EventHandler(this.wndComboBoxFurbund_SelectedIndexChanged);
+            this.wndComboBoxFörbund.FormattingEnabled = true;
+            this.wndComboBoxFörbund.Location = new System.Drawing.Point(54, 30);
+            this.wndComboBoxFörbund.Name = "wndComboBoxFörbund";
+            this.wndComboBoxFörbund.Size = new System.Drawing.Size(172, 21);
+            this.wndComboBoxFörbund.TabIndex = 10;
+            this.wndComboBoxFörbund.SelectedIndexChanged += new System.EventHandler(this.wndComboBoxFörbund_SelectedIndexChanged);
             // 
             // wndEditSettingsSemester
             // 

@@ -389,9 +389,9 @@ namespace Test
         /// <summary>
         /// Hanterar valet av förbund i comboboxen och uppdaterar inställningar.
         /// </summary>
-        private void wndComboBoxFurbund_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void wndComboBoxFörbund_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            SettingValues.OBInställningar.sValtFörbund = wndComboBoxFurbund.SelectedItem.ToString();
+            SettingValues.OBInställningar.sValtFörbund = wndComboBoxFörbund.SelectedItem.ToString();
             UpdateOBwnd();
         }
 

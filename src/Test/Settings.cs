@@ -76,7 +76,7 @@ public partial class Settings : Form
 		private TextBox wndEditTextMail;
 		private GroupBox groupBox1;
 		private Label label12;
-		private ComboBox wndComboBoxFurbund;
+		private ComboBox wndComboBoxFörbund;
 		private TextBox wndEditSettingsSemester;
 		private Label label3;
 		private Label label6;
@@ -244,20 +244,20 @@ public partial class Settings : Form
 		private void UpdateDialog()
 		{
 			// Lägg in förbunden i combo 
-			wndComboBoxFurbund.Items.Clear(); 
-			wndComboBoxFurbund.Items.Add(sFörbund[0]);
-			wndComboBoxFurbund.Items.Add(sFörbund[1]);
-			wndComboBoxFurbund.Items.Add(sFörbund[2]);
-			wndComboBoxFurbund.Items.Add(sFörbund[3]);
+			wndComboBoxFörbund.Items.Clear(); 
+			wndComboBoxFörbund.Items.Add(sFörbund[0]);
+			wndComboBoxFörbund.Items.Add(sFörbund[1]);
+			wndComboBoxFörbund.Items.Add(sFörbund[2]);
+			wndComboBoxFörbund.Items.Add(sFörbund[3]);
 			// Markera valt förbund i combo 
 			if (SettingValues.OBInställningar.sValtFörbund == sFörbund[0]) 
-				wndComboBoxFurbund.SelectedIndex = 0;
+				wndComboBoxFörbund.SelectedIndex = 0;
 			else if (SettingValues.OBInställningar.sValtFörbund == sFörbund[1])
-				wndComboBoxFurbund.SelectedIndex = 1;
+				wndComboBoxFörbund.SelectedIndex = 1;
 			else if (SettingValues.OBInställningar.sValtFörbund == sFörbund[2])
-				wndComboBoxFurbund.SelectedIndex = 2;
+				wndComboBoxFörbund.SelectedIndex = 2;
 			else if (SettingValues.OBInställningar.sValtFörbund == sFörbund[3])
-				wndComboBoxFurbund.SelectedIndex = 3;
+				wndComboBoxFörbund.SelectedIndex = 3;
 
 			// Grundinställningar
 			wndEditSettingsBelopp.Text = string.Format("{0}", SettingValues.dAssistansBelopp );
