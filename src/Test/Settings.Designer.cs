@@ -35,7 +35,7 @@ namespace Test {
             this.wndGroupBoxP2 = new System.Windows.Forms.GroupBox();
             this.wndEditTextOBStorHelgNattMotP2 = new System.Windows.Forms.TextBox();
             this.wndTextOBStorHelgNattMotP2 = new System.Windows.Forms.Label();
-            this.wndEditTextOBHelgNattnMotP2 = new System.Windows.Forms.TextBox();
+            this.wndEditTextOBHelgNattMotP2 = new System.Windows.Forms.TextBox();
             this.wndTextOBHelgNattMotP2 = new System.Windows.Forms.Label();
             this.label11 = new System.Windows.Forms.Label();
             this.wndEditTextOBBeredHelgP2 = new System.Windows.Forms.TextBox();
@@ -480,7 +480,7 @@ namespace Test {
             // 
             this.wndGroupBoxP2.Controls.Add(this.wndEditTextOBStorHelgNattMotP2);
             this.wndGroupBoxP2.Controls.Add(this.wndTextOBStorHelgNattMotP2);
-            this.wndGroupBoxP2.Controls.Add(this.wndEditTextOBHelgNattnMotP2);
+            this.wndGroupBoxP2.Controls.Add(this.wndEditTextOBHelgNattMotP2);
             this.wndGroupBoxP2.Controls.Add(this.wndTextOBHelgNattMotP2);
             this.wndGroupBoxP2.Controls.Add(this.label11);
             this.wndGroupBoxP2.Controls.Add(this.wndEditTextOBBeredHelgP2);
@@ -525,13 +525,13 @@ namespace Test {
             this.wndTextOBStorHelgNattMotP2.TabIndex = 43;
             this.wndTextOBStorHelgNattMotP2.Text = "OB storhelg natt mot:";
             // 
-            // wndEditTextOBHelgNattnMotP2
+            // wndEditTextOBHelgNattMotP2
             // 
-            this.wndEditTextOBHelgNattnMotP2.Location = new System.Drawing.Point(141, 178);
-            this.wndEditTextOBHelgNattnMotP2.Name = "wndEditTextOBHelgNattnMotP2";
-            this.wndEditTextOBHelgNattnMotP2.Size = new System.Drawing.Size(56, 20);
-            this.wndEditTextOBHelgNattnMotP2.TabIndex = 36;
-            this.wndEditTextOBHelgNattnMotP2.TextChanged += new System.EventHandler(this.wndEditTextOBHelgNattnMotP2_TextChanged);
+            this.wndEditTextOBHelgNattMotP2.Location = new System.Drawing.Point(141, 178);
+            this.wndEditTextOBHelgNattMotP2.Name = "wndEditTextOBHelgNattMotP2";
+            this.wndEditTextOBHelgNattMotP2.Size = new System.Drawing.Size(56, 20);
+            this.wndEditTextOBHelgNattMotP2.TabIndex = 36;
+            this.wndEditTextOBHelgNattMotP2.TextChanged += new System.EventHandler(this.wndEditTextOBHelgNattMotP2_TextChanged);
             // 
             // wndTextOBHelgNattMotP2
             // 

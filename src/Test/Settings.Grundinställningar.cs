@@ -29,7 +29,7 @@ namespace Test
                     current.Visible = true;
 
                 this.wndEditTextOBHelgNattMotP1.Visible = false;
-                this.wndEditTextOBHelgNattnMotP2.Visible = false;
+                this.wndEditTextOBHelgNattMotP2.Visible = false;
                 this.wndEditTextOBStorHelgNattMotP1.Visible = false;
                 this.wndEditTextOBStorHelgNattMotP2.Visible = false;
                 this.wndEditTextKontoOBHelgNattMotP1.Visible = false;
@@ -161,7 +161,7 @@ namespace Test
                 if (SettingValues.OBInställningar.sValtFörbund == sFörbund[3])
                 {
                     this.wndEditTextOBHelgNattMotP1.Visible = true;
-                    this.wndEditTextOBHelgNattnMotP2.Visible = true;
+                    this.wndEditTextOBHelgNattMotP2.Visible = true;
                     this.wndEditTextKontoOBHelgNattMotP1.Visible = true;
                     this.wndEditTextKontoOBStorHelgNattMotP1.Visible = true;
                     this.wndEditTextOBStorHelgNattMotP1.Visible = true;

@@ -150,32 +150,32 @@ namespace Test
         /// <summary>
         /// Same pattern, for column 8.
         /// </summary>
-        private void wndEditTextOBHelgNattnMotP2_TextChanged(object sender, EventArgs e)
+        private void wndEditTextOBHelgNattMotP2_TextChanged(object sender, EventArgs e)
         {
-            if (wndEditTextOBHelgNattnMotP2.Text.Length > 0)
+            if (wndEditTextOBHelgNattMotP2.Text.Length > 0)
             {
                 if (m_iOBTabIndex >= 0)
                 {
                     try
                     {
-                        SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, 8] = Decimal.Parse(wndEditTextOBHelgNattnMotP2.Text);
+                        SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, 8] = Decimal.Parse(wndEditTextOBHelgNattMotP2.Text);
                     }
                     catch
                     {
                         MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBHelgNattnMotP2.Text = String.Format("{0}", SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, 8]);
+                        wndEditTextOBHelgNattMotP2.Text = String.Format("{0}", SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, 8]);
                     }
                 }
                 else
                 {
                     try
                     {
-                        SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), 8] = Decimal.Parse(wndEditTextOBHelgNattnMotP2.Text);
+                        SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), 8] = Decimal.Parse(wndEditTextOBHelgNattMotP2.Text);
                     }
                     catch
                     {
                         MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBHelgNattnMotP2.Text = String.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), 8]);
+                        wndEditTextOBHelgNattMotP2.Text = String.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), 8]);
                     }
                 }
             }

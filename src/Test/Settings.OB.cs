@@ -224,7 +224,7 @@ namespace Test
                 wndEditTextOBJourHelgP2.Text = string.Format("{0}", SettingValues.OBInställningar.ListFTaxa[Tab][1, (int)OB.Konto.JourHelg]);
                 wndEditTextOBBeredVarP2.Text = string.Format("{0}", SettingValues.OBInställningar.ListFTaxa[Tab][1, (int)OB.Konto.BeredVardag]);
                 wndEditTextOBBeredHelgP2.Text = string.Format("{0}", SettingValues.OBInställningar.ListFTaxa[Tab][1, (int)OB.Konto.BeredHelg]);
-                wndEditTextOBHelgNattnMotP2.Text = string.Format("{0}", SettingValues.OBInställningar.ListFTaxa[Tab][1, (int)OB.Konto.HelgNattMot]);
+                wndEditTextOBHelgNattMotP2.Text = string.Format("{0}", SettingValues.OBInställningar.ListFTaxa[Tab][1, (int)OB.Konto.HelgNattMot]);
                 wndEditTextOBStorHelgNattMotP2.Text = string.Format("{0}", SettingValues.OBInställningar.ListFTaxa[Tab][1, (int)OB.Konto.StorHelgNattMot]);
 
                 // The period 2 checkbox and the enabled state of its group come from the same

@@ -177,7 +177,7 @@ public partial class Settings : Form
 		private Label wndTextKontoOBHelgNattMotP1;
 		private TextBox wndEditTextOBStorHelgNattMotP2;
 		private Label wndTextOBStorHelgNattMotP2;
-		private TextBox wndEditTextOBHelgNattnMotP2;
+		private TextBox wndEditTextOBHelgNattMotP2;
 		private Label wndTextOBHelgNattMotP2;
 		private TextBox wndEditTextOBStorHelgNattMotP1;
 		private Label wndTextOBStorHelgNattMotP1;
