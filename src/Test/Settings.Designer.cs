@@ -1482,7 +1482,7 @@ namespace Test {
             this.wndEditTextSettingsSLPKonto.Name = "wndEditTextSettingsSLPKonto";
             this.wndEditTextSettingsSLPKonto.Size = new System.Drawing.Size(53, 20);
             this.wndEditTextSettingsSLPKonto.TabIndex = 16;
-            this.wndEditTextSettingsSLPKonto.TextChanged += new System.EventHandler(this.wndEditTextSettingsBeloppSLPKonto_TextChanged);
+            this.wndEditTextSettingsSLPKonto.TextChanged += new System.EventHandler(this.wndEditTextSettingsSLPKonto_TextChanged);
             // 
             // label29
             // 

@@ -758,10 +758,8 @@ namespace Test
             SettingValues.sLönKonto = wndEditTextSettingsBeloppLönKonto.Text;
         }
 
-        private void wndEditTextSettingsBeloppSLPKonto_TextChanged(object sender, EventArgs e)
+        private void wndEditTextSettingsSLPKonto_TextChanged(object sender, EventArgs e)
         {
-            // This handler reads wndEditTextSettingsSLPKonto, not the box its name points to, and
-            // stores the value in sLSPKonto.
             SettingValues.sLSPKonto = wndEditTextSettingsSLPKonto.Text;
         }
 
