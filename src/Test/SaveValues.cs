@@ -247,9 +247,9 @@ namespace Test
         /// <summary>
         /// Both values are stored exactly as given, with no check for null or empty text.
         /// </summary>
-        public IntäktsBeskrivning(string IntäcksBeskrivning, string Konto)
+        public IntäktsBeskrivning(string IntäktsBeskrivning, string Konto)
         {
-            sIntäktsBeskrivning = IntäcksBeskrivning;
+            sIntäktsBeskrivning = IntäktsBeskrivning;
             sKonto = Konto;
         }
     }

@@ -205,7 +205,7 @@ public partial class Settings : Form
 		private SieDocument SIE3Data = new SieDocument();
 		public SettingsValue SettingValues = new SettingsValue();
 		public NetworkSettings NetworkSettings = new NetworkSettings();
-		private bool bLostSettingsServerMessageShwon = false;
+		private bool bLostSettingsServerMessageShown = false;
 		private int m_iOBTabIndex = -1;
 		private System.ComponentModel.IContainer components = null;
 
@@ -389,11 +389,11 @@ public partial class Settings : Form
 			}
 			catch 
 			{
-				if(!bLostSettingsServerMessageShwon)
+				if(!bLostSettingsServerMessageShown)
 				{
 					MessageBox.Show("Kan inte läsa inställningar från: ( " + sPath +
 						" ). Senast sparade inställningar kommmer att användas!" );
-					bLostSettingsServerMessageShwon = true;
+					bLostSettingsServerMessageShown = true;
 				}
 				Load_Data();
 			}
