@@ -15,20 +15,20 @@ namespace Test
         /// </summary>
         private void ChangeTab(object sender)
         {
-            TabControl sender2 = sender as TabControl;
+            TabControl tabControl = sender as TabControl;
 
             // SelectedTab is null when the control has no tabs, and then nothing is loaded.
-            if (sender2.SelectedTab != null)
+            if (tabControl.SelectedTab != null)
             {
                 // Controls.Add moves a control out of its current parent, so one shared set of
                 // group boxes follows whichever tab is selected instead of each tab holding its
                 // own copy.
-                sender2.SelectedTab.Controls.Add(this.groupBox3);
-                sender2.SelectedTab.Controls.Add(this.groupBox3);
-                sender2.SelectedTab.Controls.Add(this.groupBox6);
-                sender2.SelectedTab.Controls.Add(this.wndGroupBoxP2);
-                sender2.SelectedTab.Controls.Add(this.wndCheckBoxAktiveraP2);
-                sender2.SelectedTab.Controls.Add(this.wndGroupArbetstidsmått);
+                tabControl.SelectedTab.Controls.Add(this.groupBox3);
+                tabControl.SelectedTab.Controls.Add(this.groupBox3);
+                tabControl.SelectedTab.Controls.Add(this.groupBox6);
+                tabControl.SelectedTab.Controls.Add(this.wndGroupBoxP2);
+                tabControl.SelectedTab.Controls.Add(this.wndCheckBoxAktiveraP2);
+                tabControl.SelectedTab.Controls.Add(this.wndGroupArbetstidsmått);
 
                 // The index is stored before any edit box below is filled, because each fill
                 // raises that box's TextChanged handler, which writes the parsed value back into
@@ -36,7 +36,7 @@ namespace Test
                 // would be written into the previous tab's slots. Enum.Parse throws if the tab's
                 // Name is not a member of OB.KFörb, so every tab must be named after its
                 // agreement.
-                int Tab = m_iOBTabIndex = (int)Enum.Parse(typeof(OB.KFörb), sender2.SelectedTab.Name);
+                int Tab = m_iOBTabIndex = (int)Enum.Parse(typeof(OB.KFörb), tabControl.SelectedTab.Name);
 
                 // ListFNamn[Tab] supplies the row captions in a fixed order. Index 0 is evening, 1
                 // night, 2 weekend, 3 major holiday, 4 to 7 on-call and standby, and 8 and 9 the
@@ -95,7 +95,7 @@ namespace Test
                 wndEditTextOBBeredHelgP2.Visible = true;
                 wndEditTextKontoOBBeredHelgP1.Visible = true;
 
-                if (sender2.SelectedTab.Name == OB.KFörb.HÖK.ToString())
+                if (tabControl.SelectedTab.Name == OB.KFörb.HÖK.ToString())
                 {
                     // This overwrites the ":" labels set above, so it must run after them. For HÖK
                     // the on-call and standby rates are shown as percentages rather than amounts.
@@ -116,7 +116,7 @@ namespace Test
                 // PAN hides weekend on-call and both standby rows but keeps weekday on-call.
                 // PAN_Anhörig and Flex2 hide every on-call and standby row. The hidden boxes are
                 // still filled below, so their stored values are kept and not cleared.
-                if (sender2.SelectedTab.Name == OB.KFörb.PAN.ToString())
+                if (tabControl.SelectedTab.Name == OB.KFörb.PAN.ToString())
                 {
                     wndTextJourHelgP1.Visible = false;
                     wndTextJourHelgP2.Visible = false;
@@ -137,8 +137,8 @@ namespace Test
                     wndEditTextOBBeredHelgP2.Visible = false;
                     wndEditTextKontoOBBeredHelgP1.Visible = false;
                 }
-                else if (sender2.SelectedTab.Name == OB.KFörb.PAN_Anhörig.ToString() ||
-                    sender2.SelectedTab.Name == OB.KFörb.Flex2.ToString())
+                else if (tabControl.SelectedTab.Name == OB.KFörb.PAN_Anhörig.ToString() ||
+                    tabControl.SelectedTab.Name == OB.KFörb.Flex2.ToString())
                 {
                     wndTextJourVardagP1.Visible = false;
                     wndTextJourVardagP2.Visible = false;
