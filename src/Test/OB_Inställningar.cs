@@ -206,16 +206,16 @@ namespace Test
                     tabPagePAN.TabIndex = 2;
                     tabPagePAN.ResumeLayout(false);
 
-                    System.Windows.Forms.TabPage tabPagePAN_ANHOrig = new System.Windows.Forms.TabPage("PAN Anhörig");
-                    tabPagePAN_ANHOrig.SuspendLayout();
-                    //tabPagePAN_ANHOrig
-                    tabPagePAN_ANHOrig.BackColor = System.Drawing.Color.FromArgb(153, 180, 209);
-                    tabPagePAN_ANHOrig.Location = new System.Drawing.Point(4, 22);
-                    tabPagePAN_ANHOrig.Name = OB.KFörb.PAN_Anhörig.ToString();
-                    tabPagePAN_ANHOrig.Padding = new System.Windows.Forms.Padding(3);
-                    tabPagePAN_ANHOrig.Size = new System.Drawing.Size(874, 531);
-                    tabPagePAN_ANHOrig.TabIndex = 2;
-                    tabPagePAN_ANHOrig.ResumeLayout(false);
+                    System.Windows.Forms.TabPage tabPagePAN_Anhörig = new System.Windows.Forms.TabPage("PAN Anhörig");
+                    tabPagePAN_Anhörig.SuspendLayout();
+                    //tabPagePAN_Anhörig
+                    tabPagePAN_Anhörig.BackColor = System.Drawing.Color.FromArgb(153, 180, 209);
+                    tabPagePAN_Anhörig.Location = new System.Drawing.Point(4, 22);
+                    tabPagePAN_Anhörig.Name = OB.KFörb.PAN_Anhörig.ToString();
+                    tabPagePAN_Anhörig.Padding = new System.Windows.Forms.Padding(3);
+                    tabPagePAN_Anhörig.Size = new System.Drawing.Size(874, 531);
+                    tabPagePAN_Anhörig.TabIndex = 2;
+                    tabPagePAN_Anhörig.ResumeLayout(false);
 
                     System.Windows.Forms.TabPage tabPage_HÖK = new System.Windows.Forms.TabPage("HÖK");
                     tabPage_HÖK.SuspendLayout();
@@ -255,7 +255,7 @@ namespace Test
                     if (sKommunAvtal == OB.KFörb.PAN.ToString())
                         wndTabOB.Controls.Add(tabPagePAN);
                     else if (sKommunAvtal == OB.KFörb.PAN_Anhörig.ToString())
-                        wndTabOB.Controls.Add(tabPagePAN_ANHOrig);
+                        wndTabOB.Controls.Add(tabPagePAN_Anhörig);
                     else if (sKommunAvtal == OB.KFörb.HÖK.ToString())
                         wndTabOB.Controls.Add(tabPage_HÖK);
                     else
@@ -1070,7 +1070,7 @@ namespace Test
                 // filled, because every TextChanged handler below writes into
                 // ListFTaxa[m_iOBTabIndex]. If it were set later, the values shown for the new
                 // page would be written into the previous page's row.
-                int iLask = m_iOBTabIndex = (int)Enum.Parse(typeof(OB.KFörb), tabControl.SelectedTab.Name);
+                int iTab = m_iOBTabIndex = (int)Enum.Parse(typeof(OB.KFörb), tabControl.SelectedTab.Name);
 
 
                 #region Anpassa OB-inst. gränssnittet
@@ -1105,39 +1105,39 @@ namespace Test
                 this.wndEditTextOBBeredVarP2.Visible = true;
         
 
-                wndTextOBKvällP1.Text = OBInställningar.ListFNamn[iLask][0];
-                wndTextOBKvällP2.Text = OBInställningar.ListFNamn[iLask][0];
-                wndTextOBNattP1.Text = OBInställningar.ListFNamn[iLask][1];
-                wndTextOBNattP2.Text = OBInställningar.ListFNamn[iLask][1];
-                wndTextOBHelgP1.Text = OBInställningar.ListFNamn[iLask][2];
-                wndTextOBHelgP2.Text = OBInställningar.ListFNamn[iLask][2];
+                wndTextOBKvällP1.Text = OBInställningar.ListFNamn[iTab][0];
+                wndTextOBKvällP2.Text = OBInställningar.ListFNamn[iTab][0];
+                wndTextOBNattP1.Text = OBInställningar.ListFNamn[iTab][1];
+                wndTextOBNattP2.Text = OBInställningar.ListFNamn[iTab][1];
+                wndTextOBHelgP1.Text = OBInställningar.ListFNamn[iTab][2];
+                wndTextOBHelgP2.Text = OBInställningar.ListFNamn[iTab][2];
 
-                wndTextOBStorHelgP1.Text = OBInställningar.ListFNamn[iLask][3];
-                wndTextOBStorHelgP2.Text = OBInställningar.ListFNamn[iLask][3];
+                wndTextOBStorHelgP1.Text = OBInställningar.ListFNamn[iTab][3];
+                wndTextOBStorHelgP2.Text = OBInställningar.ListFNamn[iTab][3];
 
-                wndTextJourVardagP1.Text = OBInställningar.ListFNamn[iLask][4] + ":";
-                wndTextJourVardagP2.Text = OBInställningar.ListFNamn[iLask][4] + ":";
-                wndTextJourHelgP1.Text = OBInställningar.ListFNamn[iLask][5] + ":";
-                wndTextJourHelgP2.Text = OBInställningar.ListFNamn[iLask][5] + ":";
+                wndTextJourVardagP1.Text = OBInställningar.ListFNamn[iTab][4] + ":";
+                wndTextJourVardagP2.Text = OBInställningar.ListFNamn[iTab][4] + ":";
+                wndTextJourHelgP1.Text = OBInställningar.ListFNamn[iTab][5] + ":";
+                wndTextJourHelgP2.Text = OBInställningar.ListFNamn[iTab][5] + ":";
 
-                wndTextBeredVardagP1.Text = OBInställningar.ListFNamn[iLask][6] + ":";
-                wndTextBeredVardagP2.Text = OBInställningar.ListFNamn[iLask][6] + ":";
-                wndTextBeredHelgP1.Text = OBInställningar.ListFNamn[iLask][7] + ":";
-                wndTextBeredHelgP2.Text = OBInställningar.ListFNamn[iLask][7] + ":";
+                wndTextBeredVardagP1.Text = OBInställningar.ListFNamn[iTab][6] + ":";
+                wndTextBeredVardagP2.Text = OBInställningar.ListFNamn[iTab][6] + ":";
+                wndTextBeredHelgP1.Text = OBInställningar.ListFNamn[iTab][7] + ":";
+                wndTextBeredHelgP2.Text = OBInställningar.ListFNamn[iTab][7] + ":";
 
                 // The page Names come from OB.KFörb. For HÖK the on-call and
                 // standby labels mark these rates as percentages.
                 if (tabControl.SelectedTab.Name == OB.KFörb.HÖK.ToString())
                 {
-                    wndTextJourVardagP1.Text  = OBInställningar.ListFNamn[iLask][4] + "(%):";
-                    wndTextJourVardagP2.Text  = OBInställningar.ListFNamn[iLask][4] + "(%):";
-                    wndTextJourHelgP1.Text    = OBInställningar.ListFNamn[iLask][5] + "(%):";
-                    wndTextJourHelgP2.Text    = OBInställningar.ListFNamn[iLask][5] + "(%):";
+                    wndTextJourVardagP1.Text  = OBInställningar.ListFNamn[iTab][4] + "(%):";
+                    wndTextJourVardagP2.Text  = OBInställningar.ListFNamn[iTab][4] + "(%):";
+                    wndTextJourHelgP1.Text    = OBInställningar.ListFNamn[iTab][5] + "(%):";
+                    wndTextJourHelgP2.Text    = OBInställningar.ListFNamn[iTab][5] + "(%):";
 
-                    wndTextBeredVardagP1.Text = OBInställningar.ListFNamn[iLask][6] + "(%):";
-                    wndTextBeredVardagP2.Text = OBInställningar.ListFNamn[iLask][6] + "(%):";
-                    wndTextBeredHelgP1.Text   = OBInställningar.ListFNamn[iLask][7] + "(%):";
-                    wndTextBeredHelgP2.Text   = OBInställningar.ListFNamn[iLask][7] + "(%):";
+                    wndTextBeredVardagP1.Text = OBInställningar.ListFNamn[iTab][6] + "(%):";
+                    wndTextBeredVardagP2.Text = OBInställningar.ListFNamn[iTab][6] + "(%):";
+                    wndTextBeredHelgP1.Text   = OBInställningar.ListFNamn[iTab][7] + "(%):";
+                    wndTextBeredHelgP2.Text   = OBInställningar.ListFNamn[iTab][7] + "(%):";
 
                 }
 
@@ -1145,10 +1145,10 @@ namespace Test
                 // swallowed, and the two night-before labels keep their previous text.
                 try
                 {
-                    wndTextOBHelgNattMotP1.Text = OBInställningar.ListFNamn[iLask][8];
-                    wndTextOBHelgNattMotP2.Text = OBInställningar.ListFNamn[iLask][8];
-                    wndTextOBStorHelgNattMotP1.Text  = OBInställningar.ListFNamn[iLask][9];
-                    wndTextOBStorHelgNattMotP2.Text  = OBInställningar.ListFNamn[iLask][9];
+                    wndTextOBHelgNattMotP1.Text = OBInställningar.ListFNamn[iTab][8];
+                    wndTextOBHelgNattMotP2.Text = OBInställningar.ListFNamn[iTab][8];
+                    wndTextOBStorHelgNattMotP1.Text  = OBInställningar.ListFNamn[iTab][9];
+                    wndTextOBStorHelgNattMotP2.Text  = OBInställningar.ListFNamn[iTab][9];
 
                 }
                 catch
@@ -1223,37 +1223,37 @@ namespace Test
                 // Boxes are filled even when hidden. Their TextChanged handlers store the same
                 // values back into the current page's row. The first index of ListFTaxa is the
                 // period: 0 current, 1 coming.
-                wndEditTextOBKvällP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iLask][0, 0]);
-                wndEditTextOBNattP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iLask][0, 1]);
-                wndEditTextOBHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iLask][0, 2]);
-                wndEditTextOBStorHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iLask][0, 3]);
-                wndEditTextOBJourVarP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iLask][0, 4]);
-                wndEditTextOBJourHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iLask][0, 5]);
-                wndEditTextOBBeredVarP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iLask][0, 6]);
-                wndEditTextOBBeredHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iLask][0, 7]);
+                wndEditTextOBKvällP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, 0]);
+                wndEditTextOBNattP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, 1]);
+                wndEditTextOBHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, 2]);
+                wndEditTextOBStorHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, 3]);
+                wndEditTextOBJourVarP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, 4]);
+                wndEditTextOBJourHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, 5]);
+                wndEditTextOBBeredVarP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, 6]);
+                wndEditTextOBBeredHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, 7]);
 
                 // Same rule for ListFTaxa: if a row has no columns 8 and 9, the exception is
                 // swallowed and these boxes keep their old text.
                 try
                 {
-                    wndEditTextOBHelgNattMotP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iLask][0, 8]);
-                    wndEditTextOBStorHelgNattMotP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iLask][0, 9]);
+                    wndEditTextOBHelgNattMotP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, 8]);
+                    wndEditTextOBStorHelgNattMotP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, 9]);
                 }
                 catch { }
  
-                wndEditTextOBKvällP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iLask][1, 0]);
-                wndEditTextOBNattP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iLask][1, 1]);
-                wndEditTextOBHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iLask][1, 2]);
-                wndEditTextOBStorHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iLask][1, 3]);
-                wndEditTextOBJourVarP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iLask][1, 4]);
-                wndEditTextOBJourHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iLask][1, 5]);
-                wndEditTextOBBeredVarP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iLask][1, 6]);
-                wndEditTextOBBeredHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iLask][1, 7]);
+                wndEditTextOBKvällP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, 0]);
+                wndEditTextOBNattP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, 1]);
+                wndEditTextOBHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, 2]);
+                wndEditTextOBStorHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, 3]);
+                wndEditTextOBJourVarP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, 4]);
+                wndEditTextOBJourHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, 5]);
+                wndEditTextOBBeredVarP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, 6]);
+                wndEditTextOBBeredHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, 7]);
 
                 try
                 {
-                    wndEditTextOBHelgNattMotP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iLask][1, 8]);
-                    wndEditTextOBStorHelgNattMotP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iLask][1, 9]);
+                    wndEditTextOBHelgNattMotP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, 8]);
+                    wndEditTextOBStorHelgNattMotP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, 9]);
                 }
                 catch { }
                 
@@ -1261,11 +1261,11 @@ namespace Test
                 // Assigning Checked fires CheckedChanged only on a real change. That handler
                 // stores the same value back and calls UpdateOBwnd, which does not rebuild the
                 // tabs because they already exist.
-                wndCheckBoxAktiveraP2.Checked = OBInställningar.ListAktiveraPeriod[iLask];
+                wndCheckBoxAktiveraP2.Checked = OBInställningar.ListAktiveraPeriod[iTab];
                 // ValueChanged stores this date back into ListDateNyPeriod[m_iOBTabIndex], which
                 // was already set above.
-                wndDatePickerFrom.Value = OBInställningar.ListDateNyPeriod[iLask];
-                wndGroupKommandePeriod.Enabled = OBInställningar.ListAktiveraPeriod[iLask];
+                wndDatePickerFrom.Value = OBInställningar.ListDateNyPeriod[iTab];
+                wndGroupKommandePeriod.Enabled = OBInställningar.ListAktiveraPeriod[iTab];
 
                 #endregion
             }
