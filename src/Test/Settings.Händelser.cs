@@ -20,26 +20,26 @@ namespace Test
                     try
                     {
 
-                        SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, 4] = Decimal.Parse(wndEditTextOBJourVarP2.Text);
+                        SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.JourVardag] = Decimal.Parse(wndEditTextOBJourVarP2.Text);
                     }
                     catch
                     {
                         // On a parse failure the stored value is written back into the box. That
                         // raises TextChanged again, but it parses, so there is no loop.
                         MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBJourVarP2.Text = String.Format("{0}", SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, 4]);
+                        wndEditTextOBJourVarP2.Text = String.Format("{0}", SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.JourVardag]);
                     }
                 }
                 else
                 {
                     try
                     {
-                        SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), 4] = Decimal.Parse(wndEditTextOBJourVarP2.Text);
+                        SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), (int)OB.Konto.JourVardag] = Decimal.Parse(wndEditTextOBJourVarP2.Text);
                     }
                     catch
                     {
                         MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBJourVarP2.Text = String.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), 4]);
+                        wndEditTextOBJourVarP2.Text = String.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), (int)OB.Konto.JourVardag]);
                     }
                 }
             }
@@ -56,24 +56,24 @@ namespace Test
                 {
                     try
                     {
-                        SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, 5] = Decimal.Parse(wndEditTextOBJourHelgP2.Text);
+                        SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.JourHelg] = Decimal.Parse(wndEditTextOBJourHelgP2.Text);
                     }
                     catch
                     {
                         MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBJourHelgP2.Text = String.Format("{0}", SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, 5]);
+                        wndEditTextOBJourHelgP2.Text = String.Format("{0}", SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.JourHelg]);
                     }
                 }
                 else
                 {
                     try
                     {
-                        SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), 5] = Decimal.Parse(wndEditTextOBJourHelgP2.Text);
+                        SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), (int)OB.Konto.JourHelg] = Decimal.Parse(wndEditTextOBJourHelgP2.Text);
                     }
                     catch
                     {
                         MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBJourHelgP2.Text = String.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), 5]);
+                        wndEditTextOBJourHelgP2.Text = String.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), (int)OB.Konto.JourHelg]);
                     }
                 }
             }
@@ -90,24 +90,24 @@ namespace Test
                 {
                     try
                     {
-                        SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, 6] = Decimal.Parse(wndEditTextOBBeredVarP2.Text);
+                        SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.BeredVardag] = Decimal.Parse(wndEditTextOBBeredVarP2.Text);
                     }
                     catch
                     {
                         MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBBeredVarP2.Text = String.Format("{0}", SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, 6]);
+                        wndEditTextOBBeredVarP2.Text = String.Format("{0}", SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.BeredVardag]);
                     }
                 }
                 else
                 {
                     try
                     {
-                        SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), 6] = Decimal.Parse(wndEditTextOBBeredVarP2.Text);
+                        SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), (int)OB.Konto.BeredVardag] = Decimal.Parse(wndEditTextOBBeredVarP2.Text);
                     }
                     catch
                     {
                         MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBBeredVarP2.Text = String.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), 6]);
+                        wndEditTextOBBeredVarP2.Text = String.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), (int)OB.Konto.BeredVardag]);
                     }
                 }
             }
@@ -124,24 +124,24 @@ namespace Test
                 {
                     try
                     {
-                        SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, 7] = Decimal.Parse(wndEditTextOBBeredHelgP2.Text);
+                        SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.BeredHelg] = Decimal.Parse(wndEditTextOBBeredHelgP2.Text);
                     }
                     catch
                     {
                         MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBBeredHelgP2.Text = String.Format("{0}", SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, 7]);
+                        wndEditTextOBBeredHelgP2.Text = String.Format("{0}", SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.BeredHelg]);
                     }
                 }
                 else
                 {
                     try
                     {
-                        SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), 7] = Decimal.Parse(wndEditTextOBBeredHelgP2.Text);
+                        SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), (int)OB.Konto.BeredHelg] = Decimal.Parse(wndEditTextOBBeredHelgP2.Text);
                     }
                     catch
                     {
                         MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBBeredHelgP2.Text = String.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), 7]);
+                        wndEditTextOBBeredHelgP2.Text = String.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), (int)OB.Konto.BeredHelg]);
                     }
                 }
             }
@@ -158,24 +158,24 @@ namespace Test
                 {
                     try
                     {
-                        SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, 8] = Decimal.Parse(wndEditTextOBHelgNattMotP2.Text);
+                        SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.HelgNattMot] = Decimal.Parse(wndEditTextOBHelgNattMotP2.Text);
                     }
                     catch
                     {
                         MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBHelgNattMotP2.Text = String.Format("{0}", SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, 8]);
+                        wndEditTextOBHelgNattMotP2.Text = String.Format("{0}", SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.HelgNattMot]);
                     }
                 }
                 else
                 {
                     try
                     {
-                        SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), 8] = Decimal.Parse(wndEditTextOBHelgNattMotP2.Text);
+                        SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), (int)OB.Konto.HelgNattMot] = Decimal.Parse(wndEditTextOBHelgNattMotP2.Text);
                     }
                     catch
                     {
                         MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBHelgNattMotP2.Text = String.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), 8]);
+                        wndEditTextOBHelgNattMotP2.Text = String.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), (int)OB.Konto.HelgNattMot]);
                     }
                 }
             }
@@ -192,24 +192,24 @@ namespace Test
                 {
                     try
                     {
-                        SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, 9] = Decimal.Parse(wndEditTextOBStorHelgNattMotP2.Text);
+                        SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.StorHelgNattMot] = Decimal.Parse(wndEditTextOBStorHelgNattMotP2.Text);
                     }
                     catch
                     {
                         MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBStorHelgNattMotP2.Text = String.Format("{0}", SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, 9]);
+                        wndEditTextOBStorHelgNattMotP2.Text = String.Format("{0}", SettingValues.OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.StorHelgNattMot]);
                     }
                 }
                 else
                 {
                     try
                     {
-                        SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), 9] = Decimal.Parse(wndEditTextOBStorHelgNattMotP2.Text);
+                        SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), (int)OB.Konto.StorHelgNattMot] = Decimal.Parse(wndEditTextOBStorHelgNattMotP2.Text);
                     }
                     catch
                     {
                         MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBStorHelgNattMotP2.Text = String.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), 9]);
+                        wndEditTextOBStorHelgNattMotP2.Text = String.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[GetFörbIndex(), (int)OB.Konto.StorHelgNattMot]);
                     }
                 }
             }
@@ -222,11 +222,11 @@ namespace Test
             // is stored as is, since an account number is not validated here.
             if (m_iOBTabIndex >= 0)
             {
-                SettingValues.OBInställningar.ListFKonto[m_iOBTabIndex][0] = wndEditTextKontoOBKvällP1.Text;
+                SettingValues.OBInställningar.ListFKonto[m_iOBTabIndex][(int)OB.Konto.Kväll] = wndEditTextKontoOBKvällP1.Text;
             }
             else
             {
-                SettingValues.OBInställningar.sKonto[0] = wndEditTextKontoOBKvällP1.Text;
+                SettingValues.OBInställningar.sKonto[(int)OB.Konto.Kväll] = wndEditTextKontoOBKvällP1.Text;
             }
         }
         
@@ -234,11 +234,11 @@ namespace Test
         {
             if (m_iOBTabIndex >= 0)
             {
-                SettingValues.OBInställningar.ListFKonto[m_iOBTabIndex][1] = wndEditTextKontoOBNattP1.Text;
+                SettingValues.OBInställningar.ListFKonto[m_iOBTabIndex][(int)OB.Konto.Natt] = wndEditTextKontoOBNattP1.Text;
             }
             else
             {
-                SettingValues.OBInställningar.sKonto[1] = wndEditTextKontoOBNattP1.Text;
+                SettingValues.OBInställningar.sKonto[(int)OB.Konto.Natt] = wndEditTextKontoOBNattP1.Text;
             }
         }
         
@@ -246,11 +246,11 @@ namespace Test
         {
             if (m_iOBTabIndex >= 0)
             {
-                SettingValues.OBInställningar.ListFKonto[m_iOBTabIndex][2] = wndEditTextKontoOBHelgP1.Text;
+                SettingValues.OBInställningar.ListFKonto[m_iOBTabIndex][(int)OB.Konto.Helg] = wndEditTextKontoOBHelgP1.Text;
             }
             else
             {
-                SettingValues.OBInställningar.sKonto[2] = wndEditTextKontoOBHelgP1.Text;
+                SettingValues.OBInställningar.sKonto[(int)OB.Konto.Helg] = wndEditTextKontoOBHelgP1.Text;
             }
         }
         
@@ -258,11 +258,11 @@ namespace Test
         {
             if (m_iOBTabIndex >= 0)
             {
-                SettingValues.OBInställningar.ListFKonto[m_iOBTabIndex][3] = wndEditTextKontoOBStorHelgP1.Text;
+                SettingValues.OBInställningar.ListFKonto[m_iOBTabIndex][(int)OB.Konto.StorHelg] = wndEditTextKontoOBStorHelgP1.Text;
             }
             else
             {
-                SettingValues.OBInställningar.sKonto[3] = wndEditTextKontoOBStorHelgP1.Text;
+                SettingValues.OBInställningar.sKonto[(int)OB.Konto.StorHelg] = wndEditTextKontoOBStorHelgP1.Text;
             }
         }
         
@@ -270,11 +270,11 @@ namespace Test
         {
             if (m_iOBTabIndex >= 0)
             {
-                SettingValues.OBInställningar.ListFKonto[m_iOBTabIndex][4] = wndEditTextKontoOBJourVarP1.Text;
+                SettingValues.OBInställningar.ListFKonto[m_iOBTabIndex][(int)OB.Konto.JourVardag] = wndEditTextKontoOBJourVarP1.Text;
             }
             else
             {
-                SettingValues.OBInställningar.sKonto[4] = wndEditTextKontoOBJourVarP1.Text;
+                SettingValues.OBInställningar.sKonto[(int)OB.Konto.JourVardag] = wndEditTextKontoOBJourVarP1.Text;
             }
         }
         
@@ -282,11 +282,11 @@ namespace Test
         {
             if (m_iOBTabIndex >= 0)
             {
-                SettingValues.OBInställningar.ListFKonto[m_iOBTabIndex][5] = wndEditTextKontoOBJourHelgP1.Text;
+                SettingValues.OBInställningar.ListFKonto[m_iOBTabIndex][(int)OB.Konto.JourHelg] = wndEditTextKontoOBJourHelgP1.Text;
             }
             else
             {
-                SettingValues.OBInställningar.sKonto[5] = wndEditTextKontoOBJourHelgP1.Text;
+                SettingValues.OBInställningar.sKonto[(int)OB.Konto.JourHelg] = wndEditTextKontoOBJourHelgP1.Text;
             }
         }
         
@@ -294,11 +294,11 @@ namespace Test
         {
             if (m_iOBTabIndex >= 0)
             {
-                SettingValues.OBInställningar.ListFKonto[m_iOBTabIndex][6] = wndEditTextKontoOBBeredVarP1.Text;
+                SettingValues.OBInställningar.ListFKonto[m_iOBTabIndex][(int)OB.Konto.BeredVardag] = wndEditTextKontoOBBeredVarP1.Text;
             }
             else
             {
-                SettingValues.OBInställningar.sKonto[6] = wndEditTextKontoOBBeredVarP1.Text;
+                SettingValues.OBInställningar.sKonto[(int)OB.Konto.BeredVardag] = wndEditTextKontoOBBeredVarP1.Text;
             }
         }
         
@@ -306,11 +306,11 @@ namespace Test
         {
             if (m_iOBTabIndex >= 0)
             {
-                SettingValues.OBInställningar.ListFKonto[m_iOBTabIndex][7] = wndEditTextKontoOBBeredHelgP1.Text;
+                SettingValues.OBInställningar.ListFKonto[m_iOBTabIndex][(int)OB.Konto.BeredHelg] = wndEditTextKontoOBBeredHelgP1.Text;
             }
             else
             {
-                SettingValues.OBInställningar.sKonto[7] = wndEditTextKontoOBBeredHelgP1.Text;
+                SettingValues.OBInställningar.sKonto[(int)OB.Konto.BeredHelg] = wndEditTextKontoOBBeredHelgP1.Text;
             }
         }
         
@@ -318,11 +318,11 @@ namespace Test
         {
             if (m_iOBTabIndex >= 0)
             {
-                SettingValues.OBInställningar.ListFKonto[m_iOBTabIndex][8] = wndEditTextKontoOBHelgNattMotP1.Text;
+                SettingValues.OBInställningar.ListFKonto[m_iOBTabIndex][(int)OB.Konto.HelgNattMot] = wndEditTextKontoOBHelgNattMotP1.Text;
             }
             else
             {
-                SettingValues.OBInställningar.sKonto[8] = wndEditTextKontoOBHelgNattMotP1.Text;
+                SettingValues.OBInställningar.sKonto[(int)OB.Konto.HelgNattMot] = wndEditTextKontoOBHelgNattMotP1.Text;
             }
         }
 
@@ -330,11 +330,11 @@ namespace Test
         {
             if (m_iOBTabIndex >= 0)
             {
-                SettingValues.OBInställningar.ListFKonto[m_iOBTabIndex][9] = wndEditTextKontoOBStorHelgNattMotP1.Text;
+                SettingValues.OBInställningar.ListFKonto[m_iOBTabIndex][(int)OB.Konto.StorHelgNattMot] = wndEditTextKontoOBStorHelgNattMotP1.Text;
             }
             else
             {
-                SettingValues.OBInställningar.sKonto[9] = wndEditTextKontoOBStorHelgNattMotP1.Text;
+                SettingValues.OBInställningar.sKonto[(int)OB.Konto.StorHelgNattMot] = wndEditTextKontoOBStorHelgNattMotP1.Text;
             }
         }
 
