@@ -507,7 +507,7 @@ namespace Test
                     }
                     else
                     {
-                        tempKostnad.sKostnadsBeskrivning = wndTextKostnadBeskrivning.Text.ToString();
+                        tempKostnad.sKostnadsBeskrivning = wndTextKostnadBeskrivning.Text;
                         tempKostnad.sKonto = wndEditTextKostnadsKonto.Text;
                         tempKostnad.sKostnadsTyp = wndComboKostnadsTyp.Text;
                         UpdateKostnader();
@@ -559,7 +559,7 @@ namespace Test
             {
                 
                 KostnadsBeskrivning k = new KostnadsBeskrivning("", "", "");
-                k.sKostnadsBeskrivning = wndTextKostnadBeskrivning.Text.ToString();
+                k.sKostnadsBeskrivning = wndTextKostnadBeskrivning.Text;
                 if (k.sKostnadsBeskrivning.Length < 1)
                 {
                     MessageBox.Show("Felaktigt inmatat värde i fält Kostnad!");
@@ -683,7 +683,7 @@ namespace Test
             
             {
                 IntäktsBeskrivning intakt = new IntäktsBeskrivning("", "");
-                intakt.sIntäktsBeskrivning = wndEditTextIntäktsBeskrivning.Text.ToString();
+                intakt.sIntäktsBeskrivning = wndEditTextIntäktsBeskrivning.Text;
                 if (intakt.sIntäktsBeskrivning.Length < 1)
                 {
                     MessageBox.Show("Felaktigt inmatat värde i fält Intäktsbeskrivning!");
@@ -712,7 +712,7 @@ namespace Test
                 }
                 else
                 {
-                    tempIntäkt.sIntäktsBeskrivning = wndEditTextIntäktsBeskrivning.Text.ToString();
+                    tempIntäkt.sIntäktsBeskrivning = wndEditTextIntäktsBeskrivning.Text;
                     tempIntäkt.sKonto = wndEditTextIntäktsKonto.Text;
                     UpdateIntäkter();
                 }
@@ -928,8 +928,7 @@ namespace Test
             // AddExtension appends .Inst when the user types a name without an extension.
             SaveFileDialog.AddExtension = true;
             SaveFileDialog.Filter = "Saga Budget inställningar|*.Inst";
-            DialogResult openFileDeakogResult = SaveFileDialog.ShowDialog();
-            if (openFileDeakogResult == DialogResult.OK)
+            if (SaveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 sPath = SaveFileDialog.FileName;
                 Save_Data(sPath);
