@@ -120,35 +120,35 @@ namespace Test
                 this.wndEditTextOBBeredHelgP2.Visible = true;
                 this.wndEditTextKontoOBBeredHelgP1.Visible = true;
 
-                this.wndEditTextOBKvällP1.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP1[iIndex, 0]);
-                this.wndEditTextOBNattP1.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP1[iIndex, 1]);
-                this.wndEditTextOBHelgP1.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP1[iIndex, 2]);
-                this.wndEditTextOBStorHelgP1.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP1[iIndex, 3]);
-                this.wndEditTextOBJourVarP1.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP1[iIndex, 4]);
-                this.wndEditTextOBJourHelgP1.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP1[iIndex, 5]);
-                this.wndEditTextOBBeredVarP1.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP1[iIndex, 6]);
-                this.wndEditTextOBBeredHelgP1.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP1[iIndex, 7]);
-                this.wndEditTextKontoOBKvällP1.Text = SettingValues.OBInställningar.sKonto[0];
-                this.wndEditTextKontoOBNattP1.Text = SettingValues.OBInställningar.sKonto[1];
-                this.wndEditTextKontoOBHelgP1.Text = SettingValues.OBInställningar.sKonto[2];
-                this.wndEditTextKontoOBStorHelgP1.Text = SettingValues.OBInställningar.sKonto[3];
-                this.wndEditTextKontoOBJourVarP1.Text = SettingValues.OBInställningar.sKonto[4];
-                this.wndEditTextKontoOBJourHelgP1.Text = SettingValues.OBInställningar.sKonto[5];
-                this.wndEditTextKontoOBBeredVarP1.Text = SettingValues.OBInställningar.sKonto[6];
-                this.wndEditTextKontoOBBeredHelgP1.Text = SettingValues.OBInställningar.sKonto[7];
+                this.wndEditTextOBKvällP1.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP1[iIndex, (int)OB.Konto.Kväll]);
+                this.wndEditTextOBNattP1.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP1[iIndex, (int)OB.Konto.Natt]);
+                this.wndEditTextOBHelgP1.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP1[iIndex, (int)OB.Konto.Helg]);
+                this.wndEditTextOBStorHelgP1.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP1[iIndex, (int)OB.Konto.StorHelg]);
+                this.wndEditTextOBJourVarP1.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP1[iIndex, (int)OB.Konto.JourVardag]);
+                this.wndEditTextOBJourHelgP1.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP1[iIndex, (int)OB.Konto.JourHelg]);
+                this.wndEditTextOBBeredVarP1.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP1[iIndex, (int)OB.Konto.BeredVardag]);
+                this.wndEditTextOBBeredHelgP1.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP1[iIndex, (int)OB.Konto.BeredHelg]);
+                this.wndEditTextKontoOBKvällP1.Text = SettingValues.OBInställningar.sKonto[(int)OB.Konto.Kväll];
+                this.wndEditTextKontoOBNattP1.Text = SettingValues.OBInställningar.sKonto[(int)OB.Konto.Natt];
+                this.wndEditTextKontoOBHelgP1.Text = SettingValues.OBInställningar.sKonto[(int)OB.Konto.Helg];
+                this.wndEditTextKontoOBStorHelgP1.Text = SettingValues.OBInställningar.sKonto[(int)OB.Konto.StorHelg];
+                this.wndEditTextKontoOBJourVarP1.Text = SettingValues.OBInställningar.sKonto[(int)OB.Konto.JourVardag];
+                this.wndEditTextKontoOBJourHelgP1.Text = SettingValues.OBInställningar.sKonto[(int)OB.Konto.JourHelg];
+                this.wndEditTextKontoOBBeredVarP1.Text = SettingValues.OBInställningar.sKonto[(int)OB.Konto.BeredVardag];
+                this.wndEditTextKontoOBBeredHelgP1.Text = SettingValues.OBInställningar.sKonto[(int)OB.Konto.BeredHelg];
                 if (this.SettingValues.OBInställningar.bP2Aktiv)
                 {
                     this.wndCheckBoxAktiveraP2.Checked = true;
                     this.wndGroupBoxP2.Enabled = true;
                     this.wndDatePickerFrom.Value = SettingValues.OBInställningar.DateNyAvtalsPeriod;
-                    this.wndEditTextOBKvällP2.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[iIndex, 0]);
-                    this.wndEditTextOBNattP2.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[iIndex, 1]);
-                    this.wndEditTextOBHelgP2.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[iIndex, 2]);
-                    this.wndEditTextOBStorHelgP2.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[iIndex, 3]);
-                    this.wndEditTextOBJourVarP2.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[iIndex, 4]);
-                    this.wndEditTextOBJourHelgP2.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[iIndex, 5]);
-                    this.wndEditTextOBBeredVarP2.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[iIndex, 6]);
-                    this.wndEditTextOBBeredHelgP2.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[iIndex, 7]);
+                    this.wndEditTextOBKvällP2.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[iIndex, (int)OB.Konto.Kväll]);
+                    this.wndEditTextOBNattP2.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[iIndex, (int)OB.Konto.Natt]);
+                    this.wndEditTextOBHelgP2.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[iIndex, (int)OB.Konto.Helg]);
+                    this.wndEditTextOBStorHelgP2.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[iIndex, (int)OB.Konto.StorHelg]);
+                    this.wndEditTextOBJourVarP2.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[iIndex, (int)OB.Konto.JourVardag]);
+                    this.wndEditTextOBJourHelgP2.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[iIndex, (int)OB.Konto.JourHelg]);
+                    this.wndEditTextOBBeredVarP2.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[iIndex, (int)OB.Konto.BeredVardag]);
+                    this.wndEditTextOBBeredHelgP2.Text = string.Format("{0}", SettingValues.OBInställningar.dOBKostnadP2[iIndex, (int)OB.Konto.BeredHelg]);
                 }
                 else
                 {
