@@ -136,16 +136,16 @@ namespace Test
                 // dOBKostnadP1[iValtFörbund, n]. Columns: 0 evening, 1 night, 2 weekend, 3 major
                 // holiday, 4 on-call weekday, 5 on-call weekend, 6 standby weekday, 7 standby
                 // weekend, 8 and 9 the night-before rows.
-                wndEditTextOBKvällP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, 0]);
-                wndEditTextOBNattP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, 1]);
-                wndEditTextOBHelgP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, 2]);
-                wndEditTextOBStorHelgP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, 3]);
+                wndEditTextOBKvällP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.Kväll]);
+                wndEditTextOBNattP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.Natt]);
+                wndEditTextOBHelgP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.Helg]);
+                wndEditTextOBStorHelgP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.StorHelg]);
 
-                wndEditTextOBJourVarP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, 4]);
-                wndEditTextOBJourHelgP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, 5]);
+                wndEditTextOBJourVarP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.JourVardag]);
+                wndEditTextOBJourHelgP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.JourHelg]);
 
-                wndEditTextOBBeredVarP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, 6]);
-                wndEditTextOBBeredHelgP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, 7]);
+                wndEditTextOBBeredVarP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.BeredVardag]);
+                wndEditTextOBBeredHelgP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.BeredHelg]);
 
                 // The coming-period boxes are refilled only when that period is active. Otherwise
                 // they keep whatever text they last held.
@@ -162,16 +162,16 @@ namespace Test
                     // m_iOBTabIndex is -1. DateTimePicker throws if the value lies outside its
                     // MinDate..MaxDate range.
                     wndDatePickerFrom.Value = OBInställningar.DateNyAvtalsPeriod;
-                    wndEditTextOBKvällP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, 0]);
-                    wndEditTextOBNattP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, 1]);
-                    wndEditTextOBHelgP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, 2]);
-                    wndEditTextOBStorHelgP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, 3]);
+                    wndEditTextOBKvällP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.Kväll]);
+                    wndEditTextOBNattP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.Natt]);
+                    wndEditTextOBHelgP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.Helg]);
+                    wndEditTextOBStorHelgP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.StorHelg]);
 
-                    wndEditTextOBJourVarP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, 4]);
-                    wndEditTextOBJourHelgP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, 5]);
+                    wndEditTextOBJourVarP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.JourVardag]);
+                    wndEditTextOBJourHelgP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.JourHelg]);
 
-                    wndEditTextOBBeredVarP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, 6]);
-                    wndEditTextOBBeredHelgP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, 7]);
+                    wndEditTextOBBeredVarP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.BeredVardag]);
+                    wndEditTextOBBeredHelgP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.BeredHelg]);
 
                 }
                 else
@@ -312,14 +312,14 @@ namespace Test
                         // formats in the same culture, so a value written back by the catch always
                         // parses again. Text such as "abc", or a number beyond decimal range, ends
                         // in the catch.
-                        OBInställningar.ListFTaxa[m_iOBTabIndex][0, 0] = decimal.Parse(wndEditTextOBKvällP1.Text);
+                        OBInställningar.ListFTaxa[m_iOBTabIndex][0, (int)OB.Konto.Kväll] = decimal.Parse(wndEditTextOBKvällP1.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
                         // Restoring the stored value fires TextChanged again. That text parses, so
                         // the handler does not loop.
-                        wndEditTextOBKvällP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][0, 0]);
+                        wndEditTextOBKvällP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][0, (int)OB.Konto.Kväll]);
                     }
 
                 }
@@ -329,12 +329,12 @@ namespace Test
                     {
                         // Agreement mode: the value goes into row iValtFörbund of the
                         // current-period table.
-                        OBInställningar.dOBKostnadP1[iValtFörbund, 0] = decimal.Parse(wndEditTextOBKvällP1.Text);
+                        OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.Kväll] = decimal.Parse(wndEditTextOBKvällP1.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBKvällP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, 0]);
+                        wndEditTextOBKvällP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.Kväll]);
                     }
                 }
             }
@@ -348,24 +348,24 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.ListFTaxa[m_iOBTabIndex][0, 1] = decimal.Parse(wndEditTextOBNattP1.Text);
+                        OBInställningar.ListFTaxa[m_iOBTabIndex][0, (int)OB.Konto.Natt] = decimal.Parse(wndEditTextOBNattP1.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBNattP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][0, 1]);
+                        wndEditTextOBNattP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][0, (int)OB.Konto.Natt]);
                     }
                 }
                 else
                 {
                     try
                     {
-                        OBInställningar.dOBKostnadP1[iValtFörbund, 1] = decimal.Parse(wndEditTextOBNattP1.Text);
+                        OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.Natt] = decimal.Parse(wndEditTextOBNattP1.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBNattP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, 1]);
+                        wndEditTextOBNattP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.Natt]);
                     }
                 }
             }
@@ -379,24 +379,24 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.ListFTaxa[m_iOBTabIndex][0, 2] = decimal.Parse(wndEditTextOBHelgP1.Text);
+                        OBInställningar.ListFTaxa[m_iOBTabIndex][0, (int)OB.Konto.Helg] = decimal.Parse(wndEditTextOBHelgP1.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][0, 2]);
+                        wndEditTextOBHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][0, (int)OB.Konto.Helg]);
                     }
                 }
                 else
                 {
                     try
                     {
-                        OBInställningar.dOBKostnadP1[iValtFörbund, 2] = decimal.Parse(wndEditTextOBHelgP1.Text);
+                        OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.Helg] = decimal.Parse(wndEditTextOBHelgP1.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBHelgP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, 2]);
+                        wndEditTextOBHelgP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.Helg]);
                     }
                 }
             }
@@ -410,12 +410,12 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.ListFTaxa[m_iOBTabIndex][0, 3] = decimal.Parse(wndEditTextOBStorHelgP1.Text);
+                        OBInställningar.ListFTaxa[m_iOBTabIndex][0, (int)OB.Konto.StorHelg] = decimal.Parse(wndEditTextOBStorHelgP1.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBStorHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][0, 3]);
+                        wndEditTextOBStorHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][0, (int)OB.Konto.StorHelg]);
                     }
 
                 }
@@ -423,12 +423,12 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.dOBKostnadP1[iValtFörbund, 3] = decimal.Parse(wndEditTextOBStorHelgP1.Text);
+                        OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.StorHelg] = decimal.Parse(wndEditTextOBStorHelgP1.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBStorHelgP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, 3]);
+                        wndEditTextOBStorHelgP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.StorHelg]);
                     }
                 }
             }
@@ -442,24 +442,24 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.ListFTaxa[m_iOBTabIndex][0, 4] = decimal.Parse(wndEditTextOBJourVarP1.Text);
+                        OBInställningar.ListFTaxa[m_iOBTabIndex][0, (int)OB.Konto.JourVardag] = decimal.Parse(wndEditTextOBJourVarP1.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBJourVarP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][0, 4]);
+                        wndEditTextOBJourVarP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][0, (int)OB.Konto.JourVardag]);
                     }
                 }
                 else
                 {
                     try
                     {
-                        OBInställningar.dOBKostnadP1[iValtFörbund, 4] = decimal.Parse(wndEditTextOBJourVarP1.Text);
+                        OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.JourVardag] = decimal.Parse(wndEditTextOBJourVarP1.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBJourVarP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, 4]);
+                        wndEditTextOBJourVarP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.JourVardag]);
                     }
                 }
             }
@@ -473,24 +473,24 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.ListFTaxa[m_iOBTabIndex][0, 5] = decimal.Parse(wndEditTextOBJourHelgP1.Text);
+                        OBInställningar.ListFTaxa[m_iOBTabIndex][0, (int)OB.Konto.JourHelg] = decimal.Parse(wndEditTextOBJourHelgP1.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBJourHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][0, 5]);
+                        wndEditTextOBJourHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][0, (int)OB.Konto.JourHelg]);
                     }
                 }
                 else
                 {
                     try
                     {
-                        OBInställningar.dOBKostnadP1[iValtFörbund, 5] = decimal.Parse(wndEditTextOBJourHelgP1.Text);
+                        OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.JourHelg] = decimal.Parse(wndEditTextOBJourHelgP1.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBJourHelgP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, 5]);
+                        wndEditTextOBJourHelgP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.JourHelg]);
                     }
                 }
             }
@@ -505,12 +505,12 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.ListFTaxa[m_iOBTabIndex][0, 6] = decimal.Parse(wndEditTextOBBeredVarP1.Text);
+                        OBInställningar.ListFTaxa[m_iOBTabIndex][0, (int)OB.Konto.BeredVardag] = decimal.Parse(wndEditTextOBBeredVarP1.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBBeredVarP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][0, 6]);
+                        wndEditTextOBBeredVarP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][0, (int)OB.Konto.BeredVardag]);
                     }
 
                 }
@@ -518,12 +518,12 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.dOBKostnadP1[iValtFörbund, 6] = decimal.Parse(wndEditTextOBBeredVarP1.Text);
+                        OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.BeredVardag] = decimal.Parse(wndEditTextOBBeredVarP1.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBBeredVarP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, 6]);
+                        wndEditTextOBBeredVarP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.BeredVardag]);
                     }
                 }
             }
@@ -537,24 +537,24 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.ListFTaxa[m_iOBTabIndex][0, 7] = decimal.Parse(wndEditTextOBBeredHelgP1.Text);
+                        OBInställningar.ListFTaxa[m_iOBTabIndex][0, (int)OB.Konto.BeredHelg] = decimal.Parse(wndEditTextOBBeredHelgP1.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBBeredHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][0, 7]);
+                        wndEditTextOBBeredHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][0, (int)OB.Konto.BeredHelg]);
                     }
                 }
                 else
                 {
                     try
                     {
-                        OBInställningar.dOBKostnadP1[iValtFörbund, 7] = decimal.Parse(wndEditTextOBBeredHelgP1.Text);
+                        OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.BeredHelg] = decimal.Parse(wndEditTextOBBeredHelgP1.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBBeredHelgP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, 7]);
+                        wndEditTextOBBeredHelgP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.BeredHelg]);
                     }
                 }
             }
@@ -568,12 +568,12 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.ListFTaxa[m_iOBTabIndex][0, 8] = decimal.Parse(wndEditTextOBHelgNattMotP1.Text);
+                        OBInställningar.ListFTaxa[m_iOBTabIndex][0, (int)OB.Konto.HelgNattMot] = decimal.Parse(wndEditTextOBHelgNattMotP1.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBHelgNattMotP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][0, 8]);
+                        wndEditTextOBHelgNattMotP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][0, (int)OB.Konto.HelgNattMot]);
                     }
 
                 }
@@ -581,12 +581,12 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.dOBKostnadP1[iValtFörbund, 8] = decimal.Parse(wndEditTextOBHelgNattMotP1.Text);
+                        OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.HelgNattMot] = decimal.Parse(wndEditTextOBHelgNattMotP1.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBHelgNattMotP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, 8]);
+                        wndEditTextOBHelgNattMotP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.HelgNattMot]);
                     }
                 }
             }
@@ -600,12 +600,12 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.ListFTaxa[m_iOBTabIndex][0, 9] = decimal.Parse(wndEditTextOBStorHelgNattMotP1.Text);
+                        OBInställningar.ListFTaxa[m_iOBTabIndex][0, (int)OB.Konto.StorHelgNattMot] = decimal.Parse(wndEditTextOBStorHelgNattMotP1.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBStorHelgNattMotP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][0, 9]);
+                        wndEditTextOBStorHelgNattMotP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][0, (int)OB.Konto.StorHelgNattMot]);
                     }
 
                 }
@@ -613,12 +613,12 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.dOBKostnadP1[iValtFörbund, 9] = decimal.Parse(wndEditTextOBStorHelgNattMotP1.Text);
+                        OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.StorHelgNattMot] = decimal.Parse(wndEditTextOBStorHelgNattMotP1.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBStorHelgNattMotP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, 9]);
+                        wndEditTextOBStorHelgNattMotP1.Text = String.Format("{0}", OBInställningar.dOBKostnadP1[iValtFörbund, (int)OB.Konto.StorHelgNattMot]);
                     }
                 }
             }
@@ -634,12 +634,12 @@ namespace Test
                     {
                         // Row 1 of the page's table holds the coming period, and row 0 the current
                         // one.
-                        OBInställningar.ListFTaxa[m_iOBTabIndex][1, 0] = decimal.Parse(wndEditTextOBKvällP2.Text);
+                        OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.Kväll] = decimal.Parse(wndEditTextOBKvällP2.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBKvällP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][1, 0]);
+                        wndEditTextOBKvällP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.Kväll]);
                     }
 
                 }
@@ -649,12 +649,12 @@ namespace Test
                     {
                         // Agreement mode for the coming period writes into dOBKostnadP2, which has
                         // the same column layout as dOBKostnadP1.
-                        OBInställningar.dOBKostnadP2[iValtFörbund, 0] = decimal.Parse(wndEditTextOBKvällP2.Text);
+                        OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.Kväll] = decimal.Parse(wndEditTextOBKvällP2.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBKvällP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, 0]);
+                        wndEditTextOBKvällP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.Kväll]);
                     }
                 }
             }
@@ -669,24 +669,24 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.ListFTaxa[m_iOBTabIndex][1, 1] = decimal.Parse(wndEditTextOBNattP2.Text);
+                        OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.Natt] = decimal.Parse(wndEditTextOBNattP2.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBNattP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][1, 1]);
+                        wndEditTextOBNattP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.Natt]);
                     }
                 }
                 else
                 {
                     try
                     {
-                        OBInställningar.dOBKostnadP2[iValtFörbund, 1] = decimal.Parse(wndEditTextOBNattP2.Text);
+                        OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.Natt] = decimal.Parse(wndEditTextOBNattP2.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBNattP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, 1]);
+                        wndEditTextOBNattP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.Natt]);
                     }
                 }
             }
@@ -700,24 +700,24 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.ListFTaxa[m_iOBTabIndex][1, 2] = decimal.Parse(wndEditTextOBHelgP2.Text);
+                        OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.Helg] = decimal.Parse(wndEditTextOBHelgP2.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][1, 2]);
+                        wndEditTextOBHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.Helg]);
                     }
                 }
                 else
                 {
                     try
                     {
-                        OBInställningar.dOBKostnadP2[iValtFörbund, 2] = decimal.Parse(wndEditTextOBHelgP2.Text);
+                        OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.Helg] = decimal.Parse(wndEditTextOBHelgP2.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBHelgP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, 2]);
+                        wndEditTextOBHelgP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.Helg]);
                     }
                 }
             }
@@ -731,12 +731,12 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.ListFTaxa[m_iOBTabIndex][1, 3] = decimal.Parse(wndEditTextOBStorHelgP2.Text);
+                        OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.StorHelg] = decimal.Parse(wndEditTextOBStorHelgP2.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBStorHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][1, 3]);
+                        wndEditTextOBStorHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.StorHelg]);
                     }
 
                 }
@@ -744,12 +744,12 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.dOBKostnadP2[iValtFörbund, 3] = decimal.Parse(wndEditTextOBStorHelgP2.Text);
+                        OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.StorHelg] = decimal.Parse(wndEditTextOBStorHelgP2.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBStorHelgP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, 3]);
+                        wndEditTextOBStorHelgP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.StorHelg]);
                     }
                 }
             }
@@ -764,12 +764,12 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.ListFTaxa[m_iOBTabIndex][1, 4] = decimal.Parse(wndEditTextOBJourVarP2.Text);
+                        OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.JourVardag] = decimal.Parse(wndEditTextOBJourVarP2.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBJourVarP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][1, 4]);
+                        wndEditTextOBJourVarP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.JourVardag]);
                     }
 
                 }
@@ -777,12 +777,12 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.dOBKostnadP2[iValtFörbund, 4] = decimal.Parse(wndEditTextOBJourVarP2.Text);
+                        OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.JourVardag] = decimal.Parse(wndEditTextOBJourVarP2.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBJourVarP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, 4]);
+                        wndEditTextOBJourVarP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.JourVardag]);
                     }
                 }
             }
@@ -796,12 +796,12 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.ListFTaxa[m_iOBTabIndex][1, 5] = decimal.Parse(wndEditTextOBJourHelgP2.Text);
+                        OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.JourHelg] = decimal.Parse(wndEditTextOBJourHelgP2.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBJourHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][1, 5]);
+                        wndEditTextOBJourHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.JourHelg]);
                     }
 
                 }
@@ -809,12 +809,12 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.dOBKostnadP2[iValtFörbund, 5] = decimal.Parse(wndEditTextOBJourHelgP2.Text);
+                        OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.JourHelg] = decimal.Parse(wndEditTextOBJourHelgP2.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBJourHelgP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, 5]);
+                        wndEditTextOBJourHelgP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.JourHelg]);
                     }
                 }
             }
@@ -829,12 +829,12 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.ListFTaxa[m_iOBTabIndex][1, 6] = decimal.Parse(wndEditTextOBBeredVarP2.Text);
+                        OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.BeredVardag] = decimal.Parse(wndEditTextOBBeredVarP2.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBBeredVarP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][1, 6]);
+                        wndEditTextOBBeredVarP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.BeredVardag]);
                     }
 
                 }
@@ -842,12 +842,12 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.dOBKostnadP2[iValtFörbund, 6] = decimal.Parse(wndEditTextOBBeredVarP2.Text);
+                        OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.BeredVardag] = decimal.Parse(wndEditTextOBBeredVarP2.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBBeredVarP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, 6]);
+                        wndEditTextOBBeredVarP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.BeredVardag]);
                     }
                 }
             }
@@ -861,24 +861,24 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.ListFTaxa[m_iOBTabIndex][1, 7] = decimal.Parse(wndEditTextOBBeredHelgP2.Text);
+                        OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.BeredHelg] = decimal.Parse(wndEditTextOBBeredHelgP2.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBBeredHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][1, 7]);
+                        wndEditTextOBBeredHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.BeredHelg]);
                     }
                 }
                 else
                 {
                     try
                     {
-                        OBInställningar.dOBKostnadP2[iValtFörbund, 7] = decimal.Parse(wndEditTextOBBeredHelgP2.Text);
+                        OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.BeredHelg] = decimal.Parse(wndEditTextOBBeredHelgP2.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBBeredHelgP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, 7]);
+                        wndEditTextOBBeredHelgP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.BeredHelg]);
                     }
                 }
             }
@@ -892,12 +892,12 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.ListFTaxa[m_iOBTabIndex][1, 8] = decimal.Parse(wndEditTextOBHelgNattMotP2.Text);
+                        OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.HelgNattMot] = decimal.Parse(wndEditTextOBHelgNattMotP2.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBHelgNattMotP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][1, 8]);
+                        wndEditTextOBHelgNattMotP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.HelgNattMot]);
                     }
 
                 }
@@ -905,12 +905,12 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.dOBKostnadP2[iValtFörbund, 8] = decimal.Parse(wndEditTextOBHelgNattMotP2.Text);
+                        OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.HelgNattMot] = decimal.Parse(wndEditTextOBHelgNattMotP2.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBHelgNattMotP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, 8]);
+                        wndEditTextOBHelgNattMotP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.HelgNattMot]);
                     }
                 }
             }
@@ -924,12 +924,12 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.ListFTaxa[m_iOBTabIndex][1, 9] = decimal.Parse(wndEditTextOBStorHelgNattMotP2.Text);
+                        OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.StorHelgNattMot] = decimal.Parse(wndEditTextOBStorHelgNattMotP2.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBStorHelgNattMotP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][1, 9]);
+                        wndEditTextOBStorHelgNattMotP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[m_iOBTabIndex][1, (int)OB.Konto.StorHelgNattMot]);
                     }
 
                 }
@@ -937,12 +937,12 @@ namespace Test
                 {
                     try
                     {
-                        OBInställningar.dOBKostnadP2[iValtFörbund, 9] = decimal.Parse(wndEditTextOBStorHelgNattMotP2.Text);
+                        OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.StorHelgNattMot] = decimal.Parse(wndEditTextOBStorHelgNattMotP2.Text);
                     }
                     catch
                     {
                         System.Windows.Forms.MessageBox.Show("Felaktigt värde!");
-                        wndEditTextOBStorHelgNattMotP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, 9]);
+                        wndEditTextOBStorHelgNattMotP2.Text = String.Format("{0}", OBInställningar.dOBKostnadP2[iValtFörbund, (int)OB.Konto.StorHelgNattMot]);
                     }
                 }
             }
@@ -1223,37 +1223,37 @@ namespace Test
                 // Boxes are filled even when hidden. Their TextChanged handlers store the same
                 // values back into the current page's row. The first index of ListFTaxa is the
                 // period: 0 current, 1 coming.
-                wndEditTextOBKvällP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, 0]);
-                wndEditTextOBNattP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, 1]);
-                wndEditTextOBHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, 2]);
-                wndEditTextOBStorHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, 3]);
-                wndEditTextOBJourVarP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, 4]);
-                wndEditTextOBJourHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, 5]);
-                wndEditTextOBBeredVarP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, 6]);
-                wndEditTextOBBeredHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, 7]);
+                wndEditTextOBKvällP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, (int)OB.Konto.Kväll]);
+                wndEditTextOBNattP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, (int)OB.Konto.Natt]);
+                wndEditTextOBHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, (int)OB.Konto.Helg]);
+                wndEditTextOBStorHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, (int)OB.Konto.StorHelg]);
+                wndEditTextOBJourVarP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, (int)OB.Konto.JourVardag]);
+                wndEditTextOBJourHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, (int)OB.Konto.JourHelg]);
+                wndEditTextOBBeredVarP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, (int)OB.Konto.BeredVardag]);
+                wndEditTextOBBeredHelgP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, (int)OB.Konto.BeredHelg]);
 
                 // Same rule for ListFTaxa: if a row has no columns 8 and 9, the exception is
                 // swallowed and these boxes keep their old text.
                 try
                 {
-                    wndEditTextOBHelgNattMotP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, 8]);
-                    wndEditTextOBStorHelgNattMotP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, 9]);
+                    wndEditTextOBHelgNattMotP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, (int)OB.Konto.HelgNattMot]);
+                    wndEditTextOBStorHelgNattMotP1.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][0, (int)OB.Konto.StorHelgNattMot]);
                 }
                 catch { }
  
-                wndEditTextOBKvällP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, 0]);
-                wndEditTextOBNattP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, 1]);
-                wndEditTextOBHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, 2]);
-                wndEditTextOBStorHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, 3]);
-                wndEditTextOBJourVarP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, 4]);
-                wndEditTextOBJourHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, 5]);
-                wndEditTextOBBeredVarP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, 6]);
-                wndEditTextOBBeredHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, 7]);
+                wndEditTextOBKvällP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, (int)OB.Konto.Kväll]);
+                wndEditTextOBNattP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, (int)OB.Konto.Natt]);
+                wndEditTextOBHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, (int)OB.Konto.Helg]);
+                wndEditTextOBStorHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, (int)OB.Konto.StorHelg]);
+                wndEditTextOBJourVarP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, (int)OB.Konto.JourVardag]);
+                wndEditTextOBJourHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, (int)OB.Konto.JourHelg]);
+                wndEditTextOBBeredVarP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, (int)OB.Konto.BeredVardag]);
+                wndEditTextOBBeredHelgP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, (int)OB.Konto.BeredHelg]);
 
                 try
                 {
-                    wndEditTextOBHelgNattMotP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, 8]);
-                    wndEditTextOBStorHelgNattMotP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, 9]);
+                    wndEditTextOBHelgNattMotP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, (int)OB.Konto.HelgNattMot]);
+                    wndEditTextOBStorHelgNattMotP2.Text = String.Format("{0}", OBInställningar.ListFTaxa[iTab][1, (int)OB.Konto.StorHelgNattMot]);
                 }
                 catch { }
                 
