@@ -77,14 +77,14 @@ namespace Test
             sLSPKonto = "7533";
             sSIE3Path = "";
             // Indexes 0 to 7 must stay within the 8 entries that sKonto starts with.
-            OBInställningar.sKonto[0] = "7020";
-            OBInställningar.sKonto[1] = "7021";
-            OBInställningar.sKonto[2] = "7022";
-            OBInställningar.sKonto[3] = "7023";
-            OBInställningar.sKonto[4] = "7024";
-            OBInställningar.sKonto[5] = "7025";
-            OBInställningar.sKonto[6] = "7026";
-            OBInställningar.sKonto[7] = "7027";
+            OBInställningar.sKonto[(int)OB.Konto.Kväll] = "7020";
+            OBInställningar.sKonto[(int)OB.Konto.Natt] = "7021";
+            OBInställningar.sKonto[(int)OB.Konto.Helg] = "7022";
+            OBInställningar.sKonto[(int)OB.Konto.StorHelg] = "7023";
+            OBInställningar.sKonto[(int)OB.Konto.JourVardag] = "7024";
+            OBInställningar.sKonto[(int)OB.Konto.JourHelg] = "7025";
+            OBInställningar.sKonto[(int)OB.Konto.BeredVardag] = "7026";
+            OBInställningar.sKonto[(int)OB.Konto.BeredHelg] = "7027";
 
             // The second argument must match one of the entries in ListKostnadsTypFkassa word for
             // word, or the cost falls outside those categories.
