@@ -83,11 +83,10 @@ namespace Test
         }
 
         /// <summary>
-        /// Despite its name this copies TempTid's values into this instance and returns nothing; it
-        /// does not compare and does not override object.Equals(object). A null TempTid throws
+        /// Copies TempTid's values into this instance. A null TempTid throws
         /// NullReferenceException on the first read.
         /// </summary>
-        public void Equals(TidsPerioder TempTid)
+        public void CopyFrom(TidsPerioder TempTid)
         {
             // Copies every field one by one, so a new field must also be added here or copies will
             // silently keep their previous value for it.
