@@ -208,8 +208,8 @@ namespace Test
                     {
 
 
-                        Personal jehepers = ListPersonal.Find(x => x.sFörNamn == pers.sFörNamn && x.sEfterNamn == pers.sEfterNamn);
-                        if (jehepers == null)
+                        Personal hittad = ListPersonal.Find(x => x.sFörNamn == pers.sFörNamn && x.sEfterNamn == pers.sEfterNamn);
+                        if (hittad == null)
                         {
                             pers.sFörNamn = "Okänd";
                             pers.sEfterNamn = "Person";
@@ -227,7 +227,7 @@ namespace Test
                 int lfrom = 0;
                 int j = 0;
                 int i2 = 0;
-                bool iBool;
+                bool bTal;
                 SchemaData Adata = null;
 
                 iRow++;
@@ -243,12 +243,12 @@ namespace Test
                 foreach (string col in row)
                 {
                     Adata = null;
-                    iBool = int.TryParse(col, out i2);
+                    bTal = int.TryParse(col, out i2);
 
                     if (j == 0 || j == 1)
                     {
                     }
-                    else if (!iBool)
+                    else if (!bTal)
                     {
                         // A text cell closes any open run. Runs only start at column 2 or later,
                         // so from stays 0 exactly while no run is open.
@@ -260,7 +260,7 @@ namespace Test
                         from = 0;
                         lfrom = 0;
                     }
-                    else if (iBool)
+                    else if (bTal)
                     {
                         // A run of equal numbers ends when the number changes or when column 97,
                         // the last column read, is reached. The run then becomes one interval from
@@ -352,10 +352,10 @@ namespace Test
                     SchemaVecka SV;                
 
                     // Reusing the incoming week of the same name keeps its shifts.
-                    SchemaVecka bb = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
-                    if (bb != null)
+                    SchemaVecka befintlig = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
+                    if (befintlig != null)
                     {
-                        SV = bb;
+                        SV = befintlig;
                         SV.sWeeks.Add(sName);
 
                     }
@@ -379,13 +379,13 @@ namespace Test
                     // Each reused custom week is removed from SchemaVeckaIn so that the next
                     // custom row picks the next "Anpassadvecka". Custom weeks are thus matched by
                     // order, not by special name.
-                    SchemaVecka bb = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
-                    if (bb != null)
+                    SchemaVecka befintlig = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
+                    if (befintlig != null)
                     {
-                        SV = bb;
+                        SV = befintlig;
                         SV.sSpecialVeckaNamn = Name.Split('(', ')')[1];
-                        SchemaVeckaIn.Remove(bb);
-                        SV.sWeeks.Add(bb.sVeckaNamn);
+                        SchemaVeckaIn.Remove(befintlig);
+                        SV.sWeeks.Add(befintlig.sVeckaNamn);
                     }
                     else
                         SV = new SchemaVecka("Anpassadvecka", Name.Split('(', ')')[1], Name);
@@ -416,10 +416,10 @@ namespace Test
                         string sName = "Schemavecka " + (i + 1).ToString();
                         SchemaVecka SV;
 
-                        SchemaVecka bb = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
-                        if (bb != null)
+                        SchemaVecka befintlig = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
+                        if (befintlig != null)
                         {
-                            SV = bb;
+                            SV = befintlig;
                             SV.sWeeks.Add(Name);
                         }
                         else
@@ -445,22 +445,22 @@ namespace Test
                     string sNamn = Name.Split('(', ')')[1];
                     // A custom on-call row joins the custom week with the same special name;
                     // otherwise a new custom week is appended.
-                    SchemaVecka test = ListSchemaVecka.FirstOrDefault(x => x.sSpecialVeckaNamn == sNamn);
+                    SchemaVecka anpassad = ListSchemaVecka.FirstOrDefault(x => x.sSpecialVeckaNamn == sNamn);
 
                   
 
-                    if (test == null) //Lägg in ny ra med anpassad vecka
+                    if (anpassad == null) //Lägg in ny ra med anpassad vecka
                     {
                         string sName = "Anpassadvecka";
                         SchemaVecka SV;
 
-                        SchemaVecka bb = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
-                        if (bb != null)
+                        SchemaVecka befintlig = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
+                        if (befintlig != null)
                         {
-                            SV = bb;
+                            SV = befintlig;
                             SV.sSpecialVeckaNamn = sNamn;
                             SV.sWeeks.Add(Name);
-                            SchemaVeckaIn.Remove(bb);
+                            SchemaVeckaIn.Remove(befintlig);
                         }
                         else
                             SV = new SchemaVecka("Anpassadvecka", Name.Split('(', ')')[1], Name);
@@ -478,7 +478,7 @@ namespace Test
                     }
                     else
                     {
-                        test.m_JourTid.AddRange(JourList[s]);
+                        anpassad.m_JourTid.AddRange(JourList[s]);
 
                     }
                 }
@@ -501,10 +501,10 @@ namespace Test
                         string sName = "Schemavecka " + (i + 1).ToString();
                         SchemaVecka SV;
 
-                        SchemaVecka bb = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
-                        if (bb != null)
+                        SchemaVecka befintlig = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
+                        if (befintlig != null)
                         {
-                            SV = bb;
+                            SV = befintlig;
                             SV.sWeeks.Add(Name);
                         }
                         else
@@ -527,21 +527,21 @@ namespace Test
                 else //if anpassadvecka
                 {
 
-                    SchemaVecka test = ListSchemaVecka.FirstOrDefault(x => x.sSpecialVeckaNamn == Name.Split('(', ')')[1]);
+                    SchemaVecka anpassad = ListSchemaVecka.FirstOrDefault(x => x.sSpecialVeckaNamn == Name.Split('(', ')')[1]);
 
-                    if (test == null) //Lägg in ny ra med anpassad vecka
+                    if (anpassad == null) //Lägg in ny ra med anpassad vecka
                     {
                         string sName = "Anpassadvecka";
                         SchemaVecka SV;
 
-                        SchemaVecka bb = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
+                        SchemaVecka befintlig = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
 
-                        if (bb != null)
+                        if (befintlig != null)
                         {
-                            SV = bb;
+                            SV = befintlig;
                             SV.sSpecialVeckaNamn = Name.Split('(', ')')[1];
                             SV.sWeeks.Add(Name);
-                            SchemaVeckaIn.Remove(bb);
+                            SchemaVeckaIn.Remove(befintlig);
                         }
                         else
                             SV = new SchemaVecka("Anpassadvecka", Name.Split('(', ')')[1], Name);
@@ -554,7 +554,7 @@ namespace Test
 
                     }
                     else
-                        test.m_BeredTid.AddRange(BeredList[s]);
+                        anpassad.m_BeredTid.AddRange(BeredList[s]);
                 }
 
 
