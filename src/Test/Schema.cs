@@ -616,7 +616,7 @@ namespace Test
             }
         }
 
-        private void Schema_KeyPress(object sender, PreviewKeyDownEventArgs e)
+        private void Schema_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
             DayView dv = sender as DayView;
             int index = dv.iDayViewIndex;
@@ -688,7 +688,7 @@ namespace Test
                             }
 
 
-                            DateTime ddd = dv.GetTimeAt(dv.iSel_X, dv.iSel_Y);
+                            DateTime dKlick = dv.GetTimeAt(dv.iSel_X, dv.iSel_Y);
 
                             List<Appointment> appointment = new List<Appointment>();
                             // Same-type shifts that overlap the selection narrow the pasted
@@ -707,15 +707,15 @@ namespace Test
                                 ap.m_Schemadata.startTime = dv.SelTid.startTime;
                                 ap.m_Schemadata.endTime = dv.SelTid.endTime;
 
-                                foreach (Appointment iTid in appointment)
+                                foreach (Appointment pass in appointment)
                                 {
-                                    if (ddd < iTid.StartDate && ap.m_Schemadata.endTime > iTid.StartDate)
+                                    if (dKlick < pass.StartDate && ap.m_Schemadata.endTime > pass.StartDate)
                                     {
-                                        ap.m_Schemadata.endTime = iTid.StartDate;
+                                        ap.m_Schemadata.endTime = pass.StartDate;
                                     }
-                                    else if (ddd > iTid.EndDate && ap.StartDate < iTid.EndDate)
+                                    else if (dKlick > pass.EndDate && ap.StartDate < pass.EndDate)
                                     {
-                                        ap.m_Schemadata.startTime = iTid.EndDate;
+                                        ap.m_Schemadata.startTime = pass.EndDate;
                                     }
 
                                 }
@@ -834,7 +834,7 @@ namespace Test
 
                     tmpTid = (SchemaData)dv.SelTid.Clone();
 
-                    DateTime ddd = dv.GetTimeAt(dv.iSel_X, dv.iSel_Y);
+                    DateTime dKlick = dv.GetTimeAt(dv.iSel_X, dv.iSel_Y);
 
                     List<Appointment> appointment = new List<Appointment>();
                     foreach (Appointment apploop in m_Schemaveckor[index].m_Appointments)
@@ -852,15 +852,15 @@ namespace Test
 
 
                         //Kolla om det finns en koll med dene
-                        foreach (Appointment iTid in appointment)
+                        foreach (Appointment pass in appointment)
                         {
-                            if (ddd < iTid.StartDate && tmpTid.endTime > iTid.StartDate)
+                            if (dKlick < pass.StartDate && tmpTid.endTime > pass.StartDate)
                             {//Skär varandra från vänster
-                                tmpTid.endTime = iTid.StartDate;
+                                tmpTid.endTime = pass.StartDate;
                             }
-                            else if (ddd > iTid.EndDate && tmpTid.startTime < iTid.EndDate)
+                            else if (dKlick > pass.EndDate && tmpTid.startTime < pass.EndDate)
                             {
-                                tmpTid.startTime = iTid.EndDate;
+                                tmpTid.startTime = pass.EndDate;
                             }
 
                         }
@@ -910,7 +910,7 @@ namespace Test
 
                 SchemaData tmpTid = (SchemaData)dv.SelTid.Clone();
 
-                DateTime ddd = dv.GetTimeAt(dv.iSel_X, dv.iSel_Y);
+                DateTime dKlick = dv.GetTimeAt(dv.iSel_X, dv.iSel_Y);
 
                 List<Appointment> appointment = new List<Appointment>();
                 foreach (Appointment apploop in m_Schemaveckor[index].m_Appointments)
@@ -928,19 +928,19 @@ namespace Test
 
 
                     //Kolla om det finns en koll med dene
-                    foreach (Appointment iTid in appointment)
+                    foreach (Appointment pass in appointment)
                     {
                         // Each check uses the interval already narrowed by earlier shifts.
                         // Example: with a selection of 06:00–18:00, a same-type shift at
                         // 10:00–12:00 and a click at 14:00, that shift ends before the click, so
                         // the new shift becomes 12:00–18:00.
-                        if (ddd < iTid.StartDate && tmpTid.endTime > iTid.StartDate)
+                        if (dKlick < pass.StartDate && tmpTid.endTime > pass.StartDate)
                         {//Skär varandra från vänster
-                            tmpTid.endTime = iTid.StartDate;
+                            tmpTid.endTime = pass.StartDate;
                         }
-                        else if (ddd > iTid.EndDate && tmpTid.startTime < iTid.EndDate)
+                        else if (dKlick > pass.EndDate && tmpTid.startTime < pass.EndDate)
                         {
-                            tmpTid.startTime = iTid.EndDate;
+                            tmpTid.startTime = pass.EndDate;
                         }
 
                     }
@@ -1053,8 +1053,8 @@ namespace Test
             // SourceControl.
             dayView.ContextMenuStrip = this.contextMenu;
 
-            //KeyPress
-            dayView.PreviewKeyDown += new PreviewKeyDownEventHandler(this.Schema_KeyPress);
+            //PreviewKeyDown
+            dayView.PreviewKeyDown += new PreviewKeyDownEventHandler(this.Schema_PreviewKeyDown);
 
             dayView.NormalTid = SchV.m_NormalTid;
             dayView.JourTid = SchV.m_JourTid;
