@@ -998,25 +998,25 @@ namespace Test
             DayView dayView = new DayView();
             DrawTool Tool = new DrawTool();
 
-            Label wndTextSchemaVecka6 = new System.Windows.Forms.Label();
+            Label wndTextSchemaVecka = new System.Windows.Forms.Label();
 
-            wndTextSchemaVecka6.AutoSize = true;
-            wndTextSchemaVecka6.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            wndTextSchemaVecka.AutoSize = true;
+            wndTextSchemaVecka.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             // Each week takes 330 px: a 20 px label row plus a 310 px view. Week n has its label
             // at y = 2 + 330n and its view at y = 330n + 20, so week 2 sits at 662 and 680.
-            wndTextSchemaVecka6.Location = new System.Drawing.Point(3, 2 + 330 * iNrOfDayView);
-            wndTextSchemaVecka6.Name = "wndTextSchemaVecka" + (iNrOfDayView + 1).ToString();
-            wndTextSchemaVecka6.Size = new System.Drawing.Size(135, 20);
-            wndTextSchemaVecka6.TabIndex = 0;
+            wndTextSchemaVecka.Location = new System.Drawing.Point(3, 2 + 330 * iNrOfDayView);
+            wndTextSchemaVecka.Name = "wndTextSchemaVecka" + (iNrOfDayView + 1).ToString();
+            wndTextSchemaVecka.Size = new System.Drawing.Size(135, 20);
+            wndTextSchemaVecka.TabIndex = 0;
 
 
             // Only ordinary weeks enter the start-week combo, so combo indexes count ordinary
             // weeks only.
             if (SchV.sSpecialVeckaNamn.Length > 0)
-                dayView.sSpecialVeckoNamn = wndTextSchemaVecka6.Text = SchV.sVeckaNamn + " (" + SchV.sSpecialVeckaNamn + ")";
+                dayView.sSpecialVeckoNamn = wndTextSchemaVecka.Text = SchV.sVeckaNamn + " (" + SchV.sSpecialVeckaNamn + ")";
             else
             {
-                wndTextSchemaVecka6.Text = SchV.sVeckaNamn;
+                wndTextSchemaVecka.Text = SchV.sVeckaNamn;
                 wndComboStartVecka.Items.Add(SchV.sVeckaNamn);
             }
 
@@ -1065,7 +1065,7 @@ namespace Test
 
 
             panel1.Controls.Add(dayView);
-            panel1.Controls.Add(wndTextSchemaVecka6);
+            panel1.Controls.Add(wndTextSchemaVecka);
 
             ListDayView.Add(dayView);
 
@@ -1137,19 +1137,19 @@ namespace Test
         {
             // If any view is highlighting, all are switched off; otherwise all are switched on.
             // The button text only changes when there is at least one view.
-            bool setbool = false;
+            bool bNågonMarkerad = false;
             foreach(DayView dv in ListDayView)
             {
                 if(dv.bHLnonApp)
                 {
-                    setbool = true;
+                    bNågonMarkerad = true;
                     break;
                 }
             }
             
             foreach (DayView dv in ListDayView)
             {
-                if (setbool)
+                if (bNågonMarkerad)
                 {
                     dv.bHLnonApp = false;
                     wndButtonSelectAllTimes.Text = "Markera";
@@ -1280,9 +1280,9 @@ namespace Test
                 // A relative path, resolved against the current working directory. Any failure to
                 // show it brings up the Reader message.
                 string sFilePath = "Schema.pdf";
-                ShowPdf ppppp = new ShowPdf(sFilePath, "Hjälp");
+                ShowPdf pdf = new ShowPdf(sFilePath, "Hjälp");
 
-                ppppp.ShowDialog();
+                pdf.ShowDialog();
             }
             catch
             {
@@ -1312,9 +1312,9 @@ namespace Test
                 List<SchemaTid> ListSchemaTider = new List<SchemaTid>();
                 // iIndex counts the weeks before the first custom one, which are all the ordinary
                 // weeks since those come first.
-                foreach (SchemaVecka iVecka in m_Schemaveckor)
+                foreach (SchemaVecka vecka in m_Schemaveckor)
                 {
-                    if (iVecka.sSpecialVeckaNamn != "")
+                    if (vecka.sSpecialVeckaNamn != "")
                         break;
 
                     iIndex++;
