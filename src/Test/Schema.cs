@@ -1175,27 +1175,24 @@ namespace Test
         /// </summary>
         public int CalcProcentSchemalagt(List<SchemaVecka> SchemaVeckor)
         {
-            double iResurstTid = 0;
-            double iSchemaTid = 0;
+            double dResursTid = 0;
+            double dSchemaTid = 0;
 
             foreach (SchemaVecka SV in SchemaVeckor)
             {
                 foreach (SchemaData sd in SV.m_NormalTid)
                 {
-                    TimeSpan testar = (sd.endTime - sd.startTime);
-                    iResurstTid += testar.TotalMinutes;
+                    dResursTid += (sd.endTime - sd.startTime).TotalMinutes;
                 }
 
                 foreach (SchemaData sd in SV.m_JourTid)
                 {
-                    TimeSpan testar = (sd.endTime - sd.startTime);
-                    iResurstTid += testar.TotalMinutes;
+                    dResursTid += (sd.endTime - sd.startTime).TotalMinutes;
                 }
 
                 foreach (SchemaData sd in SV.m_BeredTid)
                 {
-                    TimeSpan testar = (sd.endTime - sd.startTime);
-                    iResurstTid += testar.TotalMinutes;
+                    dResursTid += (sd.endTime - sd.startTime).TotalMinutes;
                 }
 
                 foreach (Appointment appointment in SV.m_Appointments)
@@ -1204,18 +1201,17 @@ namespace Test
                     if (appointment.m_Schemadata.PersonalSchemaList.Exists(x => x.sFörNamn == "Okänd" && x.sEfterNamn == "Person"))
                         continue;
 
-                    TimeSpan testar = (appointment.m_Schemadata.endTime - appointment.m_Schemadata.startTime);
-                    iSchemaTid += testar.TotalMinutes;
+                    dSchemaTid += (appointment.m_Schemadata.endTime - appointment.m_Schemadata.startTime).TotalMinutes;
                 }
 
             }
 
             int iProcent;
 
-            if (iResurstTid == 0)
+            if (dResursTid == 0)
                 iProcent = 100;
             else
-                iProcent = (int)(100 * iSchemaTid / iResurstTid);
+                iProcent = (int)(100 * dSchemaTid / dResursTid);
 
             return iProcent;
 
