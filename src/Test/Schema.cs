@@ -65,8 +65,6 @@ namespace Test
                 m_Schemaveckor = GroupSchemaData(SchemaData, ListPersonal, SchemaVeckorIn);
                 SchemaVeckorIn = m_Schemaveckor;
 
-                int nr = m_Schemaveckor.Count;
-
                 // LäggTillSchema fills both the combo and the view list, so they are emptied
                 // before the weeks are added.
                 wndComboStartVecka.Items.Clear();
@@ -118,9 +116,6 @@ namespace Test
             DayView dv = (DayView)sender;
             int index = dv.iDayViewIndex;
 
-
-            DayView day = (DayView)sender;
-            int iDayViewWidth = day.Size.Width;
 
             List<Appointment> listremove = new List<Appointment>();
 
@@ -320,10 +315,6 @@ namespace Test
             int j2 = 0;//jour nr
             int k = 0;//beredskap nr
 
-            int iResNr = 0;
-            int iPersNr = 0;
-
-
             // sWeeks is rebuilt below, so any earlier list is emptied or created first.
             foreach (SchemaVecka SV in SchemaVeckaIn)
             {
@@ -365,7 +356,6 @@ namespace Test
                     SV.m_NormalTid.AddRange(NormalList[s]);
                     ListSchemaVecka.Insert(i, SV);
 
-                    iResNr++;
                     i++;
 
                    
@@ -393,8 +383,6 @@ namespace Test
 
                     SV.m_NormalTid.AddRange(NormalList[s]);
                     ListSchemaVecka.Add(SV);
-
-                    iPersNr++;
                 }
 
 
@@ -472,8 +460,6 @@ namespace Test
 
                         ListSchemaVecka.Add(SV);
 
-                        iPersNr++;
-
 
                     }
                     else
@@ -549,8 +535,6 @@ namespace Test
 
                         SV.m_BeredTid.AddRange(BeredList[s]);
                         ListSchemaVecka.Add(SV);
-
-                        iPersNr++;
 
                     }
                     else
@@ -797,7 +781,6 @@ namespace Test
         {
 
             DayView dv = sender as DayView;
-            int index = dv.iDayViewIndex;
 
             if (dv.iMouseClickOnDay == 8) return;
 
