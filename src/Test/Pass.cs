@@ -13,7 +13,7 @@ namespace Test
         /// <summary>
         /// Selected names in the order they were picked, oldest first.
         /// </summary>
-        private List<string> ListString = new List<string>() { };
+        private List<string> ListValdaNamn = new List<string>() { };
         private List<KlientData.Personal> PersonalList;
         private Calendar.SchemaData SchemadataIn;
         private Calendar.SchemaData SelTime;
@@ -238,26 +238,26 @@ namespace Test
             ListBox lb = (ListBox)sender;
             foreach (string item in lb.SelectedItems)
             {
-                if (!ListString.Contains(item))
+                if (!ListValdaNamn.Contains(item))
                 {
-                    ListString.Add(item);
+                    ListValdaNamn.Add(item);
                 }
             }
 
             // Over the limit, the earliest picked name is deselected, so the newest picks stay.
             // E.g. with a limit of 2, picking A, B, C leaves B and C.
             if(lb.SelectedItems.Count > iNrOfPersonal)
-                lb.SelectedItems.Remove(ListString[0]);
+                lb.SelectedItems.Remove(ListValdaNamn[0]);
 
             // The rebuild keeps pick order and drops names that are no longer selected.
             List<string> newWndListPersonItems = new List<string>();
-            foreach (string item in ListString)
+            foreach (string item in ListValdaNamn)
             {
                 if (lb.SelectedItems.Contains(item))
                     newWndListPersonItems.Add(item);
             }
 
-            ListString = newWndListPersonItems;
+            ListValdaNamn = newWndListPersonItems;
 
             wndTextMarkeradPersonal.Text =  "(Markerad personal: " + lb.SelectedItems.Count.ToString() + " /" + iNrOfPersonal.ToString() + ")";
             wndListBoxSelectedPersonal.Items.Clear();
