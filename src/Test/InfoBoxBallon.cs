@@ -161,12 +161,12 @@ namespace Test
                     // person's weekly hours measure. For example, 160 h over 4 weeks against a 40
                     // h measure gives 1, which the "P" format shows as a percentage in the current
                     // culture. A measure of zero throws on the decimal division.
-                    decimal TjänsteTjänstgrad = (decimal)SUMORD.Ticks / (decimal)iNrOfVeckor / (decimal)TimeSpan.FromHours((double)Pers.dVeckoTidsMått).Ticks;
+                    decimal dTjänstgrad = (decimal)SUMORD.Ticks / iNrOfVeckor / TimeSpan.FromHours((double)Pers.dVeckoTidsMått).Ticks;
 
                     if (sAnpassadVecka != "")
-                        wndTextTjänsteGrad.Text = "Tjänstegrad: " + TjänsteTjänstgrad.ToString("P") + "    -> " + sAnpassadVecka;
+                        wndTextTjänsteGrad.Text = "Tjänstegrad: " + dTjänstgrad.ToString("P") + "    -> " + sAnpassadVecka;
                     else
-                        wndTextTjänsteGrad.Text = "Tjänstegrad: " + TjänsteTjänstgrad.ToString("P");
+                        wndTextTjänsteGrad.Text = "Tjänstegrad: " + dTjänstgrad.ToString("P");
                 }
                 else if (i < (iNrOfVeckor + 2))
                 {
