@@ -76,7 +76,6 @@ namespace Test
 
         protected void CreateVecka(int iNrOfVeckor, int iSelectedWeek)
         {
-            Random RandomWeek = new Random(45);
             TimeSpan ORD = new TimeSpan();
             TimeSpan JOUR = new TimeSpan();
             TimeSpan BERED = new TimeSpan();
