@@ -637,7 +637,7 @@ namespace Test
             }
         }
 
-        private void CBalloonBase_Paint(object sender, PaintEventArgs e)
+        private void InfoBoxBallon_Paint(object sender, PaintEventArgs e)
         {
             reDrawMe();
 
@@ -651,16 +651,16 @@ namespace Test
             gr.Dispose();
         }
 
-        private void CBalloonBase_Click(object sender, EventArgs e)
+        private void InfoBoxBallon_Click(object sender, EventArgs e)
         {
         }
 
-        private void CBalloonBase_Resize(object sender, EventArgs e)
+        private void InfoBoxBallon_Resize(object sender, EventArgs e)
         {
             reSizeMe();
         }
 
-        private void CBalloonBase_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        private void InfoBoxBallon_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Disassociate ourselves from our parent
             if (this.Owner != null)
@@ -679,7 +679,7 @@ namespace Test
             }
         }
 
-        private void CBalloonBase_Move(object sender, EventArgs e)
+        private void InfoBoxBallon_Move(object sender, EventArgs e)
         {
         }
 
@@ -944,16 +944,16 @@ namespace Test
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "InfoBoxBallon";
             this.TopMost = true;
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.CBalloonBase_Closing);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.InfoBoxBallon_Closing);
             this.Deactivate += new System.EventHandler(this.InfoBoxBallon_Deactivate);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.InfoBoxBallon_FormClosed);
-            this.Click += new System.EventHandler(this.CBalloonBase_Click);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.CBalloonBase_Paint);
+            this.Click += new System.EventHandler(this.InfoBoxBallon_Click);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.InfoBoxBallon_Paint);
             this.Leave += new System.EventHandler(this.InfoBoxBallon_Leave);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.InfoBoxBallon_MouseDown);
             this.MouseLeave += new System.EventHandler(this.InfoBoxBallon_MouseLeave);
-            this.Move += new System.EventHandler(this.CBalloonBase_Move);
-            this.Resize += new System.EventHandler(this.CBalloonBase_Resize);
+            this.Move += new System.EventHandler(this.InfoBoxBallon_Move);
+            this.Resize += new System.EventHandler(this.InfoBoxBallon_Resize);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
