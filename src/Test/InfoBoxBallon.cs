@@ -76,7 +76,6 @@ namespace Test
 
         protected void CreateVecka(int iNrOfVeckor, int iSelectedWeek)
         {
-            Random RandomWeek = new Random(45);
             TimeSpan ORD = new TimeSpan();
             TimeSpan JOUR = new TimeSpan();
             TimeSpan BERED = new TimeSpan();
@@ -161,12 +160,12 @@ namespace Test
                     // person's weekly hours measure. For example, 160 h over 4 weeks against a 40
                     // h measure gives 1, which the "P" format shows as a percentage in the current
                     // culture. A measure of zero throws on the decimal division.
-                    decimal TjänsteTjänstgrad = (decimal)SUMORD.Ticks / (decimal)iNrOfVeckor / (decimal)TimeSpan.FromHours((double)Pers.dVeckoTidsMått).Ticks;
+                    decimal dTjänstgrad = (decimal)SUMORD.Ticks / iNrOfVeckor / TimeSpan.FromHours((double)Pers.dVeckoTidsMått).Ticks;
 
                     if (sAnpassadVecka != "")
-                        wndTextTjänsteGrad.Text = "Tjänstegrad: " + TjänsteTjänstgrad.ToString("P") + "    -> " + sAnpassadVecka;
+                        wndTextTjänsteGrad.Text = "Tjänstegrad: " + dTjänstgrad.ToString("P") + "    -> " + sAnpassadVecka;
                     else
-                        wndTextTjänsteGrad.Text = "Tjänstegrad: " + TjänsteTjänstgrad.ToString("P");
+                        wndTextTjänsteGrad.Text = "Tjänstegrad: " + dTjänstgrad.ToString("P");
                 }
                 else if (i < (iNrOfVeckor + 2))
                 {
@@ -638,7 +637,7 @@ namespace Test
             }
         }
 
-        private void CBalloonBase_Paint(object sender, PaintEventArgs e)
+        private void InfoBoxBallon_Paint(object sender, PaintEventArgs e)
         {
             reDrawMe();
 
@@ -652,16 +651,16 @@ namespace Test
             gr.Dispose();
         }
 
-        private void CBalloonBase_Click(object sender, EventArgs e)
+        private void InfoBoxBallon_Click(object sender, EventArgs e)
         {
         }
 
-        private void CBalloonBase_Resize(object sender, EventArgs e)
+        private void InfoBoxBallon_Resize(object sender, EventArgs e)
         {
             reSizeMe();
         }
 
-        private void CBalloonBase_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        private void InfoBoxBallon_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Disassociate ourselves from our parent
             if (this.Owner != null)
@@ -680,7 +679,7 @@ namespace Test
             }
         }
 
-        private void CBalloonBase_Move(object sender, EventArgs e)
+        private void InfoBoxBallon_Move(object sender, EventArgs e)
         {
         }
 
@@ -945,16 +944,16 @@ namespace Test
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "InfoBoxBallon";
             this.TopMost = true;
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.CBalloonBase_Closing);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.InfoBoxBallon_Closing);
             this.Deactivate += new System.EventHandler(this.InfoBoxBallon_Deactivate);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.InfoBoxBallon_FormClosed);
-            this.Click += new System.EventHandler(this.CBalloonBase_Click);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.CBalloonBase_Paint);
+            this.Click += new System.EventHandler(this.InfoBoxBallon_Click);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.InfoBoxBallon_Paint);
             this.Leave += new System.EventHandler(this.InfoBoxBallon_Leave);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.InfoBoxBallon_MouseDown);
             this.MouseLeave += new System.EventHandler(this.InfoBoxBallon_MouseLeave);
-            this.Move += new System.EventHandler(this.CBalloonBase_Move);
-            this.Resize += new System.EventHandler(this.CBalloonBase_Resize);
+            this.Move += new System.EventHandler(this.InfoBoxBallon_Move);
+            this.Resize += new System.EventHandler(this.InfoBoxBallon_Resize);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

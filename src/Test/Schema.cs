@@ -65,8 +65,6 @@ namespace Test
                 m_Schemaveckor = GroupSchemaData(SchemaData, ListPersonal, SchemaVeckorIn);
                 SchemaVeckorIn = m_Schemaveckor;
 
-                int nr = m_Schemaveckor.Count;
-
                 // LäggTillSchema fills both the combo and the view list, so they are emptied
                 // before the weeks are added.
                 wndComboStartVecka.Items.Clear();
@@ -118,9 +116,6 @@ namespace Test
             DayView dv = (DayView)sender;
             int index = dv.iDayViewIndex;
 
-
-            DayView day = (DayView)sender;
-            int iDayViewWidth = day.Size.Width;
 
             List<Appointment> listremove = new List<Appointment>();
 
@@ -208,8 +203,8 @@ namespace Test
                     {
 
 
-                        Personal jehepers = ListPersonal.Find(x => x.sFörNamn == pers.sFörNamn && x.sEfterNamn == pers.sEfterNamn);
-                        if (jehepers == null)
+                        Personal hittad = ListPersonal.Find(x => x.sFörNamn == pers.sFörNamn && x.sEfterNamn == pers.sEfterNamn);
+                        if (hittad == null)
                         {
                             pers.sFörNamn = "Okänd";
                             pers.sEfterNamn = "Person";
@@ -227,7 +222,7 @@ namespace Test
                 int lfrom = 0;
                 int j = 0;
                 int i2 = 0;
-                bool iBool;
+                bool bTal;
                 SchemaData Adata = null;
 
                 iRow++;
@@ -243,12 +238,12 @@ namespace Test
                 foreach (string col in row)
                 {
                     Adata = null;
-                    iBool = int.TryParse(col, out i2);
+                    bTal = int.TryParse(col, out i2);
 
                     if (j == 0 || j == 1)
                     {
                     }
-                    else if (!iBool)
+                    else if (!bTal)
                     {
                         // A text cell closes any open run. Runs only start at column 2 or later,
                         // so from stays 0 exactly while no run is open.
@@ -260,7 +255,7 @@ namespace Test
                         from = 0;
                         lfrom = 0;
                     }
-                    else if (iBool)
+                    else if (bTal)
                     {
                         // A run of equal numbers ends when the number changes or when column 97,
                         // the last column read, is reached. The run then becomes one interval from
@@ -320,10 +315,6 @@ namespace Test
             int j2 = 0;//jour nr
             int k = 0;//beredskap nr
 
-            int iResNr = 0;
-            int iPersNr = 0;
-
-
             // sWeeks is rebuilt below, so any earlier list is emptied or created first.
             foreach (SchemaVecka SV in SchemaVeckaIn)
             {
@@ -352,10 +343,10 @@ namespace Test
                     SchemaVecka SV;                
 
                     // Reusing the incoming week of the same name keeps its shifts.
-                    SchemaVecka bb = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
-                    if (bb != null)
+                    SchemaVecka befintlig = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
+                    if (befintlig != null)
                     {
-                        SV = bb;
+                        SV = befintlig;
                         SV.sWeeks.Add(sName);
 
                     }
@@ -365,7 +356,6 @@ namespace Test
                     SV.m_NormalTid.AddRange(NormalList[s]);
                     ListSchemaVecka.Insert(i, SV);
 
-                    iResNr++;
                     i++;
 
                    
@@ -379,13 +369,13 @@ namespace Test
                     // Each reused custom week is removed from SchemaVeckaIn so that the next
                     // custom row picks the next "Anpassadvecka". Custom weeks are thus matched by
                     // order, not by special name.
-                    SchemaVecka bb = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
-                    if (bb != null)
+                    SchemaVecka befintlig = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
+                    if (befintlig != null)
                     {
-                        SV = bb;
+                        SV = befintlig;
                         SV.sSpecialVeckaNamn = Name.Split('(', ')')[1];
-                        SchemaVeckaIn.Remove(bb);
-                        SV.sWeeks.Add(bb.sVeckaNamn);
+                        SchemaVeckaIn.Remove(befintlig);
+                        SV.sWeeks.Add(befintlig.sVeckaNamn);
                     }
                     else
                         SV = new SchemaVecka("Anpassadvecka", Name.Split('(', ')')[1], Name);
@@ -393,8 +383,6 @@ namespace Test
 
                     SV.m_NormalTid.AddRange(NormalList[s]);
                     ListSchemaVecka.Add(SV);
-
-                    iPersNr++;
                 }
 
 
@@ -416,10 +404,10 @@ namespace Test
                         string sName = "Schemavecka " + (i + 1).ToString();
                         SchemaVecka SV;
 
-                        SchemaVecka bb = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
-                        if (bb != null)
+                        SchemaVecka befintlig = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
+                        if (befintlig != null)
                         {
-                            SV = bb;
+                            SV = befintlig;
                             SV.sWeeks.Add(Name);
                         }
                         else
@@ -445,22 +433,22 @@ namespace Test
                     string sNamn = Name.Split('(', ')')[1];
                     // A custom on-call row joins the custom week with the same special name;
                     // otherwise a new custom week is appended.
-                    SchemaVecka test = ListSchemaVecka.FirstOrDefault(x => x.sSpecialVeckaNamn == sNamn);
+                    SchemaVecka anpassad = ListSchemaVecka.FirstOrDefault(x => x.sSpecialVeckaNamn == sNamn);
 
                   
 
-                    if (test == null) //Lägg in ny ra med anpassad vecka
+                    if (anpassad == null) //Lägg in ny ra med anpassad vecka
                     {
                         string sName = "Anpassadvecka";
                         SchemaVecka SV;
 
-                        SchemaVecka bb = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
-                        if (bb != null)
+                        SchemaVecka befintlig = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
+                        if (befintlig != null)
                         {
-                            SV = bb;
+                            SV = befintlig;
                             SV.sSpecialVeckaNamn = sNamn;
                             SV.sWeeks.Add(Name);
-                            SchemaVeckaIn.Remove(bb);
+                            SchemaVeckaIn.Remove(befintlig);
                         }
                         else
                             SV = new SchemaVecka("Anpassadvecka", Name.Split('(', ')')[1], Name);
@@ -472,13 +460,11 @@ namespace Test
 
                         ListSchemaVecka.Add(SV);
 
-                        iPersNr++;
-
 
                     }
                     else
                     {
-                        test.m_JourTid.AddRange(JourList[s]);
+                        anpassad.m_JourTid.AddRange(JourList[s]);
 
                     }
                 }
@@ -501,10 +487,10 @@ namespace Test
                         string sName = "Schemavecka " + (i + 1).ToString();
                         SchemaVecka SV;
 
-                        SchemaVecka bb = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
-                        if (bb != null)
+                        SchemaVecka befintlig = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
+                        if (befintlig != null)
                         {
-                            SV = bb;
+                            SV = befintlig;
                             SV.sWeeks.Add(Name);
                         }
                         else
@@ -527,21 +513,21 @@ namespace Test
                 else //if anpassadvecka
                 {
 
-                    SchemaVecka test = ListSchemaVecka.FirstOrDefault(x => x.sSpecialVeckaNamn == Name.Split('(', ')')[1]);
+                    SchemaVecka anpassad = ListSchemaVecka.FirstOrDefault(x => x.sSpecialVeckaNamn == Name.Split('(', ')')[1]);
 
-                    if (test == null) //Lägg in ny ra med anpassad vecka
+                    if (anpassad == null) //Lägg in ny ra med anpassad vecka
                     {
                         string sName = "Anpassadvecka";
                         SchemaVecka SV;
 
-                        SchemaVecka bb = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
+                        SchemaVecka befintlig = SchemaVeckaIn.Find(x => x.sVeckaNamn == sName);
 
-                        if (bb != null)
+                        if (befintlig != null)
                         {
-                            SV = bb;
+                            SV = befintlig;
                             SV.sSpecialVeckaNamn = Name.Split('(', ')')[1];
                             SV.sWeeks.Add(Name);
-                            SchemaVeckaIn.Remove(bb);
+                            SchemaVeckaIn.Remove(befintlig);
                         }
                         else
                             SV = new SchemaVecka("Anpassadvecka", Name.Split('(', ')')[1], Name);
@@ -550,11 +536,9 @@ namespace Test
                         SV.m_BeredTid.AddRange(BeredList[s]);
                         ListSchemaVecka.Add(SV);
 
-                        iPersNr++;
-
                     }
                     else
-                        test.m_BeredTid.AddRange(BeredList[s]);
+                        anpassad.m_BeredTid.AddRange(BeredList[s]);
                 }
 
 
@@ -616,7 +600,7 @@ namespace Test
             }
         }
 
-        private void Schema_KeyPress(object sender, PreviewKeyDownEventArgs e)
+        private void Schema_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
             DayView dv = sender as DayView;
             int index = dv.iDayViewIndex;
@@ -688,7 +672,7 @@ namespace Test
                             }
 
 
-                            DateTime ddd = dv.GetTimeAt(dv.iSel_X, dv.iSel_Y);
+                            DateTime dKlick = dv.GetTimeAt(dv.iSel_X, dv.iSel_Y);
 
                             List<Appointment> appointment = new List<Appointment>();
                             // Same-type shifts that overlap the selection narrow the pasted
@@ -707,15 +691,15 @@ namespace Test
                                 ap.m_Schemadata.startTime = dv.SelTid.startTime;
                                 ap.m_Schemadata.endTime = dv.SelTid.endTime;
 
-                                foreach (Appointment iTid in appointment)
+                                foreach (Appointment pass in appointment)
                                 {
-                                    if (ddd < iTid.StartDate && ap.m_Schemadata.endTime > iTid.StartDate)
+                                    if (dKlick < pass.StartDate && ap.m_Schemadata.endTime > pass.StartDate)
                                     {
-                                        ap.m_Schemadata.endTime = iTid.StartDate;
+                                        ap.m_Schemadata.endTime = pass.StartDate;
                                     }
-                                    else if (ddd > iTid.EndDate && ap.StartDate < iTid.EndDate)
+                                    else if (dKlick > pass.EndDate && ap.StartDate < pass.EndDate)
                                     {
-                                        ap.m_Schemadata.startTime = iTid.EndDate;
+                                        ap.m_Schemadata.startTime = pass.EndDate;
                                     }
 
                                 }
@@ -797,7 +781,6 @@ namespace Test
         {
 
             DayView dv = sender as DayView;
-            int index = dv.iDayViewIndex;
 
             if (dv.iMouseClickOnDay == 8) return;
 
@@ -834,7 +817,7 @@ namespace Test
 
                     tmpTid = (SchemaData)dv.SelTid.Clone();
 
-                    DateTime ddd = dv.GetTimeAt(dv.iSel_X, dv.iSel_Y);
+                    DateTime dKlick = dv.GetTimeAt(dv.iSel_X, dv.iSel_Y);
 
                     List<Appointment> appointment = new List<Appointment>();
                     foreach (Appointment apploop in m_Schemaveckor[index].m_Appointments)
@@ -852,15 +835,15 @@ namespace Test
 
 
                         //Kolla om det finns en koll med dene
-                        foreach (Appointment iTid in appointment)
+                        foreach (Appointment pass in appointment)
                         {
-                            if (ddd < iTid.StartDate && tmpTid.endTime > iTid.StartDate)
+                            if (dKlick < pass.StartDate && tmpTid.endTime > pass.StartDate)
                             {//Skär varandra från vänster
-                                tmpTid.endTime = iTid.StartDate;
+                                tmpTid.endTime = pass.StartDate;
                             }
-                            else if (ddd > iTid.EndDate && tmpTid.startTime < iTid.EndDate)
+                            else if (dKlick > pass.EndDate && tmpTid.startTime < pass.EndDate)
                             {
-                                tmpTid.startTime = iTid.EndDate;
+                                tmpTid.startTime = pass.EndDate;
                             }
 
                         }
@@ -910,7 +893,7 @@ namespace Test
 
                 SchemaData tmpTid = (SchemaData)dv.SelTid.Clone();
 
-                DateTime ddd = dv.GetTimeAt(dv.iSel_X, dv.iSel_Y);
+                DateTime dKlick = dv.GetTimeAt(dv.iSel_X, dv.iSel_Y);
 
                 List<Appointment> appointment = new List<Appointment>();
                 foreach (Appointment apploop in m_Schemaveckor[index].m_Appointments)
@@ -928,19 +911,19 @@ namespace Test
 
 
                     //Kolla om det finns en koll med dene
-                    foreach (Appointment iTid in appointment)
+                    foreach (Appointment pass in appointment)
                     {
                         // Each check uses the interval already narrowed by earlier shifts.
                         // Example: with a selection of 06:00–18:00, a same-type shift at
                         // 10:00–12:00 and a click at 14:00, that shift ends before the click, so
                         // the new shift becomes 12:00–18:00.
-                        if (ddd < iTid.StartDate && tmpTid.endTime > iTid.StartDate)
+                        if (dKlick < pass.StartDate && tmpTid.endTime > pass.StartDate)
                         {//Skär varandra från vänster
-                            tmpTid.endTime = iTid.StartDate;
+                            tmpTid.endTime = pass.StartDate;
                         }
-                        else if (ddd > iTid.EndDate && tmpTid.startTime < iTid.EndDate)
+                        else if (dKlick > pass.EndDate && tmpTid.startTime < pass.EndDate)
                         {
-                            tmpTid.startTime = iTid.EndDate;
+                            tmpTid.startTime = pass.EndDate;
                         }
 
                     }
@@ -998,25 +981,25 @@ namespace Test
             DayView dayView = new DayView();
             DrawTool Tool = new DrawTool();
 
-            Label wndTextSchemaVecka6 = new System.Windows.Forms.Label();
+            Label wndTextSchemaVecka = new System.Windows.Forms.Label();
 
-            wndTextSchemaVecka6.AutoSize = true;
-            wndTextSchemaVecka6.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            wndTextSchemaVecka.AutoSize = true;
+            wndTextSchemaVecka.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             // Each week takes 330 px: a 20 px label row plus a 310 px view. Week n has its label
             // at y = 2 + 330n and its view at y = 330n + 20, so week 2 sits at 662 and 680.
-            wndTextSchemaVecka6.Location = new System.Drawing.Point(3, 2 + 330 * iNrOfDayView);
-            wndTextSchemaVecka6.Name = "wndTextSchemaVecka" + (iNrOfDayView + 1).ToString();
-            wndTextSchemaVecka6.Size = new System.Drawing.Size(135, 20);
-            wndTextSchemaVecka6.TabIndex = 0;
+            wndTextSchemaVecka.Location = new System.Drawing.Point(3, 2 + 330 * iNrOfDayView);
+            wndTextSchemaVecka.Name = "wndTextSchemaVecka" + (iNrOfDayView + 1).ToString();
+            wndTextSchemaVecka.Size = new System.Drawing.Size(135, 20);
+            wndTextSchemaVecka.TabIndex = 0;
 
 
             // Only ordinary weeks enter the start-week combo, so combo indexes count ordinary
             // weeks only.
             if (SchV.sSpecialVeckaNamn.Length > 0)
-                dayView.sSpecialVeckoNamn = wndTextSchemaVecka6.Text = SchV.sVeckaNamn + " (" + SchV.sSpecialVeckaNamn + ")";
+                dayView.sSpecialVeckoNamn = wndTextSchemaVecka.Text = SchV.sVeckaNamn + " (" + SchV.sSpecialVeckaNamn + ")";
             else
             {
-                wndTextSchemaVecka6.Text = SchV.sVeckaNamn;
+                wndTextSchemaVecka.Text = SchV.sVeckaNamn;
                 wndComboStartVecka.Items.Add(SchV.sVeckaNamn);
             }
 
@@ -1053,8 +1036,8 @@ namespace Test
             // SourceControl.
             dayView.ContextMenuStrip = this.contextMenu;
 
-            //KeyPress
-            dayView.PreviewKeyDown += new PreviewKeyDownEventHandler(this.Schema_KeyPress);
+            //PreviewKeyDown
+            dayView.PreviewKeyDown += new PreviewKeyDownEventHandler(this.Schema_PreviewKeyDown);
 
             dayView.NormalTid = SchV.m_NormalTid;
             dayView.JourTid = SchV.m_JourTid;
@@ -1065,7 +1048,7 @@ namespace Test
 
 
             panel1.Controls.Add(dayView);
-            panel1.Controls.Add(wndTextSchemaVecka6);
+            panel1.Controls.Add(wndTextSchemaVecka);
 
             ListDayView.Add(dayView);
 
@@ -1137,19 +1120,19 @@ namespace Test
         {
             // If any view is highlighting, all are switched off; otherwise all are switched on.
             // The button text only changes when there is at least one view.
-            bool setbool = false;
+            bool bNågonMarkerad = false;
             foreach(DayView dv in ListDayView)
             {
                 if(dv.bHLnonApp)
                 {
-                    setbool = true;
+                    bNågonMarkerad = true;
                     break;
                 }
             }
             
             foreach (DayView dv in ListDayView)
             {
-                if (setbool)
+                if (bNågonMarkerad)
                 {
                     dv.bHLnonApp = false;
                     wndButtonSelectAllTimes.Text = "Markera";
@@ -1175,27 +1158,24 @@ namespace Test
         /// </summary>
         public int CalcProcentSchemalagt(List<SchemaVecka> SchemaVeckor)
         {
-            double iResurstTid = 0;
-            double iSchemaTid = 0;
+            double dResursTid = 0;
+            double dSchemaTid = 0;
 
             foreach (SchemaVecka SV in SchemaVeckor)
             {
                 foreach (SchemaData sd in SV.m_NormalTid)
                 {
-                    TimeSpan testar = (sd.endTime - sd.startTime);
-                    iResurstTid += testar.TotalMinutes;
+                    dResursTid += (sd.endTime - sd.startTime).TotalMinutes;
                 }
 
                 foreach (SchemaData sd in SV.m_JourTid)
                 {
-                    TimeSpan testar = (sd.endTime - sd.startTime);
-                    iResurstTid += testar.TotalMinutes;
+                    dResursTid += (sd.endTime - sd.startTime).TotalMinutes;
                 }
 
                 foreach (SchemaData sd in SV.m_BeredTid)
                 {
-                    TimeSpan testar = (sd.endTime - sd.startTime);
-                    iResurstTid += testar.TotalMinutes;
+                    dResursTid += (sd.endTime - sd.startTime).TotalMinutes;
                 }
 
                 foreach (Appointment appointment in SV.m_Appointments)
@@ -1204,18 +1184,17 @@ namespace Test
                     if (appointment.m_Schemadata.PersonalSchemaList.Exists(x => x.sFörNamn == "Okänd" && x.sEfterNamn == "Person"))
                         continue;
 
-                    TimeSpan testar = (appointment.m_Schemadata.endTime - appointment.m_Schemadata.startTime);
-                    iSchemaTid += testar.TotalMinutes;
+                    dSchemaTid += (appointment.m_Schemadata.endTime - appointment.m_Schemadata.startTime).TotalMinutes;
                 }
 
             }
 
             int iProcent;
 
-            if (iResurstTid == 0)
+            if (dResursTid == 0)
                 iProcent = 100;
             else
-                iProcent = (int)(100 * iSchemaTid / iResurstTid);
+                iProcent = (int)(100 * dSchemaTid / dResursTid);
 
             return iProcent;
 
@@ -1280,9 +1259,9 @@ namespace Test
                 // A relative path, resolved against the current working directory. Any failure to
                 // show it brings up the Reader message.
                 string sFilePath = "Schema.pdf";
-                ShowPdf ppppp = new ShowPdf(sFilePath, "Hjälp");
+                ShowPdf pdf = new ShowPdf(sFilePath, "Hjälp");
 
-                ppppp.ShowDialog();
+                pdf.ShowDialog();
             }
             catch
             {
@@ -1312,9 +1291,9 @@ namespace Test
                 List<SchemaTid> ListSchemaTider = new List<SchemaTid>();
                 // iIndex counts the weeks before the first custom one, which are all the ordinary
                 // weeks since those come first.
-                foreach (SchemaVecka iVecka in m_Schemaveckor)
+                foreach (SchemaVecka vecka in m_Schemaveckor)
                 {
-                    if (iVecka.sSpecialVeckaNamn != "")
+                    if (vecka.sSpecialVeckaNamn != "")
                         break;
 
                     iIndex++;
