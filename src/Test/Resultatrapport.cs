@@ -114,8 +114,8 @@ namespace Test
                 reportViewer1.LocalReport.SetParameters(parameters);
 
 
-                reportViewer1.LocalReport.SubreportProcessing -= new SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
-                reportViewer1.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
+                reportViewer1.LocalReport.SubreportProcessing -= new SubreportProcessingEventHandler(LocalReport_SubreportProcessing);
+                reportViewer1.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(LocalReport_SubreportProcessing);
 
 
                 BindingsourceSammanfattaning.DataSource = Rapport; 
@@ -134,7 +134,7 @@ namespace Test
 
         }
 
-        void DemoSubreportProcessingEventHandler(Object sender, SubreportProcessingEventArgs e)
+        void LocalReport_SubreportProcessing(Object sender, SubreportProcessingEventArgs e)
         {
             // Runs for each subreport and is recalculated from whatever the caller's lists hold
             // when the report renders.
@@ -348,8 +348,8 @@ namespace Test
 
 
                     // Removed first, so repeated updates keep a single subscription.
-                    this.reportViewer1.LocalReport.SubreportProcessing -= new SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
-                    this.reportViewer1.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
+                    this.reportViewer1.LocalReport.SubreportProcessing -= new SubreportProcessingEventHandler(LocalReport_SubreportProcessing);
+                    this.reportViewer1.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(LocalReport_SubreportProcessing);
 
 
                     this.BindingsourceSammanfattaning.DataSource = Rapport;

@@ -54,7 +54,7 @@ namespace Test
                 this.reportViewer1.LocalReport.SetParameters(Params);
                 // The handler is attached here rather than in the constructor because Shown fires
                 // once per form, so it is never added twice.
-                this.reportViewer1.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(this.DemoSubreportProcessingEventHandler);
+                this.reportViewer1.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(this.LocalReport_SubreportProcessing);
                 BindingsourceSammanfattaning.DataSource = Rapport;
                 this.reportViewer1.SetDisplayMode(DisplayMode.PrintLayout);
                 this.reportViewer1.ZoomMode = ZoomMode.PageWidth;
@@ -71,7 +71,7 @@ namespace Test
         /// Subreports are matched by their report path, and each one's dataset must be named
         /// "DataSet1". A subreport with any other path gets no data source.
         /// </summary>
-        private void DemoSubreportProcessingEventHandler(object sender, SubreportProcessingEventArgs e)
+        private void LocalReport_SubreportProcessing(object sender, SubreportProcessingEventArgs e)
         {
             if (e.ReportPath == "OBJourBered")
             {

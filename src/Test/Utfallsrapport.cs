@@ -79,8 +79,8 @@ namespace Test
                 parameterList.Add(new ReportParameter("Förbund", "ss"));
 
                 reportViewer1.LocalReport.SetParameters(parameterList);           
-                reportViewer1.LocalReport.SubreportProcessing -= new SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
-                reportViewer1.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
+                reportViewer1.LocalReport.SubreportProcessing -= new SubreportProcessingEventHandler(LocalReport_SubreportProcessing);
+                reportViewer1.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(LocalReport_SubreportProcessing);
         
                 this.BindingsourceSammanfattaning.DataSource = Rapport;
                 this.reportViewer1.SetDisplayMode(DisplayMode.PrintLayout);
@@ -98,7 +98,7 @@ namespace Test
             this.UpdateRapport();
         }
 
-        private void DemoSubreportProcessingEventHandler(object sender, SubreportProcessingEventArgs e)
+        private void LocalReport_SubreportProcessing(object sender, SubreportProcessingEventArgs e)
         {            
             // Each subreport name gets its own account list under the data set name DataSet1.
             if (e.ReportPath == "KostnadsKontoUtfall")
@@ -336,8 +336,8 @@ namespace Test
                     reportViewer1.LocalReport.SetParameters(parameterList);
 
                     // Removed first, so repeated updates keep a single subscription.
-                    reportViewer1.LocalReport.SubreportProcessing -= new SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
-                    reportViewer1.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
+                    reportViewer1.LocalReport.SubreportProcessing -= new SubreportProcessingEventHandler(LocalReport_SubreportProcessing);
+                    reportViewer1.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(LocalReport_SubreportProcessing);
                     this.BindingsourceSammanfattaning.DataSource = Rapport;
 
                     this.reportViewer1.SetDisplayMode(DisplayMode.PrintLayout);
