@@ -97,7 +97,7 @@ namespace Test
             }
         }
 
-        private void UtfallsRapport_Shown(object sender, EventArgs e)
+        private void Resultatrapport_Shown(object sender, EventArgs e)
         {
             try
             {
