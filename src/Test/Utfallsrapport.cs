@@ -308,10 +308,10 @@ namespace Test
                 IntäktUtfallsList = IntäktsKontoUtfall.SumKontoLista(IntäktUtfallsList);            
 
                 Rapport.DateFrom = OB_KostMånad.Find(x => x.sMonth == wndComboPeriodFrån.SelectedItem.ToString()).FromDate;
-                var tempYear = OB_KostMånad.Find(x => x.sMonth == this.wndComboPeriodTill.SelectedItem.ToString()).FromDate;
+                var toDate = OB_KostMånad.Find(x => x.sMonth == this.wndComboPeriodTill.SelectedItem.ToString()).FromDate;
                 // DateTo is the last day of the Till month. For example, February of a leap year
                 // gives day 29.
-                Rapport.DateTo = new DateTime(tempYear.Year, tempYear.Month, System.DateTime.DaysInMonth(tempYear.Year, tempYear.Month));
+                Rapport.DateTo = new DateTime(toDate.Year, toDate.Month, System.DateTime.DaysInMonth(toDate.Year, toDate.Month));
 
                 wndComboPeriodFrån.Enabled = true;
                 wndComboPeriodTill.Enabled = true;
