@@ -67,8 +67,8 @@ namespace Test
             {
 
                 // strängar med decimalen . ersätts med décimalen ,  annars blir det error
-                string ss2 = pers.sMånLön.Replace(".", ",");
-                string ss3 = pers.sSysGrad.Replace(".", ",");
+                string sMånLön = pers.sMånLön.Replace(".", ",");
+                string sSysGrad = pers.sSysGrad.Replace(".", ",");
 
                 int iÅlder = 0;
                 int yy;
@@ -107,7 +107,7 @@ namespace Test
                     // Compared as numbers, so an export value of "75.00" equals a grade of 75. An
                     // empty or unparsable value is marked as changed.
                     decimal dGrad, dLön;
-                    if (!decimal.TryParse(ss3, out dGrad) || dGrad != pers2.dTjänsteGrad)
+                    if (!decimal.TryParse(sSysGrad, out dGrad) || dGrad != pers2.dTjänsteGrad)
                     {
                         // The grade is stored as a plain percent number. The "%" format multiplies
                         // by 100, so 75 is divided first: 0.75 shows as "75%".
@@ -117,7 +117,7 @@ namespace Test
                     else
                         sGrad = " " + pers.sSysGrad + "%, ";
 
-                    if (!decimal.TryParse(ss2, out dLön) || dLön != pers2.dLön)
+                    if (!decimal.TryParse(sMånLön, out dLön) || dLön != pers2.dLön)
                     {
                         sLön = pers.sMånLön + "kr (" + pers2.dLön.ToString("0.##kr") + ")";
                         bÄndrad = true;
@@ -220,8 +220,8 @@ namespace Test
             try
             {
                 string filePath = @"ImportPersonalCronaLön.pdf";
-                ShowPdf aa = new ShowPdf(filePath, "Hjälp");
-                aa.ShowDialog();
+                ShowPdf pdfForm = new ShowPdf(filePath, "Hjälp");
+                pdfForm.ShowDialog();
             }
             catch
             {
@@ -281,21 +281,21 @@ namespace Test
                     PersonalExternalImport pers = (PersonalExternalImport)tn.Tag;
                     Personal pers2;
                     // strängar med decimalen . ersätts med décimalen ,  annars blir det error
-                    string ss2 = pers.sMånLön.Replace(".", ",");
-                    string ss3 = pers.sSysGrad.Replace(".", ",");
+                    string sMånLön = pers.sMånLön.Replace(".", ",");
+                    string sSysGrad = pers.sSysGrad.Replace(".", ",");
 
-                    decimal dd;
+                    decimal dLön;
 
                     // A missing or unparsable salary or grade becomes 0 instead of stopping the
                     // import.
-                    if (decimal.TryParse(ss2, out dd) == false)
-                        dd = 0;
+                    if (decimal.TryParse(sMånLön, out dLön) == false)
+                        dLön = 0;
 
 
-                    decimal dd2;
+                    decimal dGrad;
 
-                    if (decimal.TryParse(ss3, out dd2) == false)
-                        dd2 = 0;
+                    if (decimal.TryParse(sSysGrad, out dGrad) == false)
+                        dGrad = 0;
 
 
                     int iÅlder = 0;
@@ -316,10 +316,10 @@ namespace Test
                     pers2 = new Personal(
                         pers.sEfterNamn,
                         pers.sFörNamn,
-                        dd,
+                        dLön,
                         pers.sLönForm,
                         iÅlder,
-                        dd2,
+                        dGrad,
                         SettingsValue.dPension,
                         SettingsValue.dSocialaAvgifter,
                         SettingsValue.dSLP,
@@ -347,19 +347,19 @@ namespace Test
                     PersonalExternalImport pers = (PersonalExternalImport)tn.Tag;
 
                     // strängar med decimalen . ersätts med décimalen ,  annars blir det error
-                    string ss2 = pers.sMånLön.Replace(".", ",");
-                    string ss3 = pers.sSysGrad.Replace(".", ",");
+                    string sMånLön = pers.sMånLön.Replace(".", ",");
+                    string sSysGrad = pers.sSysGrad.Replace(".", ",");
 
-                    decimal dd;
+                    decimal dLön;
 
                     // An empty or unparsable salary, grade or person number leaves the budget's
                     // value as it is.
-                    bool bLön = decimal.TryParse(ss2, out dd);
+                    bool bLön = decimal.TryParse(sMånLön, out dLön);
 
 
-                    decimal dd2;
+                    decimal dGrad;
 
-                    bool bGrad = decimal.TryParse(ss3, out dd2);
+                    bool bGrad = decimal.TryParse(sSysGrad, out dGrad);
 
                     int iÅlder = 0;
                     int yy;
@@ -381,9 +381,9 @@ namespace Test
                     if ((pers3 = ListPersonalBudget.Find(x => x.sFörNamn == pers.sFörNamn && x.sEfterNamn == pers.sEfterNamn)) != null)
                     {
                         if (bLön)
-                            pers3.dLön = dd;
+                            pers3.dLön = dLön;
                         if (bGrad)
-                            pers3.dTjänsteGrad = dd2;
+                            pers3.dTjänsteGrad = dGrad;
                         pers3.sAnställningsForm = pers.sLönForm;
                         if (yy != 0)
                             pers3.iÅlder = iÅlder;
