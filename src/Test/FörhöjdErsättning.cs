@@ -162,9 +162,7 @@ public class RapportFörhöjdErsättning
         {
             if (dManuelTid < 0)
             {
-                decimal d;
-                d = (int)(dTotTid + 0.5M); // Convert to integer
-                return d;
+                return (int)(dTotTid + 0.5M); // Convert to integer
             }else return dManuelTid;
         }
     }
@@ -172,8 +170,7 @@ public class RapportFörhöjdErsättning
     {
         get
         {
-            int d = (int)dTotTid;
-            return d.ToString("0");
+            return ((int)dTotTid).ToString("0");
         }
     }
     /// <summary>
@@ -393,7 +390,6 @@ public class RapportFörhöjdErsättning
 
       string sDraftText = "";   
       XFont fontDraft = new XFont("Arial", 130, XFontStyleEx.Bold);
-      var textSize = gfx.MeasureString(sDraftText, fontDok); // get size of string
    
       // The coordinate system is rotated about the page centre by the angle of the page diagonal,
       // so the overlay text runs corner to corner.

@@ -69,8 +69,6 @@ namespace Test
                 DateTime date = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
                 date = date.AddMonths(-i);
                 ListDate.Add(new SpcDateTime(date));
-                DateTime date2 = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
-                date2 = date2.AddMonths(-i);
                 ListDate2.Add(new SpcDateTime(date));
 
             }

@@ -98,8 +98,7 @@ namespace Test
 
         private void reportViewer1_SubmittingParameterValues(object sender, ReportParametersEventArgs e)
         {
-            ReportParameter testpara2 = new ReportParameter("Förbund", sValtförbund);
-            e.Parameters.Add(testpara2);
+            e.Parameters.Add(new ReportParameter("Förbund", sValtförbund));
         }
 
         private void SammanställningRapport_FormClosed(object sender, FormClosedEventArgs e)
