@@ -181,8 +181,8 @@ public class RapportFörhöjdErsättning
     {
         get
         {
-            int dHour = (int)dTotTid;
-            decimal dMinute =  60*(dTotTid - dHour);
+            int iHour = (int)dTotTid;
+            decimal dMinute =  60*(dTotTid - iHour);
             return dMinute.ToString("F0"); // F0 no decimals, ta bort decilmaler om man ha tex ett min på 23.2 min
         }
     }

@@ -233,8 +233,8 @@ namespace Test
                                     // Without an account type, the account number decides:
                                     // 3000–3999 is income and 4000–9999 is cost. Non-numeric
                                     // numbers and numbers below 3000 are left out.
-                                    int iCut;
-                                    if (int.TryParse(item.Account.Number, out iCut))
+                                    int iKonto;
+                                    if (int.TryParse(item.Account.Number, out iKonto))
                                     {
                                         if (int.Parse(item.Account.Number) >= 3000 && int.Parse(item.Account.Number) <= 3999)
                                         {
