@@ -69,8 +69,6 @@ namespace Test
                 DateTime date = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
                 date = date.AddMonths(-i);
                 ListDate.Add(new SpcDateTime(date));
-                DateTime date2 = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
-                date2 = date2.AddMonths(-i);
                 ListDate2.Add(new SpcDateTime(date));
 
             }
@@ -97,7 +95,7 @@ namespace Test
             }
         }
 
-        private void UtfallsRapport_Shown(object sender, EventArgs e)
+        private void Resultatrapport_Shown(object sender, EventArgs e)
         {
             try
             {
@@ -114,8 +112,8 @@ namespace Test
                 reportViewer1.LocalReport.SetParameters(parameters);
 
 
-                reportViewer1.LocalReport.SubreportProcessing -= new SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
-                reportViewer1.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
+                reportViewer1.LocalReport.SubreportProcessing -= new SubreportProcessingEventHandler(LocalReport_SubreportProcessing);
+                reportViewer1.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(LocalReport_SubreportProcessing);
 
 
                 BindingsourceSammanfattaning.DataSource = Rapport; 
@@ -134,7 +132,7 @@ namespace Test
 
         }
 
-        void DemoSubreportProcessingEventHandler(Object sender, SubreportProcessingEventArgs e)
+        void LocalReport_SubreportProcessing(Object sender, SubreportProcessingEventArgs e)
         {
             // Runs for each subreport and is recalculated from whatever the caller's lists hold
             // when the report renders.
@@ -235,8 +233,8 @@ namespace Test
                                     // Without an account type, the account number decides:
                                     // 3000–3999 is income and 4000–9999 is cost. Non-numeric
                                     // numbers and numbers below 3000 are left out.
-                                    int iCut;
-                                    if (int.TryParse(item.Account.Number, out iCut))
+                                    int iKonto;
+                                    if (int.TryParse(item.Account.Number, out iKonto))
                                     {
                                         if (int.Parse(item.Account.Number) >= 3000 && int.Parse(item.Account.Number) <= 3999)
                                         {
@@ -348,8 +346,8 @@ namespace Test
 
 
                     // Removed first, so repeated updates keep a single subscription.
-                    this.reportViewer1.LocalReport.SubreportProcessing -= new SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
-                    this.reportViewer1.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(DemoSubreportProcessingEventHandler);
+                    this.reportViewer1.LocalReport.SubreportProcessing -= new SubreportProcessingEventHandler(LocalReport_SubreportProcessing);
+                    this.reportViewer1.LocalReport.SubreportProcessing += new SubreportProcessingEventHandler(LocalReport_SubreportProcessing);
 
 
                     this.BindingsourceSammanfattaning.DataSource = Rapport;
