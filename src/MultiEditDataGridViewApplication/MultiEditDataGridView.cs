@@ -21,9 +21,9 @@ namespace MultiEditDataGridViewApplication
         private int m_AutoFillRowEndIndex;
         private int m_AutoFillColumnEndIndex;
         private bool m_AutoFillMultipleCells;
-        private int m_AutoFillRowStartIndex2;
+        private int m_AutoFillRowBlockEndIndex;
         private DataGridView dataGridView1;
-        private int m_AutoFillColumnStartIndex2;
+        private int m_AutoFillColumnBlockEndIndex;
 
 
         public MultiEditDataGridView()
@@ -66,7 +66,7 @@ namespace MultiEditDataGridViewApplication
                     SystemInformation.DragSize;
 
                 // With more than one cell selected, the loop builds the selection's bounding box.
-                // The *StartIndex fields hold the top-left corner and the *StartIndex2 fields the
+                // The *StartIndex fields hold the top-left corner and the *BlockEndIndex fields the
                 // bottom-right corner.
                 if (SelectedCells.Count > 1)
                 {
@@ -81,11 +81,11 @@ namespace MultiEditDataGridViewApplication
                                 dgvc.RowIndex;
                         }
 
-                        if (m_AutoFillRowStartIndex2 == -1 ||
+                        if (m_AutoFillRowBlockEndIndex == -1 ||
                             dgvc.RowIndex >
-                            m_AutoFillRowStartIndex2)
+                            m_AutoFillRowBlockEndIndex)
                         {
-                            m_AutoFillRowStartIndex2 =
+                            m_AutoFillRowBlockEndIndex =
                                 dgvc.RowIndex;
                         }
 
@@ -97,17 +97,17 @@ namespace MultiEditDataGridViewApplication
                                 dgvc.ColumnIndex;
                         }
 
-                        if (m_AutoFillColumnStartIndex2 == -1 ||
+                        if (m_AutoFillColumnBlockEndIndex == -1 ||
                             dgvc.ColumnIndex >
-                            m_AutoFillColumnStartIndex2)
+                            m_AutoFillColumnBlockEndIndex)
                         {
-                            m_AutoFillColumnStartIndex2 =
+                            m_AutoFillColumnBlockEndIndex =
                                 dgvc.ColumnIndex;
                         }
                         // The end starts at the block's bottom-right corner, so before the mouse
                         // moves the frame covers only the source block.
-                        m_AutoFillRowEndIndex = m_AutoFillRowStartIndex2;
-                        m_AutoFillColumnEndIndex = m_AutoFillColumnStartIndex2;
+                        m_AutoFillRowEndIndex = m_AutoFillRowBlockEndIndex;
+                        m_AutoFillColumnEndIndex = m_AutoFillColumnBlockEndIndex;
                     }
                 }
                 else
@@ -128,7 +128,7 @@ namespace MultiEditDataGridViewApplication
                     DragDropEffects.Copy) == DragDropEffects.None)
                 {
                     m_AutoFillRowStartIndex = m_AutoFillColumnStartIndex = -1;
-                    m_AutoFillRowStartIndex2 = m_AutoFillColumnStartIndex2 = -1;
+                    m_AutoFillRowBlockEndIndex = m_AutoFillColumnBlockEndIndex = -1;
                     Invalidate();
                 }
             }
@@ -141,8 +141,8 @@ namespace MultiEditDataGridViewApplication
                 m_AutoFillColumnStartIndex = -1;
                 m_AutoFillRowEndIndex = -1;
                 m_AutoFillColumnEndIndex = -1;
-                m_AutoFillColumnStartIndex2 = -1;
-                m_AutoFillRowStartIndex2 = -1;
+                m_AutoFillColumnBlockEndIndex = -1;
+                m_AutoFillRowBlockEndIndex = -1;
             }
 
             base.OnMouseDown(e);
@@ -189,38 +189,38 @@ namespace MultiEditDataGridViewApplication
                         m_AutoFillRowEndIndex =
                             currentRow;
                         if (currentColumn >
-                            m_AutoFillColumnStartIndex2 ||
+                            m_AutoFillColumnBlockEndIndex ||
                             currentColumn <
                             m_AutoFillColumnStartIndex)
                         {
                             m_AutoFillRowEndIndex =
-                                m_AutoFillRowStartIndex2;
+                                m_AutoFillRowBlockEndIndex;
                         }
                         else if (currentRow >
-                            m_AutoFillRowStartIndex2 ||
+                            m_AutoFillRowBlockEndIndex ||
                             currentColumn <
                             m_AutoFillRowStartIndex)
                         {
                             m_AutoFillColumnEndIndex =
-                                m_AutoFillColumnStartIndex2;
+                                m_AutoFillColumnBlockEndIndex;
                         }
 
                         // When the pointer is within the block's rows, the row end is held at the
                         // block's bottom edge and only the column end follows the pointer.
                         if (currentRow >= m_AutoFillRowStartIndex &&
-                            currentRow <= m_AutoFillRowStartIndex2)
+                            currentRow <= m_AutoFillRowBlockEndIndex)
                         {
                             m_AutoFillRowEndIndex =
-                                m_AutoFillRowStartIndex2;
+                                m_AutoFillRowBlockEndIndex;
                         }
 
                         // When the pointer is within the block's columns, the column end is held
                         // at the block's right edge and only the row end follows the pointer.
                         if (currentColumn >= m_AutoFillColumnStartIndex &&
-                            currentColumn <= m_AutoFillColumnStartIndex2)
+                            currentColumn <= m_AutoFillColumnBlockEndIndex)
                         {
                             m_AutoFillColumnEndIndex =
-                                m_AutoFillColumnStartIndex2;
+                                m_AutoFillColumnBlockEndIndex;
                         }
                     }
                 }
@@ -327,21 +327,21 @@ namespace MultiEditDataGridViewApplication
                 {
                     // A block fill goes in only one direction, checked in the order down, up,
                     // right, left. The source rows or columns are repeated into the new area.
-                    if (m_AutoFillRowEndIndex > m_AutoFillRowStartIndex2)
+                    if (m_AutoFillRowEndIndex > m_AutoFillRowBlockEndIndex)
                     {
                         // iRowEnd is the height of the source block, and iCount is the offset of
                         // the source row being copied. It starts again once it reaches the block
                         // height.
-                        int iRowEnd = m_AutoFillRowStartIndex2 - m_AutoFillRowStartIndex + 1,
+                        int iRowEnd = m_AutoFillRowBlockEndIndex - m_AutoFillRowStartIndex + 1,
                             iCount = 0;
 
-                        for (int rowIndex = m_AutoFillRowStartIndex2 + 1;
+                        for (int rowIndex = m_AutoFillRowBlockEndIndex + 1;
                             rowIndex <= m_AutoFillRowEndIndex;
                             rowIndex++)
                         {
                             for (int columnCount = m_AutoFillColumnStartIndex;
                                 columnCount <=
-                                m_AutoFillColumnStartIndex2;
+                                m_AutoFillColumnBlockEndIndex;
                                 columnCount++)
                             {
                                 Object cellValue =
@@ -369,7 +369,7 @@ namespace MultiEditDataGridViewApplication
                     }
                     else if (m_AutoFillRowEndIndex < m_AutoFillRowStartIndex)
                     {
-                        int iRowEnd = m_AutoFillRowStartIndex2 - m_AutoFillRowStartIndex + 1,
+                        int iRowEnd = m_AutoFillRowBlockEndIndex - m_AutoFillRowStartIndex + 1,
                             iCount = 0;
 
                         // Filling upwards starts just above the block and copies from the block's
@@ -380,12 +380,12 @@ namespace MultiEditDataGridViewApplication
                         {
                             for (int columnCount = m_AutoFillColumnStartIndex;
                                 columnCount <=
-                                m_AutoFillColumnStartIndex2;
+                                m_AutoFillColumnBlockEndIndex;
                                 columnCount++)
                             {
                                 Object cellValue =
                                             this[columnCount,
-                            m_AutoFillRowStartIndex2-iCount].Value;
+                            m_AutoFillRowBlockEndIndex-iCount].Value;
 
                                 try
                                 {
@@ -408,19 +408,19 @@ namespace MultiEditDataGridViewApplication
                         }
 
                     }
-                    else if (m_AutoFillColumnEndIndex > m_AutoFillColumnStartIndex2)
+                    else if (m_AutoFillColumnEndIndex > m_AutoFillColumnBlockEndIndex)
                     {
                         // iColEnd is the width of the source block, and iCount is the offset of
                         // the source column being copied.
-                        int iColEnd = m_AutoFillColumnStartIndex2 - m_AutoFillColumnStartIndex + 1,
+                        int iColEnd = m_AutoFillColumnBlockEndIndex - m_AutoFillColumnStartIndex + 1,
                             iCount = 0;
 
-                        for (int columnCount = m_AutoFillColumnStartIndex2 + 1;
+                        for (int columnCount = m_AutoFillColumnBlockEndIndex + 1;
                             columnCount <= m_AutoFillColumnEndIndex;
                             columnCount++)
                         {
                             for (int rowIndex = m_AutoFillRowStartIndex;
-                                rowIndex <= m_AutoFillRowStartIndex2;
+                                rowIndex <= m_AutoFillRowBlockEndIndex;
                                 rowIndex++)
                             {
                                 Object cellValue =
@@ -448,7 +448,7 @@ namespace MultiEditDataGridViewApplication
                     }
                     else if (m_AutoFillColumnEndIndex < m_AutoFillColumnStartIndex)
                     {
-                        int iColEnd = m_AutoFillColumnStartIndex2 - m_AutoFillColumnStartIndex + 1,
+                        int iColEnd = m_AutoFillColumnBlockEndIndex - m_AutoFillColumnStartIndex + 1,
                             iCount = 0;
 
                         // Filling to the left starts just left of the block and copies from its
@@ -458,11 +458,11 @@ namespace MultiEditDataGridViewApplication
                             columnCount--)
                         {
                             for (int rowIndex = m_AutoFillRowStartIndex;
-                                rowIndex <= m_AutoFillRowStartIndex2;
+                                rowIndex <= m_AutoFillRowBlockEndIndex;
                                 rowIndex++)
                             {
                                 Object cellValue =
-                                            this[m_AutoFillColumnStartIndex2 - iCount,
+                                            this[m_AutoFillColumnBlockEndIndex - iCount,
                                             rowIndex].Value;
 
                                 try
@@ -494,8 +494,8 @@ namespace MultiEditDataGridViewApplication
             m_AutoFillColumnStartIndex = -1;
             m_AutoFillRowEndIndex = -1;
             m_AutoFillColumnEndIndex = -1;
-            m_AutoFillColumnStartIndex2 = -1;
-            m_AutoFillRowStartIndex2 = -1;
+            m_AutoFillColumnBlockEndIndex = -1;
+            m_AutoFillRowBlockEndIndex = -1;
             this.Invalidate();
 
             base.OnDragDrop(drgevent);
@@ -578,8 +578,8 @@ namespace MultiEditDataGridViewApplication
                         GetCellDisplayRectangle(m_AutoFillColumnStartIndex,
                         m_AutoFillRowStartIndex, false);
                     Rectangle drawRect3 =
-                        GetCellDisplayRectangle(m_AutoFillColumnStartIndex2,
-                        m_AutoFillRowStartIndex2, false);
+                        GetCellDisplayRectangle(m_AutoFillColumnBlockEndIndex,
+                        m_AutoFillRowBlockEndIndex, false);
                     Rectangle drawRect2 =
                         GetCellDisplayRectangle(m_AutoFillColumnEndIndex,
                         m_AutoFillRowEndIndex, false);
