@@ -291,25 +291,25 @@ namespace MultiEditDataGridViewApplication
 
                     for (int rowIndex = rowStart; rowIndex <= rowEnd; rowIndex++)
                     {
-                        for (int columnCount = columnStart;
-                            columnCount <= columnEnd;
-                            columnCount++)
+                        for (int columnIndex = columnStart;
+                            columnIndex <= columnEnd;
+                            columnIndex++)
                         {
                             // The source cell itself is skipped.
                             if (rowIndex != m_AutoFillRowStartIndex ||
-                                columnCount != m_AutoFillColumnStartIndex)
+                                columnIndex != m_AutoFillColumnStartIndex)
                             {
                                 try
                                 {
-                                    if (!this[columnCount, rowIndex].ReadOnly)
+                                    if (!this[columnIndex, rowIndex].ReadOnly)
                                     {
                                         // The value is converted to each cell's own type. A value
                                         // that cannot be converted throws inside the try and
                                         // leaves that cell unchanged.
-                                        this[columnCount, rowIndex].Value =
+                                        this[columnIndex, rowIndex].Value =
                                             Convert.ChangeType(
                                             cellValue,
-                                            this[columnCount, rowIndex].ValueType);
+                                            this[columnIndex, rowIndex].ValueType);
                                     }
                                 }
                                 catch { }
@@ -339,23 +339,23 @@ namespace MultiEditDataGridViewApplication
                             rowIndex <= m_AutoFillRowEndIndex;
                             rowIndex++)
                         {
-                            for (int columnCount = m_AutoFillColumnStartIndex;
-                                columnCount <=
+                            for (int columnIndex = m_AutoFillColumnStartIndex;
+                                columnIndex <=
                                 m_AutoFillColumnBlockEndIndex;
-                                columnCount++)
+                                columnIndex++)
                             {
                                 Object cellValue =
-                                    this[columnCount,
+                                    this[columnIndex,
                                     m_AutoFillRowStartIndex + iCount].Value;
 
                                 try
                                 {
-                                    if (!this[columnCount, rowIndex].ReadOnly)
+                                    if (!this[columnIndex, rowIndex].ReadOnly)
                                     {
-                                        this[columnCount, rowIndex].Value =
+                                        this[columnIndex, rowIndex].Value =
                                             Convert.ChangeType(
                                             cellValue,
-                                            this[columnCount, rowIndex].ValueType);
+                                            this[columnIndex, rowIndex].ValueType);
                                     }
                                 }
                                 catch { }
@@ -378,23 +378,23 @@ namespace MultiEditDataGridViewApplication
                             rowIndex >= m_AutoFillRowEndIndex;
                             rowIndex--)
                         {
-                            for (int columnCount = m_AutoFillColumnStartIndex;
-                                columnCount <=
+                            for (int columnIndex = m_AutoFillColumnStartIndex;
+                                columnIndex <=
                                 m_AutoFillColumnBlockEndIndex;
-                                columnCount++)
+                                columnIndex++)
                             {
                                 Object cellValue =
-                                            this[columnCount,
+                                            this[columnIndex,
                             m_AutoFillRowBlockEndIndex-iCount].Value;
 
                                 try
                                 {
-                                    if (!this[columnCount, rowIndex].ReadOnly)
+                                    if (!this[columnIndex, rowIndex].ReadOnly)
                                     {
-                                        this[columnCount, rowIndex].Value =
+                                        this[columnIndex, rowIndex].Value =
                                             Convert.ChangeType(
                                             cellValue,
-                                            this[columnCount, rowIndex].ValueType);
+                                            this[columnIndex, rowIndex].ValueType);
                                     }
                                 }
                                 catch { }
@@ -415,9 +415,9 @@ namespace MultiEditDataGridViewApplication
                         int iColEnd = m_AutoFillColumnBlockEndIndex - m_AutoFillColumnStartIndex + 1,
                             iCount = 0;
 
-                        for (int columnCount = m_AutoFillColumnBlockEndIndex + 1;
-                            columnCount <= m_AutoFillColumnEndIndex;
-                            columnCount++)
+                        for (int columnIndex = m_AutoFillColumnBlockEndIndex + 1;
+                            columnIndex <= m_AutoFillColumnEndIndex;
+                            columnIndex++)
                         {
                             for (int rowIndex = m_AutoFillRowStartIndex;
                                 rowIndex <= m_AutoFillRowBlockEndIndex;
@@ -429,12 +429,12 @@ namespace MultiEditDataGridViewApplication
 
                                 try
                                 {
-                                    if (!this[columnCount, rowIndex].ReadOnly)
+                                    if (!this[columnIndex, rowIndex].ReadOnly)
                                     {
-                                        this[columnCount, rowIndex].Value =
+                                        this[columnIndex, rowIndex].Value =
                                             Convert.ChangeType(
                                             cellValue,
-                                            this[columnCount, rowIndex].ValueType);
+                                            this[columnIndex, rowIndex].ValueType);
                                     }
                                 }
                                 catch { }
@@ -453,9 +453,9 @@ namespace MultiEditDataGridViewApplication
 
                         // Filling to the left starts just left of the block and copies from its
                         // rightmost column back.
-                        for (int columnCount = m_AutoFillColumnStartIndex-1;
-                            columnCount >= m_AutoFillColumnEndIndex;
-                            columnCount--)
+                        for (int columnIndex = m_AutoFillColumnStartIndex-1;
+                            columnIndex >= m_AutoFillColumnEndIndex;
+                            columnIndex--)
                         {
                             for (int rowIndex = m_AutoFillRowStartIndex;
                                 rowIndex <= m_AutoFillRowBlockEndIndex;
@@ -467,12 +467,12 @@ namespace MultiEditDataGridViewApplication
 
                                 try
                                 {
-                                    if (!this[columnCount, rowIndex].ReadOnly)
+                                    if (!this[columnIndex, rowIndex].ReadOnly)
                                     {
-                                        this[columnCount, rowIndex].Value =
+                                        this[columnIndex, rowIndex].Value =
                                             Convert.ChangeType(
                                             cellValue,
-                                            this[columnCount, rowIndex].ValueType);
+                                            this[columnIndex, rowIndex].ValueType);
                                     }
                                 }
                                 catch { }
