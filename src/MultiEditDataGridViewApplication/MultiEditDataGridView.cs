@@ -1180,16 +1180,16 @@ namespace MultiEditDataGridViewApplication
             }
 
             // Every eighth row (week summary) has no inner borders
-            bool iHandl = false;
+            bool bSummaryRow = false;
             // Week summary rows are every eighth row, indexes 7, 15, 23 and so on, so (RowIndex +
             // 1) % 8 == 0 finds them.
             if (e.RowIndex == 7)
-                iHandl = true;
+                bSummaryRow = true;
             else if (e.RowIndex > 8)
                 if ((e.RowIndex + 1) % 8 == 0)
-                    iHandl = true;
+                    bSummaryRow = true;
 
-            if (iHandl && e.ColumnIndex >= 2)
+            if (bSummaryRow && e.ColumnIndex >= 2)
             {
                 e.AdvancedBorderStyle.Left =
                     DataGridViewAdvancedCellBorderStyle.None;
@@ -1199,7 +1199,7 @@ namespace MultiEditDataGridViewApplication
 
             // Column12
             // text control
-            if (iHandl &&
+            if (bSummaryRow &&
                 e.ColumnIndex > 2 &&
                 e.ColumnIndex < 20)
             {
