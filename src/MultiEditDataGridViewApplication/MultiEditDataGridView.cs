@@ -1269,7 +1269,6 @@ namespace MultiEditDataGridViewApplication
             {
                 for (int j = 0; j < LoadData.ListRow[i].Count; j++)
                 {
-                    string iValue = LoadData.ListRow[i][j];
                     // Assumes every saved row and column still exists in the rebuilt grid.
                     Rows[i].Cells[j].Value = LoadData.ListRow[i][j]; // put data in cell
                 }
