@@ -1289,12 +1289,12 @@ namespace MultiEditDataGridViewApplication
                 List<string> dataRow = new List<string>();
                 foreach (DataGridViewCell dgvc in dgvr.Cells)
                 {
-                    string iValue;
+                    string sValue;
                     // Null cells are saved as empty text, so every saved row has one string per
                     // column.
-                    if (dgvc.Value == null) iValue = ""; else iValue = dgvc.Value.ToString();
+                    if (dgvc.Value == null) sValue = ""; else sValue = dgvc.Value.ToString();
 
-                    dataRow.Add(iValue);
+                    dataRow.Add(sValue);
                 }
                 SaveData.ListRow.Add(dataRow);
             }
