@@ -1090,10 +1090,10 @@ namespace MultiEditDataGridViewApplication
             // Each entry fills the first two columns of the row with the same index. The list must
             // not have more entries than the grid has rows, and every eighth entry also needs a
             // third value.
-            foreach (List<string> SinkRow in ListRow)
+            foreach (List<string> dataRow in ListRow)
             {
-                Rows[i].Cells[0].Value = SinkRow[0];
-                Rows[i].Cells[1].Value = SinkRow[1];
+                Rows[i].Cells[0].Value = dataRow[0];
+                Rows[i].Cells[1].Value = dataRow[1];
                 i++;
 
                 // True right after the eighth row of a week has been filled, so i - 1 is that
@@ -1106,7 +1106,7 @@ namespace MultiEditDataGridViewApplication
                     Rows[i - 1].Cells[1].Style.Font =
                         new Font(DefaultCellStyle.Font, FontStyle.Bold);
 
-                    Rows[i - 1].Cells[2].Value = SinkRow[2];
+                    Rows[i - 1].Cells[2].Value = dataRow[2];
                     // fyll rad med tommma
                     for (int j = 3; j < Rows[i - 1].Cells.Count; j++)
                     {
