@@ -880,7 +880,7 @@ namespace MultiEditDataGridViewApplication
         /// Brings each section, normal, on-call and standby, to the requested number of weeks by
         /// adding or removing whole 8-row weeks. The sections stay in that order.
         /// </summary>
-        public void AddWeek(int iNrNormalWeek, int iNrOBWeek, int iNrSHWeek)
+        public void AddWeek(int iNrNormalWeek, int iNrJourWeek, int iNrBeredskapWeek)
         {
             ColumnHeadersDefaultCellStyle.BackColor =
             Color.White;// kolumns color
@@ -956,15 +956,15 @@ namespace MultiEditDataGridViewApplication
             // old count to know whether to add or remove.
             iNormalRow = iNrNormalWeek;
 
-            // 2 - iAntalVeckor OB
+            // 2 - iAntalVeckor Jour
             // is it diffrent nr of weeks now, or first time
-            for (int i = 0; i < Math.Abs(iNrOBWeek - iJourRow); i++)
+            for (int i = 0; i < Math.Abs(iNrJourWeek - iJourRow); i++)
             {
                 // On-call weeks start after all normal rows. With 2 normal weeks and 1 on-call
                 // week already there, the next one goes in at 2*8 + 1*8 = 24.
                 position = (iNormalRow * 8) + (iJourRow * 8);
                 // remov one week
-                if (iNrOBWeek < iJourRow)
+                if (iNrJourWeek < iJourRow)
                 {
                     for (int j = 0; j < 8; j++)
                     {
@@ -975,7 +975,7 @@ namespace MultiEditDataGridViewApplication
                     }
                 }
                 // add one week
-                if (iNrOBWeek > iJourRow)
+                if (iNrJourWeek > iJourRow)
                 {
                     Rows.Insert(position, 8);
                     iAddRow = position + 6;
@@ -1016,16 +1016,16 @@ namespace MultiEditDataGridViewApplication
                     }
                 }
             }
-            iJourRow = iNrOBWeek;
+            iJourRow = iNrJourWeek;
 
-            // 3 - iAntalVeckor SH
+            // 3 - iAntalVeckor Beredskap
             // is it diffrent nr of weeks now, or first time
-            for (int i = 0; i < Math.Abs(iNrSHWeek - iBeredskapRow); i++)
+            for (int i = 0; i < Math.Abs(iNrBeredskapWeek - iBeredskapRow); i++)
             {
                 // Standby weeks always come last, after the normal and on-call rows.
                 position = iJourRow * 8 + iNormalRow * 8 + iBeredskapRow * 8;
                 // remov one week
-                if (iNrSHWeek < iBeredskapRow)
+                if (iNrBeredskapWeek < iBeredskapRow)
                 {
                     for (int j = 0; j < 8; j++)
                     {
@@ -1036,7 +1036,7 @@ namespace MultiEditDataGridViewApplication
                     }
                 }
                 // add one week
-                if (iNrSHWeek > iBeredskapRow)
+                if (iNrBeredskapWeek > iBeredskapRow)
                 {
                     Rows.Insert(position, 8);
                     iAddRow = position + 6;
@@ -1077,7 +1077,7 @@ namespace MultiEditDataGridViewApplication
                     }
                 }
             }
-            iBeredskapRow = iNrSHWeek;
+            iBeredskapRow = iNrBeredskapWeek;
             // The calculation guard is released here too, so any caller that sets it before
             // AddWeek finds it false afterwards.
             DoNotCalcCells = false;
