@@ -60,11 +60,6 @@ namespace MultiEditDataGridViewApplication
                 DataGridViewHitTestType.Cell &&
                 e.Button == MouseButtons.Right)
             {
-                // find the minimum distance the mouse can move before a
-                // drag/drop operation starts
-                Size dragSize =
-                    SystemInformation.DragSize;
-
                 // With more than one cell selected, the loop builds the selection's bounding box.
                 // The *StartIndex fields hold the top-left corner and the *BlockEndIndex fields the
                 // bottom-right corner.
