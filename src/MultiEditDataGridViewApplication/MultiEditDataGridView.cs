@@ -21,9 +21,9 @@ namespace MultiEditDataGridViewApplication
         private int m_AutoFillRowEndIndex;
         private int m_AutoFillColumnEndIndex;
         private bool m_AutoFillMultipleCells;
-        private int m_AutoFillRowStartIndex2;
+        private int m_AutoFillRowBlockEndIndex;
         private DataGridView dataGridView1;
-        private int m_AutoFillColumnStartIndex2;
+        private int m_AutoFillColumnBlockEndIndex;
 
 
         public MultiEditDataGridView()
@@ -60,13 +60,8 @@ namespace MultiEditDataGridViewApplication
                 DataGridViewHitTestType.Cell &&
                 e.Button == MouseButtons.Right)
             {
-                // find the minimum distance the mouse can move before a
-                // drag/drop operation starts
-                Size dragSize =
-                    SystemInformation.DragSize;
-
                 // With more than one cell selected, the loop builds the selection's bounding box.
-                // The *StartIndex fields hold the top-left corner and the *StartIndex2 fields the
+                // The *StartIndex fields hold the top-left corner and the *BlockEndIndex fields the
                 // bottom-right corner.
                 if (SelectedCells.Count > 1)
                 {
@@ -81,11 +76,11 @@ namespace MultiEditDataGridViewApplication
                                 dgvc.RowIndex;
                         }
 
-                        if (m_AutoFillRowStartIndex2 == -1 ||
+                        if (m_AutoFillRowBlockEndIndex == -1 ||
                             dgvc.RowIndex >
-                            m_AutoFillRowStartIndex2)
+                            m_AutoFillRowBlockEndIndex)
                         {
-                            m_AutoFillRowStartIndex2 =
+                            m_AutoFillRowBlockEndIndex =
                                 dgvc.RowIndex;
                         }
 
@@ -97,17 +92,17 @@ namespace MultiEditDataGridViewApplication
                                 dgvc.ColumnIndex;
                         }
 
-                        if (m_AutoFillColumnStartIndex2 == -1 ||
+                        if (m_AutoFillColumnBlockEndIndex == -1 ||
                             dgvc.ColumnIndex >
-                            m_AutoFillColumnStartIndex2)
+                            m_AutoFillColumnBlockEndIndex)
                         {
-                            m_AutoFillColumnStartIndex2 =
+                            m_AutoFillColumnBlockEndIndex =
                                 dgvc.ColumnIndex;
                         }
                         // The end starts at the block's bottom-right corner, so before the mouse
                         // moves the frame covers only the source block.
-                        m_AutoFillRowEndIndex = m_AutoFillRowStartIndex2;
-                        m_AutoFillColumnEndIndex = m_AutoFillColumnStartIndex2;
+                        m_AutoFillRowEndIndex = m_AutoFillRowBlockEndIndex;
+                        m_AutoFillColumnEndIndex = m_AutoFillColumnBlockEndIndex;
                     }
                 }
                 else
@@ -128,7 +123,7 @@ namespace MultiEditDataGridViewApplication
                     DragDropEffects.Copy) == DragDropEffects.None)
                 {
                     m_AutoFillRowStartIndex = m_AutoFillColumnStartIndex = -1;
-                    m_AutoFillRowStartIndex2 = m_AutoFillColumnStartIndex2 = -1;
+                    m_AutoFillRowBlockEndIndex = m_AutoFillColumnBlockEndIndex = -1;
                     Invalidate();
                 }
             }
@@ -141,8 +136,8 @@ namespace MultiEditDataGridViewApplication
                 m_AutoFillColumnStartIndex = -1;
                 m_AutoFillRowEndIndex = -1;
                 m_AutoFillColumnEndIndex = -1;
-                m_AutoFillColumnStartIndex2 = -1;
-                m_AutoFillRowStartIndex2 = -1;
+                m_AutoFillColumnBlockEndIndex = -1;
+                m_AutoFillRowBlockEndIndex = -1;
             }
 
             base.OnMouseDown(e);
@@ -189,38 +184,38 @@ namespace MultiEditDataGridViewApplication
                         m_AutoFillRowEndIndex =
                             currentRow;
                         if (currentColumn >
-                            m_AutoFillColumnStartIndex2 ||
+                            m_AutoFillColumnBlockEndIndex ||
                             currentColumn <
                             m_AutoFillColumnStartIndex)
                         {
                             m_AutoFillRowEndIndex =
-                                m_AutoFillRowStartIndex2;
+                                m_AutoFillRowBlockEndIndex;
                         }
                         else if (currentRow >
-                            m_AutoFillRowStartIndex2 ||
+                            m_AutoFillRowBlockEndIndex ||
                             currentColumn <
                             m_AutoFillRowStartIndex)
                         {
                             m_AutoFillColumnEndIndex =
-                                m_AutoFillColumnStartIndex2;
+                                m_AutoFillColumnBlockEndIndex;
                         }
 
                         // When the pointer is within the block's rows, the row end is held at the
                         // block's bottom edge and only the column end follows the pointer.
                         if (currentRow >= m_AutoFillRowStartIndex &&
-                            currentRow <= m_AutoFillRowStartIndex2)
+                            currentRow <= m_AutoFillRowBlockEndIndex)
                         {
                             m_AutoFillRowEndIndex =
-                                m_AutoFillRowStartIndex2;
+                                m_AutoFillRowBlockEndIndex;
                         }
 
                         // When the pointer is within the block's columns, the column end is held
                         // at the block's right edge and only the row end follows the pointer.
                         if (currentColumn >= m_AutoFillColumnStartIndex &&
-                            currentColumn <= m_AutoFillColumnStartIndex2)
+                            currentColumn <= m_AutoFillColumnBlockEndIndex)
                         {
                             m_AutoFillColumnEndIndex =
-                                m_AutoFillColumnStartIndex2;
+                                m_AutoFillColumnBlockEndIndex;
                         }
                     }
                 }
@@ -291,25 +286,25 @@ namespace MultiEditDataGridViewApplication
 
                     for (int rowIndex = rowStart; rowIndex <= rowEnd; rowIndex++)
                     {
-                        for (int columnCount = columnStart;
-                            columnCount <= columnEnd;
-                            columnCount++)
+                        for (int columnIndex = columnStart;
+                            columnIndex <= columnEnd;
+                            columnIndex++)
                         {
                             // The source cell itself is skipped.
                             if (rowIndex != m_AutoFillRowStartIndex ||
-                                columnCount != m_AutoFillColumnStartIndex)
+                                columnIndex != m_AutoFillColumnStartIndex)
                             {
                                 try
                                 {
-                                    if (!this[columnCount, rowIndex].ReadOnly)
+                                    if (!this[columnIndex, rowIndex].ReadOnly)
                                     {
                                         // The value is converted to each cell's own type. A value
                                         // that cannot be converted throws inside the try and
                                         // leaves that cell unchanged.
-                                        this[columnCount, rowIndex].Value =
+                                        this[columnIndex, rowIndex].Value =
                                             Convert.ChangeType(
                                             cellValue,
-                                            this[columnCount, rowIndex].ValueType);
+                                            this[columnIndex, rowIndex].ValueType);
                                     }
                                 }
                                 catch { }
@@ -327,35 +322,35 @@ namespace MultiEditDataGridViewApplication
                 {
                     // A block fill goes in only one direction, checked in the order down, up,
                     // right, left. The source rows or columns are repeated into the new area.
-                    if (m_AutoFillRowEndIndex > m_AutoFillRowStartIndex2)
+                    if (m_AutoFillRowEndIndex > m_AutoFillRowBlockEndIndex)
                     {
                         // iRowEnd is the height of the source block, and iCount is the offset of
                         // the source row being copied. It starts again once it reaches the block
                         // height.
-                        int iRowEnd = m_AutoFillRowStartIndex2 - m_AutoFillRowStartIndex + 1,
+                        int iRowEnd = m_AutoFillRowBlockEndIndex - m_AutoFillRowStartIndex + 1,
                             iCount = 0;
 
-                        for (int rowIndex = m_AutoFillRowStartIndex2 + 1;
+                        for (int rowIndex = m_AutoFillRowBlockEndIndex + 1;
                             rowIndex <= m_AutoFillRowEndIndex;
                             rowIndex++)
                         {
-                            for (int columnCount = m_AutoFillColumnStartIndex;
-                                columnCount <=
-                                m_AutoFillColumnStartIndex2;
-                                columnCount++)
+                            for (int columnIndex = m_AutoFillColumnStartIndex;
+                                columnIndex <=
+                                m_AutoFillColumnBlockEndIndex;
+                                columnIndex++)
                             {
                                 Object cellValue =
-                                    this[columnCount,
+                                    this[columnIndex,
                                     m_AutoFillRowStartIndex + iCount].Value;
 
                                 try
                                 {
-                                    if (!this[columnCount, rowIndex].ReadOnly)
+                                    if (!this[columnIndex, rowIndex].ReadOnly)
                                     {
-                                        this[columnCount, rowIndex].Value =
+                                        this[columnIndex, rowIndex].Value =
                                             Convert.ChangeType(
                                             cellValue,
-                                            this[columnCount, rowIndex].ValueType);
+                                            this[columnIndex, rowIndex].ValueType);
                                     }
                                 }
                                 catch { }
@@ -369,7 +364,7 @@ namespace MultiEditDataGridViewApplication
                     }
                     else if (m_AutoFillRowEndIndex < m_AutoFillRowStartIndex)
                     {
-                        int iRowEnd = m_AutoFillRowStartIndex2 - m_AutoFillRowStartIndex + 1,
+                        int iRowEnd = m_AutoFillRowBlockEndIndex - m_AutoFillRowStartIndex + 1,
                             iCount = 0;
 
                         // Filling upwards starts just above the block and copies from the block's
@@ -378,23 +373,23 @@ namespace MultiEditDataGridViewApplication
                             rowIndex >= m_AutoFillRowEndIndex;
                             rowIndex--)
                         {
-                            for (int columnCount = m_AutoFillColumnStartIndex;
-                                columnCount <=
-                                m_AutoFillColumnStartIndex2;
-                                columnCount++)
+                            for (int columnIndex = m_AutoFillColumnStartIndex;
+                                columnIndex <=
+                                m_AutoFillColumnBlockEndIndex;
+                                columnIndex++)
                             {
                                 Object cellValue =
-                                            this[columnCount,
-                            m_AutoFillRowStartIndex2-iCount].Value;
+                                            this[columnIndex,
+                            m_AutoFillRowBlockEndIndex-iCount].Value;
 
                                 try
                                 {
-                                    if (!this[columnCount, rowIndex].ReadOnly)
+                                    if (!this[columnIndex, rowIndex].ReadOnly)
                                     {
-                                        this[columnCount, rowIndex].Value =
+                                        this[columnIndex, rowIndex].Value =
                                             Convert.ChangeType(
                                             cellValue,
-                                            this[columnCount, rowIndex].ValueType);
+                                            this[columnIndex, rowIndex].ValueType);
                                     }
                                 }
                                 catch { }
@@ -408,19 +403,19 @@ namespace MultiEditDataGridViewApplication
                         }
 
                     }
-                    else if (m_AutoFillColumnEndIndex > m_AutoFillColumnStartIndex2)
+                    else if (m_AutoFillColumnEndIndex > m_AutoFillColumnBlockEndIndex)
                     {
                         // iColEnd is the width of the source block, and iCount is the offset of
                         // the source column being copied.
-                        int iColEnd = m_AutoFillColumnStartIndex2 - m_AutoFillColumnStartIndex + 1,
+                        int iColEnd = m_AutoFillColumnBlockEndIndex - m_AutoFillColumnStartIndex + 1,
                             iCount = 0;
 
-                        for (int columnCount = m_AutoFillColumnStartIndex2 + 1;
-                            columnCount <= m_AutoFillColumnEndIndex;
-                            columnCount++)
+                        for (int columnIndex = m_AutoFillColumnBlockEndIndex + 1;
+                            columnIndex <= m_AutoFillColumnEndIndex;
+                            columnIndex++)
                         {
                             for (int rowIndex = m_AutoFillRowStartIndex;
-                                rowIndex <= m_AutoFillRowStartIndex2;
+                                rowIndex <= m_AutoFillRowBlockEndIndex;
                                 rowIndex++)
                             {
                                 Object cellValue =
@@ -429,12 +424,12 @@ namespace MultiEditDataGridViewApplication
 
                                 try
                                 {
-                                    if (!this[columnCount, rowIndex].ReadOnly)
+                                    if (!this[columnIndex, rowIndex].ReadOnly)
                                     {
-                                        this[columnCount, rowIndex].Value =
+                                        this[columnIndex, rowIndex].Value =
                                             Convert.ChangeType(
                                             cellValue,
-                                            this[columnCount, rowIndex].ValueType);
+                                            this[columnIndex, rowIndex].ValueType);
                                     }
                                 }
                                 catch { }
@@ -448,31 +443,31 @@ namespace MultiEditDataGridViewApplication
                     }
                     else if (m_AutoFillColumnEndIndex < m_AutoFillColumnStartIndex)
                     {
-                        int iColEnd = m_AutoFillColumnStartIndex2 - m_AutoFillColumnStartIndex + 1,
+                        int iColEnd = m_AutoFillColumnBlockEndIndex - m_AutoFillColumnStartIndex + 1,
                             iCount = 0;
 
                         // Filling to the left starts just left of the block and copies from its
                         // rightmost column back.
-                        for (int columnCount = m_AutoFillColumnStartIndex-1;
-                            columnCount >= m_AutoFillColumnEndIndex;
-                            columnCount--)
+                        for (int columnIndex = m_AutoFillColumnStartIndex-1;
+                            columnIndex >= m_AutoFillColumnEndIndex;
+                            columnIndex--)
                         {
                             for (int rowIndex = m_AutoFillRowStartIndex;
-                                rowIndex <= m_AutoFillRowStartIndex2;
+                                rowIndex <= m_AutoFillRowBlockEndIndex;
                                 rowIndex++)
                             {
                                 Object cellValue =
-                                            this[m_AutoFillColumnStartIndex2 - iCount,
+                                            this[m_AutoFillColumnBlockEndIndex - iCount,
                                             rowIndex].Value;
 
                                 try
                                 {
-                                    if (!this[columnCount, rowIndex].ReadOnly)
+                                    if (!this[columnIndex, rowIndex].ReadOnly)
                                     {
-                                        this[columnCount, rowIndex].Value =
+                                        this[columnIndex, rowIndex].Value =
                                             Convert.ChangeType(
                                             cellValue,
-                                            this[columnCount, rowIndex].ValueType);
+                                            this[columnIndex, rowIndex].ValueType);
                                     }
                                 }
                                 catch { }
@@ -494,8 +489,8 @@ namespace MultiEditDataGridViewApplication
             m_AutoFillColumnStartIndex = -1;
             m_AutoFillRowEndIndex = -1;
             m_AutoFillColumnEndIndex = -1;
-            m_AutoFillColumnStartIndex2 = -1;
-            m_AutoFillRowStartIndex2 = -1;
+            m_AutoFillColumnBlockEndIndex = -1;
+            m_AutoFillRowBlockEndIndex = -1;
             this.Invalidate();
 
             base.OnDragDrop(drgevent);
@@ -578,8 +573,8 @@ namespace MultiEditDataGridViewApplication
                         GetCellDisplayRectangle(m_AutoFillColumnStartIndex,
                         m_AutoFillRowStartIndex, false);
                     Rectangle drawRect3 =
-                        GetCellDisplayRectangle(m_AutoFillColumnStartIndex2,
-                        m_AutoFillRowStartIndex2, false);
+                        GetCellDisplayRectangle(m_AutoFillColumnBlockEndIndex,
+                        m_AutoFillRowBlockEndIndex, false);
                     Rectangle drawRect2 =
                         GetCellDisplayRectangle(m_AutoFillColumnEndIndex,
                         m_AutoFillRowEndIndex, false);
@@ -880,7 +875,7 @@ namespace MultiEditDataGridViewApplication
         /// Brings each section, normal, on-call and standby, to the requested number of weeks by
         /// adding or removing whole 8-row weeks. The sections stay in that order.
         /// </summary>
-        public void AddWeek(int iNrNormalWeek, int iNrOBWeek, int iNrSHWeek)
+        public void AddWeek(int iNrNormalWeek, int iNrJourWeek, int iNrBeredskapWeek)
         {
             ColumnHeadersDefaultCellStyle.BackColor =
             Color.White;// kolumns color
@@ -956,15 +951,15 @@ namespace MultiEditDataGridViewApplication
             // old count to know whether to add or remove.
             iNormalRow = iNrNormalWeek;
 
-            // 2 - iAntalVeckor OB
+            // 2 - iAntalVeckor Jour
             // is it diffrent nr of weeks now, or first time
-            for (int i = 0; i < Math.Abs(iNrOBWeek - iJourRow); i++)
+            for (int i = 0; i < Math.Abs(iNrJourWeek - iJourRow); i++)
             {
                 // On-call weeks start after all normal rows. With 2 normal weeks and 1 on-call
                 // week already there, the next one goes in at 2*8 + 1*8 = 24.
                 position = (iNormalRow * 8) + (iJourRow * 8);
                 // remov one week
-                if (iNrOBWeek < iJourRow)
+                if (iNrJourWeek < iJourRow)
                 {
                     for (int j = 0; j < 8; j++)
                     {
@@ -975,7 +970,7 @@ namespace MultiEditDataGridViewApplication
                     }
                 }
                 // add one week
-                if (iNrOBWeek > iJourRow)
+                if (iNrJourWeek > iJourRow)
                 {
                     Rows.Insert(position, 8);
                     iAddRow = position + 6;
@@ -1016,16 +1011,16 @@ namespace MultiEditDataGridViewApplication
                     }
                 }
             }
-            iJourRow = iNrOBWeek;
+            iJourRow = iNrJourWeek;
 
-            // 3 - iAntalVeckor SH
+            // 3 - iAntalVeckor Beredskap
             // is it diffrent nr of weeks now, or first time
-            for (int i = 0; i < Math.Abs(iNrSHWeek - iBeredskapRow); i++)
+            for (int i = 0; i < Math.Abs(iNrBeredskapWeek - iBeredskapRow); i++)
             {
                 // Standby weeks always come last, after the normal and on-call rows.
                 position = iJourRow * 8 + iNormalRow * 8 + iBeredskapRow * 8;
                 // remov one week
-                if (iNrSHWeek < iBeredskapRow)
+                if (iNrBeredskapWeek < iBeredskapRow)
                 {
                     for (int j = 0; j < 8; j++)
                     {
@@ -1036,7 +1031,7 @@ namespace MultiEditDataGridViewApplication
                     }
                 }
                 // add one week
-                if (iNrSHWeek > iBeredskapRow)
+                if (iNrBeredskapWeek > iBeredskapRow)
                 {
                     Rows.Insert(position, 8);
                     iAddRow = position + 6;
@@ -1077,7 +1072,7 @@ namespace MultiEditDataGridViewApplication
                     }
                 }
             }
-            iBeredskapRow = iNrSHWeek;
+            iBeredskapRow = iNrBeredskapWeek;
             // The calculation guard is released here too, so any caller that sets it before
             // AddWeek finds it false afterwards.
             DoNotCalcCells = false;
@@ -1090,10 +1085,10 @@ namespace MultiEditDataGridViewApplication
             // Each entry fills the first two columns of the row with the same index. The list must
             // not have more entries than the grid has rows, and every eighth entry also needs a
             // third value.
-            foreach (List<string> SinkRow in ListRow)
+            foreach (List<string> dataRow in ListRow)
             {
-                Rows[i].Cells[0].Value = SinkRow[0];
-                Rows[i].Cells[1].Value = SinkRow[1];
+                Rows[i].Cells[0].Value = dataRow[0];
+                Rows[i].Cells[1].Value = dataRow[1];
                 i++;
 
                 // True right after the eighth row of a week has been filled, so i - 1 is that
@@ -1106,7 +1101,7 @@ namespace MultiEditDataGridViewApplication
                     Rows[i - 1].Cells[1].Style.Font =
                         new Font(DefaultCellStyle.Font, FontStyle.Bold);
 
-                    Rows[i - 1].Cells[2].Value = SinkRow[2];
+                    Rows[i - 1].Cells[2].Value = dataRow[2];
                     // fyll rad med tommma
                     for (int j = 3; j < Rows[i - 1].Cells.Count; j++)
                     {
@@ -1180,16 +1175,16 @@ namespace MultiEditDataGridViewApplication
             }
 
             // Every eighth row (week summary) has no inner borders
-            bool iHandl = false;
+            bool bSummaryRow = false;
             // Week summary rows are every eighth row, indexes 7, 15, 23 and so on, so (RowIndex +
             // 1) % 8 == 0 finds them.
             if (e.RowIndex == 7)
-                iHandl = true;
+                bSummaryRow = true;
             else if (e.RowIndex > 8)
                 if ((e.RowIndex + 1) % 8 == 0)
-                    iHandl = true;
+                    bSummaryRow = true;
 
-            if (iHandl && e.ColumnIndex >= 2)
+            if (bSummaryRow && e.ColumnIndex >= 2)
             {
                 e.AdvancedBorderStyle.Left =
                     DataGridViewAdvancedCellBorderStyle.None;
@@ -1199,7 +1194,7 @@ namespace MultiEditDataGridViewApplication
 
             // Column12
             // text control
-            if (iHandl &&
+            if (bSummaryRow &&
                 e.ColumnIndex > 2 &&
                 e.ColumnIndex < 20)
             {
@@ -1269,7 +1264,6 @@ namespace MultiEditDataGridViewApplication
             {
                 for (int j = 0; j < LoadData.ListRow[i].Count; j++)
                 {
-                    string iValue = LoadData.ListRow[i][j];
                     // Assumes every saved row and column still exists in the rebuilt grid.
                     Rows[i].Cells[j].Value = LoadData.ListRow[i][j]; // put data in cell
                 }
@@ -1290,12 +1284,12 @@ namespace MultiEditDataGridViewApplication
                 List<string> dataRow = new List<string>();
                 foreach (DataGridViewCell dgvc in dgvr.Cells)
                 {
-                    string iValue;
+                    string sValue;
                     // Null cells are saved as empty text, so every saved row has one string per
                     // column.
-                    if (dgvc.Value == null) iValue = ""; else iValue = dgvc.Value.ToString();
+                    if (dgvc.Value == null) sValue = ""; else sValue = dgvc.Value.ToString();
 
-                    dataRow.Add(iValue);
+                    dataRow.Add(sValue);
                 }
                 SaveData.ListRow.Add(dataRow);
             }
